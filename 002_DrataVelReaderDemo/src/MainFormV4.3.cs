@@ -359,7 +359,7 @@ namespace DrataVel.Reader.Demo
 				logLoopRunning = true;
 				StartMessageWorker();
 				StartReadLoop();
-				AccessControl.TelemetryClient.GetInstance().Start();
+				App.Licensing.LicenseManager.GetInstance().LoadLicense();
 			}
 			catch
 			{

@@ -36,7 +36,7 @@ namespace DrataVel.Reader.Demo
         /// </summary>
         private void OpenInventoryFilter(object sender, EventArgs e)
         {
-		    if(AccessControl.TelemetryClient.GetInstance().EnableFilter()){DrataVel.Reader.Demo.Frms.FrmInventoryFilter frm = new DrataVel.Reader.Demo.Frms.FrmInventoryFilter(this);frm.ShowDialog();}else{ShowTip("INV_LANG_014", 2000);}
+		    if(App.Licensing.LicenseManager.GetInstance().IsLicenseValid()){DrataVel.Reader.Demo.Frms.FrmInventoryFilter frm = new DrataVel.Reader.Demo.Frms.FrmInventoryFilter(this);frm.ShowDialog();}else{ShowTip("INV_LANG_014", 2000);}
         }
 
 

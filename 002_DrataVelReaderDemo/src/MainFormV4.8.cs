@@ -122,11 +122,11 @@ namespace DrataVel.Reader.Demo
                                     dr.Cells["CtesiusLTU31"].Value = tag.CtesiusLTU31;
                                 }
                             }
-                            if (!string.IsNullOrEmpty(tag.Nvm2d))
+                            if (!string.IsNullOrEmpty(tag.TemperatureCelsius))
                             {
-                                if (dr.Cells["Nvm2d"].Value == null || !dr.Cells["Nvm2d"].Value.Equals(tag.Nvm2d))
+                                if (dr.Cells["Nvm2d"].Value == null || !dr.Cells["Nvm2d"].Value.Equals(tag.TemperatureCelsius))
                                 {
-                                    dr.Cells["Nvm2d"].Value = tag.Nvm2d;
+                                    dr.Cells["Nvm2d"].Value = tag.TemperatureCelsius;
                                 }
                             }
                             if (!string.IsNullOrEmpty(tag.Humidity))
@@ -365,11 +365,11 @@ namespace DrataVel.Reader.Demo
                                     dr.Cells["CtesiusLTU31"].Value = tag.CtesiusLTU31;
                                 }
                             }
-                            if (!string.IsNullOrEmpty(tag.Nvm2d))
+                            if (!string.IsNullOrEmpty(tag.TemperatureCelsius))
                             {
-                                if (dr.Cells["Nvm2d"].Value == null || !dr.Cells["Nvm2d"].Value.Equals(tag.Nvm2d))
+                                if (dr.Cells["Nvm2d"].Value == null || !dr.Cells["Nvm2d"].Value.Equals(tag.TemperatureCelsius))
                                 {
-                                    dr.Cells["Nvm2d"].Value = tag.Nvm2d;
+                                    dr.Cells["Nvm2d"].Value = tag.TemperatureCelsius;
                                 }
                             }
                             if (!string.IsNullOrEmpty(tag.Humidity))

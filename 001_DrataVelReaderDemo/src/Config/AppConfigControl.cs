@@ -74,7 +74,7 @@ namespace DrataVel.Reader.Demo.Config
             this.m_keys = System.Text.Encoding.ASCII.GetBytes("KEY_PLACEHOLDER_");
             // The Config_9C folder is preferred when present. Otherwise the program's base
             // directory is used.
-            m_rootPath = AppDomain.CurrentDomain.BaseDirectory + "Config_9C";
+            m_rootPath = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "Config_9C") + Path.DirectorySeparatorChar;
             try
             {
                 // Errors while checking the folder are swallowed, which keeps the path as the

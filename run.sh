@@ -1,0 +1,24 @@
+#!/usr/bin/env bash
+# Builds and starts the program with the reader stand-in running in the background on
+# 127.0.0.1:8160 and bridged to the serial device /dev/ttyS9 (socat), on the current DISPLAY
+# or under xvfb-run when there is none. The stand-in stops when the program ends.
+set -euo pipefail
+cd "$(dirname "$0")"
+dotnet build DrataVel.Reader.Demo.csproj -c Release -nologo -v q
+app=bin/Release/net48
+pids=()
+if [ -f stubs/ReaderSim/ReaderSim.csproj ]; then
+    dotnet build stubs/ReaderSim/ReaderSim.csproj -c Release -nologo -v q
+    mono stubs/ReaderSim/bin/Release/net48/ReaderSim.exe 8160 & pids+=($!)
+    sleep 1
+    if command -v socat >/dev/null; then
+        socat pty,raw,echo=0,link=/dev/ttyS9 tcp:127.0.0.1:8160 & pids+=($!)
+    fi
+fi
+trap 'for p in "${pids[@]}"; do kill "$p" 2>/dev/null || true; done' EXIT
+cd "$app"
+if [ -n "${DISPLAY:-}" ]; then
+    MONO_IOMAP=all mono DrataVel.Reader.Demo.exe
+else
+    MONO_IOMAP=all xvfb-run -a -s "-screen 0 1280x900x24" mono DrataVel.Reader.Demo.exe
+fi
