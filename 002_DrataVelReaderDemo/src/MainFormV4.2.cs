@@ -12,12 +12,6 @@ namespace DrataVel.Reader.Demo
 {
     public partial class MainFormV4 : DevComponents.DotNetBar.Metro.MetroAppForm
     {
-        public GClient clientConn;
-
-        bool autoConnectEnabled = false;
-
-        CheckBoxItem autoConnectItem;
-
         [MethodImpl(MethodImplOptions.NoInlining)]
         void ConnectUsbDevice()
         {

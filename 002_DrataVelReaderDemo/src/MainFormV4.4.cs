@@ -18,11 +18,7 @@ using NPOI.HSSF.UserModel;
 using NPOI.SS.UserModel;
 using NPOI.HSSF.Util;
 using System.Threading;
-using GReader.Connector.OutPut;
-using GReader.Connector.Process;
-using GReader.Connector.Vaiohm;
 using DrataVel.Reader.Api.UdpTool;
-using DrataVel.Reader.Demo.ToolBar;
 using DrataVel.Reader.Language;
 using Message = DrataVel.Reader.Api.Protocol.Gx.Message;
 namespace DrataVel.Reader.Demo

@@ -11,7 +11,6 @@ using DrataVel.Reader.Api.Protocol;
 using DrataVel.Reader.Demo.Frms;
 using DrataVel.Reader.Language;
 using DevComponents.DotNetBar.Charts;
-using DrataVel.Reader.CSharpDemo;
 using LANGUAGE = DrataVel.Reader.Language;
 using NPOI.SS.UserModel;
 using NPOI.HSSF.Util;

@@ -5,7 +5,6 @@ using DevComponents.Instrumentation;
 using DrataVel.Reader.Api.DAL;
 using DrataVel.Reader.Api.Protocol.Gx;
 using DrataVel.Reader.Api.Utils;
-using DrataVel.Reader.Demo.Common;
 using DrataVel.Reader.Language;
 using System;
 using System.Drawing;

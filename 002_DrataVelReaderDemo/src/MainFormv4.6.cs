@@ -2,17 +2,14 @@ using System;
 using System.Windows.Forms;
 using DrataVel.Reader.Api.DAL;
 using System.IO.Ports;
-using DrataVel.Reader.HAPI;
 using DrataVel.Reader.Api.Utils;
 using DrataVel.Reader.Api.Protocol.Gx;
 using DrataVel.Reader.Demo;
 using DrataVel.Reader.Language;
 using DevComponents.DotNetBar.Metro;
 using DevComponents.DotNetBar;
-using DrataVel.Reader.Demo.Command;
 using DrataVel.Reader.Demo.Frms;
 using DrataVel.Reader.Demo.Entity;
-using DrataVel.Reader.Demo.UserControls;
 using DevComponents.AdvTree;
 namespace DrataVel.Reader.Demo
 {

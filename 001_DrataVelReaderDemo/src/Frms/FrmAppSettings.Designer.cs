@@ -4,7 +4,7 @@ namespace DrataVel.Reader.Demo.Frms
 {
 	public partial class FrmAppSettings : FrmBaseDialog
 	{
-		private MainForm mainForm;
+		private MainFormV4 mainForm;
 		public DrataVel.Reader.Api.DAL.GClient clientConn;
 		private bool isRunning;
 		private object signalLock;

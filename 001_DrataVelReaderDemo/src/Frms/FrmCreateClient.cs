@@ -25,7 +25,7 @@ namespace DrataVel.Reader.Demo.Frms
         /// <summary>
         /// mainForm
         /// </summary>
-        public MainForm mainForm;
+        public MainFormV4 mainForm;
         /// <summary>
         /// 当前连接类型
         /// </summary>
@@ -89,7 +89,7 @@ namespace DrataVel.Reader.Demo.Frms
         /// </summary>
         /// <param name="mainForm">主窗体对象</param>
         /// <param name="connType">连接类型</param>
-        public FrmCreateClient(MainForm mainForm, eConnectType connType)
+        public FrmCreateClient(MainFormV4 mainForm, eConnectType connType)
             : this()
         {
             // Init has to run before SelectedIndex is set below, so dicTextControl already holds

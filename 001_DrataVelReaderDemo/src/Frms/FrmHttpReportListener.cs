@@ -26,7 +26,7 @@ namespace DrataVel.Reader.Demo.Frms
 	{
 		private HttpListener listener;
 
-		private MainForm parent;
+		private MainFormV4 parent;
 
 		private GUdpMulticast udpClient;
 
@@ -75,7 +75,7 @@ namespace DrataVel.Reader.Demo.Frms
 			InitializeComponent();
 		}
 
-		public FrmHttpReportListener(MainForm parent)
+		public FrmHttpReportListener(MainFormV4 parent)
 			: this()
 		{
 			this.parent = parent;

@@ -14,7 +14,7 @@ namespace DrataVel.Reader.Demo.Frms
     /// </summary>
     public class FrmInventoryFilter : FrmBaseDialog
     {
-        private MainForm sourceForm;
+        private MainFormV4 sourceForm;
         public GClient clientConn;
         List<ParamEpcFilter> Filters;
         /// <summary>
@@ -45,7 +45,7 @@ namespace DrataVel.Reader.Demo.Frms
         /// The connection is taken from the main form, which also supplies the tags shown for the
         /// EPC and TID buttons.
         /// </summary>
-        public FrmInventoryFilter(MainForm sourceForm) : this()
+        public FrmInventoryFilter(MainFormV4 sourceForm) : this()
         {
             this.sourceForm = sourceForm;
             clientConn = sourceForm.clientConn;
@@ -236,7 +236,7 @@ namespace DrataVel.Reader.Demo.Frms
         private void btnAddTip_Click(object sender, EventArgs e)
         {
 
-            // sourceForm is set only by the MainForm constructor, so with the other constructors
+            // sourceForm is set only by the MainFormV4 constructor, so with the other constructors
             // these buttons do nothing.
             if (this.sourceForm != null && this.sourceForm.dicTagViewRow != null)
             {

@@ -12,16 +12,14 @@ using DevComponents.DotNetBar;
 using DevComponents.DotNetBar.Charts;
 using DevComponents.DotNetBar.Metro;
 using DrataVel.Reader.Api.Utils;
-using Microsoft.Office.Interop.Excel;
 using DataGridView = System.Windows.Forms.DataGridView;
 using Action = System.Action;
-using App.Startup;
 
 namespace DrataVel.Reader.Demo.Frms
 {
     public class FrmJdChannelReport : BaseForm 
     {
-        private MainForm m_curMainForm;
+        private MainFormV4 m_curMainForm;
         private delegateEncapedJdChannel _delegateJdChannel;
 
         private System.ComponentModel.IContainer components;
@@ -56,7 +54,7 @@ namespace DrataVel.Reader.Demo.Frms
         /// Chains to the parameterless constructor so the controls exist before the parent is
         /// stored.
         /// </summary>
-        private FrmJdChannelReport(MainForm parent)
+        private FrmJdChannelReport(MainFormV4 parent)
             : this()
         {
             m_curMainForm = parent;
@@ -87,7 +85,7 @@ namespace DrataVel.Reader.Demo.Frms
         /// <summary>
         /// Each call builds a new delegate and adds it, so calling twice without CancelSubscribe
         /// attaches the handler twice and only the last one can be removed. Requires m_curMainForm
-        /// set, which only the MainForm constructor does.
+        /// set, which only the MainFormV4 constructor does.
         /// </summary>
         public void Subscribe()
         {

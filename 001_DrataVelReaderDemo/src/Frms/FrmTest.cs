@@ -20,7 +20,7 @@ namespace DrataVel.Reader.Demo.Frms
         /// <summary>
         /// This field is set only by the two-argument constructor and stays null otherwise.
         /// </summary>
-        private MainForm mainForm;
+        private MainFormV4 mainForm;
         /// <summary>
         /// The reader connection that the closing handler stops. It is null when the dialog is
         /// built with no arguments.
@@ -387,7 +387,7 @@ namespace DrataVel.Reader.Demo.Frms
 
         }
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        public FrmTest(MainForm mf, GClient clientConn)
+        public FrmTest(MainFormV4 mf, GClient clientConn)
             : this()
         {
             mainForm = mf;

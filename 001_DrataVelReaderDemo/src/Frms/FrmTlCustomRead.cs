@@ -14,7 +14,7 @@ namespace DrataVel.Reader.Demo.Frms
         /// Keeps the parent form so the chosen tag type can be written back to it. The
         /// parameterless constructor leaves it null.
         /// </summary>
-        public FrmTlCustomRead(MainForm parentForm,DataGridViewRow dgvrSelected)
+        public FrmTlCustomRead(MainFormV4 parentForm,DataGridViewRow dgvrSelected)
             : this()
         {
             this.parentForm = parentForm;
@@ -22,7 +22,7 @@ namespace DrataVel.Reader.Demo.Frms
             this.dgvrSelected = dgvrSelected;
         }
 
-        private MainForm parentForm;
+        private MainFormV4 parentForm;
         private DataGridViewRow dgvrSelected;
 
         private void btnRead_Click(object sender, EventArgs e)
