@@ -33,7 +33,7 @@ namespace DrataVel.Reader.Demo
 			while (counterRunning)
 			{
 				Thread.Sleep(999);
-				Counter.Update(out LMEndwDe1b, out GuRnIWnerk, out errorCount, out counterStatus);
+				Counter.Update(out uniqueTagCount, out totalReadCount, out errorCount, out counterStatus);
 				Echo(new InvokeData(eDisplayType.UpdateGauge, null));
 			}
 		}

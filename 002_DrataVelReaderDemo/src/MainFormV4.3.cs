@@ -17,7 +17,7 @@ namespace DrataVel.Reader.Demo
 		public void EnableButton(eReaderState type)
 		{
 			// Maps a reader state to which controls are usable and which result columns show.
-			// Every Read* case stores currentState as Read, so code that later checks currentState
+			// Every Read* case stores readerState as Read, so code that later checks readerState
 			// cannot tell the protocol-specific reads apart from a plain Read.
 			switch (type)
 			{
@@ -25,7 +25,7 @@ namespace DrataVel.Reader.Demo
 				{
 					// Connected re-enables every option and action button and stops the session
 					// timer. Unlike Free, it also turns on optionButton9 and actionButton2.
-					currentState = eReaderState.Connected;
+					readerState = eReaderState.Connected;
 					optionButton1.Enabled = true;
 					optionButton2.Enabled = true;
 					metroButtonConnectNetWork.Enabled = true;
@@ -50,7 +50,7 @@ namespace DrataVel.Reader.Demo
 				// whatever state they had before.
 				case eReaderState.Disconnected:
 				{
-					currentState = eReaderState.Disconnected;
+					readerState = eReaderState.Disconnected;
 					actionButton1.Enabled = false;
 					actionButton2.Enabled = false;
 					actionButton3.Enabled = false;
@@ -62,7 +62,7 @@ namespace DrataVel.Reader.Demo
 				// all three.
 				case eReaderState.Read:
 				{
-					currentState = eReaderState.Read;
+					readerState = eReaderState.Read;
 					optionButton1.Enabled = false;
 					optionButton2.Enabled = false;
 					metroButtonConnectNetWork.Enabled = false;
@@ -79,10 +79,10 @@ namespace DrataVel.Reader.Demo
 					actionButton3.Enabled = false;
 					// These column lookups by name throw if the grid has no column with that name.
 					// Keep the names in step with the grid's column definitions.
-					dataGrid.Columns["read_count"].Visible = false;
-					dataGrid.Columns["Temperature"].Visible = false;
-					dataGrid.Columns["Protocol"].Visible = false;
-					dataGrid.Columns["ext_data"].Visible = false;
+					dataGrid.Columns["CtesiusLTU27"].Visible = false;
+					dataGrid.Columns["Humidity"].Visible = false;
+					dataGrid.Columns["CtesiusLTU31"].Visible = false;
+					dataGrid.Columns["Nvm2d"].Visible = false;
 					DrataVel.Reader.Demo.Entity.Counter.TimeStart();
 					SignalCountUpdate();
 					ApplyReportInterval();
@@ -94,7 +94,7 @@ namespace DrataVel.Reader.Demo
 				{
 					// The humidity read only turns Temperature on. It leaves read_count, Protocol
 					// and ext_data as the previous state set them.
-					currentState = eReaderState.Read;
+					readerState = eReaderState.Read;
 					optionButton1.Enabled = false;
 					optionButton2.Enabled = false;
 					metroButtonConnectNetWork.Enabled = false;
@@ -111,14 +111,14 @@ namespace DrataVel.Reader.Demo
 					actionButton3.Enabled = false;
 					// Column visibility is changed here but never reset in Free or Connected. The
 					// next Read* case must set every column it depends on.
-					dataGrid.Columns["Temperature"].Visible = true;
+					dataGrid.Columns["Humidity"].Visible = true;
 					DrataVel.Reader.Demo.Entity.Counter.TimeStart();
 					ClearUpdateFlag();
 					return;
 				}
 				case eReaderState.ReadCtesiusLtu27:
 				{
-					currentState = eReaderState.Read;
+					readerState = eReaderState.Read;
 					optionButton1.Enabled = false;
 					optionButton2.Enabled = false;
 					metroButtonConnectNetWork.Enabled = false;
@@ -133,16 +133,16 @@ namespace DrataVel.Reader.Demo
 					optionButton12.Enabled = false;
 					actionButton2.Enabled = false;
 					actionButton3.Enabled = false;
-					dataGrid.Columns["ext_data"].Visible = false;
-					dataGrid.Columns["Protocol"].Visible = false;
-					dataGrid.Columns["read_count"].Visible = true;
+					dataGrid.Columns["Nvm2d"].Visible = false;
+					dataGrid.Columns["CtesiusLTU31"].Visible = false;
+					dataGrid.Columns["CtesiusLTU27"].Visible = true;
 					DrataVel.Reader.Demo.Entity.Counter.TimeStart();
 					ClearUpdateFlag();
 					return;
 				}
 				case eReaderState.ReadCtesiusLtu31:
 				{
-					currentState = eReaderState.Read;
+					readerState = eReaderState.Read;
 					optionButton1.Enabled = false;
 					optionButton2.Enabled = false;
 					metroButtonConnectNetWork.Enabled = false;
@@ -157,16 +157,16 @@ namespace DrataVel.Reader.Demo
 					optionButton12.Enabled = false;
 					actionButton2.Enabled = false;
 					actionButton3.Enabled = false;
-					dataGrid.Columns["ext_data"].Visible = false;
-					dataGrid.Columns["read_count"].Visible = false;
-					dataGrid.Columns["Protocol"].Visible = true;
+					dataGrid.Columns["Nvm2d"].Visible = false;
+					dataGrid.Columns["CtesiusLTU27"].Visible = false;
+					dataGrid.Columns["CtesiusLTU31"].Visible = true;
 					DrataVel.Reader.Demo.Entity.Counter.TimeStart();
 					ClearUpdateFlag();
 					return;
 				}
 				case eReaderState.ReadCtesiusMagnusS3:
 				{
-					currentState = eReaderState.Read;
+					readerState = eReaderState.Read;
 					optionButton1.Enabled = false;
 					optionButton2.Enabled = false;
 					metroButtonConnectNetWork.Enabled = false;
@@ -181,16 +181,16 @@ namespace DrataVel.Reader.Demo
 					optionButton12.Enabled = false;
 					actionButton2.Enabled = false;
 					actionButton3.Enabled = false;
-					dataGrid.Columns["ext_data"].Visible = false;
-					dataGrid.Columns["read_count"].Visible = false;
-					dataGrid.Columns["Protocol"].Visible = true;
+					dataGrid.Columns["Nvm2d"].Visible = false;
+					dataGrid.Columns["CtesiusLTU27"].Visible = false;
+					dataGrid.Columns["CtesiusLTU31"].Visible = true;
 					DrataVel.Reader.Demo.Entity.Counter.TimeStart();
 					ClearUpdateFlag();
 					return;
 				}
 				case eReaderState.ReadNmv2d:
 				{
-					currentState = eReaderState.Read;
+					readerState = eReaderState.Read;
 					optionButton1.Enabled = false;
 					optionButton2.Enabled = false;
 					metroButtonConnectNetWork.Enabled = false;
@@ -205,16 +205,16 @@ namespace DrataVel.Reader.Demo
 					optionButton12.Enabled = false;
 					actionButton2.Enabled = false;
 					actionButton3.Enabled = false;
-					dataGrid.Columns["read_count"].Visible = false;
-					dataGrid.Columns["Protocol"].Visible = false;
-					dataGrid.Columns["ext_data"].Visible = true;
+					dataGrid.Columns["CtesiusLTU27"].Visible = false;
+					dataGrid.Columns["CtesiusLTU31"].Visible = false;
+					dataGrid.Columns["Nvm2d"].Visible = true;
 					DrataVel.Reader.Demo.Entity.Counter.TimeStart();
 					ClearUpdateFlag();
 					return;
 				}
 				case eReaderState.ReadQuanray:
 				{
-					currentState = eReaderState.Read;
+					readerState = eReaderState.Read;
 					optionButton1.Enabled = false;
 					optionButton2.Enabled = false;
 					metroButtonConnectNetWork.Enabled = false;
@@ -229,16 +229,16 @@ namespace DrataVel.Reader.Demo
 					optionButton12.Enabled = false;
 					actionButton2.Enabled = false;
 					actionButton3.Enabled = false;
-					dataGrid.Columns["read_count"].Visible = false;
-					dataGrid.Columns["Protocol"].Visible = false;
-					dataGrid.Columns["ext_data"].Visible = false;
+					dataGrid.Columns["CtesiusLTU27"].Visible = false;
+					dataGrid.Columns["CtesiusLTU31"].Visible = false;
+					dataGrid.Columns["Nvm2d"].Visible = false;
 					DrataVel.Reader.Demo.Entity.Counter.TimeStart();
 					ClearUpdateFlag();
 					return;
 				}
 				case eReaderState.ReadIlian:
 				{
-					currentState = eReaderState.Read;
+					readerState = eReaderState.Read;
 					optionButton1.Enabled = false;
 					optionButton2.Enabled = false;
 					metroButtonConnectNetWork.Enabled = false;
@@ -253,16 +253,16 @@ namespace DrataVel.Reader.Demo
 					optionButton12.Enabled = false;
 					actionButton2.Enabled = false;
 					actionButton3.Enabled = false;
-					dataGrid.Columns["read_count"].Visible = false;
-					dataGrid.Columns["Protocol"].Visible = false;
-					dataGrid.Columns["ext_data"].Visible = true;
+					dataGrid.Columns["CtesiusLTU27"].Visible = false;
+					dataGrid.Columns["CtesiusLTU31"].Visible = false;
+					dataGrid.Columns["Nvm2d"].Visible = true;
 					DrataVel.Reader.Demo.Entity.Counter.TimeStart();
 					ClearUpdateFlag();
 					return;
 				}
 				case eReaderState.ReadHybrid:
 				{
-					currentState = eReaderState.Read;
+					readerState = eReaderState.Read;
 					optionButton1.Enabled = false;
 					optionButton2.Enabled = false;
 					metroButtonConnectNetWork.Enabled = false;
@@ -277,10 +277,10 @@ namespace DrataVel.Reader.Demo
 					optionButton12.Enabled = false;
 					actionButton2.Enabled = false;
 					actionButton3.Enabled = false;
-					dataGrid.Columns["read_count"].Visible = false;
-					dataGrid.Columns["Temperature"].Visible = false;
-					dataGrid.Columns["Protocol"].Visible = false;
-					dataGrid.Columns["ext_data"].Visible = false;
+					dataGrid.Columns["CtesiusLTU27"].Visible = false;
+					dataGrid.Columns["Humidity"].Visible = false;
+					dataGrid.Columns["CtesiusLTU31"].Visible = false;
+					dataGrid.Columns["Nvm2d"].Visible = false;
 					DrataVel.Reader.Demo.Entity.Counter.TimeStart();
 					SignalCountUpdate();
 					ClearUpdateFlag();
@@ -290,7 +290,7 @@ namespace DrataVel.Reader.Demo
 				// from Read back to Free therefore does not restore those two.
 				case eReaderState.Free:
 				{
-					currentState = eReaderState.Free;
+					readerState = eReaderState.Free;
 					optionButton1.Enabled = true;
 					optionButton2.Enabled = true;
 					metroButtonConnectNetWork.Enabled = true;
@@ -405,7 +405,7 @@ namespace DrataVel.Reader.Demo
 					{
 						// The timeout is only set for cycle inventory. An empty or non-numeric
 						// count makes the whole method return null.
-						oBaseInventory.Timeout = uint.Parse(countTextBox.Text.Trim());
+						oBaseInventory.Timeout = uint.Parse(numericTextBox.Text.Trim());
 					}
 					msg = oBaseInventory;
 				}
@@ -427,7 +427,7 @@ namespace DrataVel.Reader.Demo
 					}
 					if (gbCycleInventory.Checked)
 					{
-						oBaseInventory.Timeout = uint.Parse(countTextBox.Text.Trim());
+						oBaseInventory.Timeout = uint.Parse(numericTextBox.Text.Trim());
 					}
 					msg = oBaseInventory;
 				}
@@ -444,7 +444,7 @@ namespace DrataVel.Reader.Demo
 					}
 					if (gbCycleInventory.Checked)
 					{
-						oBaseInventory.Timeout = uint.Parse(countTextBox.Text.Trim());
+						oBaseInventory.Timeout = uint.Parse(numericTextBox.Text.Trim());
 					}
 					msg = oBaseInventory;
 				}
@@ -461,7 +461,7 @@ namespace DrataVel.Reader.Demo
 					}
 					if (gbCycleInventory.Checked)
 					{
-						oBaseInventory.Timeout = uint.Parse(countTextBox.Text.Trim());
+						oBaseInventory.Timeout = uint.Parse(numericTextBox.Text.Trim());
 					}
 					msg = oBaseInventory;
 				}
@@ -474,7 +474,7 @@ namespace DrataVel.Reader.Demo
 					oBaseInventory.InventoryMode = (byte)uiTagProtocol;
 					if (gbCycleInventory.Checked)
 					{
-						oBaseInventory.Timeout = uint.Parse(countTextBox.Text.Trim());
+						oBaseInventory.Timeout = uint.Parse(numericTextBox.Text.Trim());
 					}
 					msg = oBaseInventory;
 				}
@@ -485,7 +485,7 @@ namespace DrataVel.Reader.Demo
 					oBaseInventory.InventoryMode = (byte)uiTagProtocol;
 					if (gbCycleInventory.Checked)
 					{
-						oBaseInventory.Timeout = uint.Parse(countTextBox.Text.Trim());
+						oBaseInventory.Timeout = uint.Parse(numericTextBox.Text.Trim());
 					}
 					msg = oBaseInventory;
 				}
@@ -616,11 +616,11 @@ namespace DrataVel.Reader.Demo
 						oBaseInventory.InventoryMode = (byte)uiTagProtocol;
 						if (gbCycleInventory.Checked)
 						{
-							oBaseInventory.Timeout = uint.Parse(countTextBox.Text.Trim());
+							oBaseInventory.Timeout = uint.Parse(numericTextBox.Text.Trim());
 						}
 						// The dialog edits oBaseInventory in place. Only OK adopts it as the
 						// command to send.
-						FrmEpcCustomRead frmEpcCustomRead = new FrmEpcCustomRead(oBaseInventory, getFastSwitchArea());
+						FrmEpcCustomRead frmEpcCustomRead = new FrmEpcCustomRead(oBaseInventory, GetActiveRow());
 						DialogResult dr = frmEpcCustomRead.ShowDialog();
 						if (DialogResult.OK == dr)
 						{
@@ -637,7 +637,7 @@ namespace DrataVel.Reader.Demo
 						oBaseInventory.InventoryMode = (byte)uiTagProtocol;
 						if (gbCycleInventory.Checked)
 						{
-							oBaseInventory.Timeout = uint.Parse(countTextBox.Text.Trim());
+							oBaseInventory.Timeout = uint.Parse(numericTextBox.Text.Trim());
 						}
 						Frm6bCustomRead frm6bCustomRead = new Frm6bCustomRead(oBaseInventory);
 						DialogResult dr = frm6bCustomRead.ShowDialog();
@@ -653,9 +653,9 @@ namespace DrataVel.Reader.Demo
 						oBaseInventory.InventoryMode = (byte)uiTagProtocol;
 						if (gbCycleInventory.Checked)
 						{
-							oBaseInventory.Timeout = uint.Parse(countTextBox.Text.Trim());
+							oBaseInventory.Timeout = uint.Parse(numericTextBox.Text.Trim());
 						}
-						FrmGbCustomRead frmGbCustomRead = new FrmGbCustomRead(oBaseInventory, getFastSwitchArea());
+						FrmGbCustomRead frmGbCustomRead = new FrmGbCustomRead(oBaseInventory, GetActiveRow());
 						DialogResult dr = frmGbCustomRead.ShowDialog();
 						if (DialogResult.OK == dr)
 						{
@@ -669,9 +669,9 @@ namespace DrataVel.Reader.Demo
 						oBaseInventory.InventoryMode = (byte)uiTagProtocol;
 						if (gbCycleInventory.Checked)
 						{
-							oBaseInventory.Timeout = uint.Parse(countTextBox.Text.Trim());
+							oBaseInventory.Timeout = uint.Parse(numericTextBox.Text.Trim());
 						}
-						FrmGJbCustomRead frmGJbCustomRead = new FrmGJbCustomRead(oBaseInventory, getFastSwitchArea());
+						FrmGJbCustomRead frmGJbCustomRead = new FrmGJbCustomRead(oBaseInventory, GetActiveRow());
 						DialogResult dr = frmGJbCustomRead.ShowDialog();
 						if (DialogResult.OK == dr)
 						{
@@ -683,7 +683,7 @@ namespace DrataVel.Reader.Demo
 						// The TL dialog takes the form itself and sets inventoryTlTagType instead
 						// of editing a message. Tag type 0 sends TL and 1 sends TL FM0. Any other
 						// value sends nothing.
-						FrmTlCustomRead frmTlCustomRead = new FrmTlCustomRead(this, getFastSwitchArea());
+						FrmTlCustomRead frmTlCustomRead = new FrmTlCustomRead(this, GetActiveRow());
 						DialogResult dr = frmTlCustomRead.ShowDialog();
 						if (DialogResult.OK == dr)
 						{

@@ -301,7 +301,7 @@ namespace DrataVel.Reader.Demo
         /// <summary>
         /// The encoding items act as a radio group: all are unchecked, then the clicked one is
         /// checked. Tags that are not a byte raise an exception that is swallowed, leaving
-        /// selectedEncoding unchanged.
+        /// tagEncoding unchanged.
         /// </summary>
         private void EncodingMenuItemClicked(object sender, ToolStripItemClickedEventArgs e)
         {
@@ -311,7 +311,7 @@ namespace DrataVel.Reader.Demo
                 if (ti != null)
                 {
                     //clear
-                    foreach (object o in dropDownMenu.DropDownItems)
+                    foreach (object o in viewDropDown.DropDownItems)
                     {
                         ToolStripMenuItem tmp = o as ToolStripMenuItem;
                         if (tmp != null)
@@ -321,7 +321,7 @@ namespace DrataVel.Reader.Demo
                     }
                     //set new
                     ti.Checked = true;
-                    selectedEncoding = (eEncoding)Byte.Parse(ti.Tag.ToString());
+                    tagEncoding = (eEncoding)Byte.Parse(ti.Tag.ToString());
                 }
             }
             catch
@@ -346,7 +346,7 @@ namespace DrataVel.Reader.Demo
             }
             // Disabled pages and disabled boxes are skipped, so antennas beyond the reader's count
             // are never checked.
-            foreach (Control tabContrl in this.antennaPanel.Controls)
+            foreach (Control tabContrl in this.pageSlider.Controls)
             {
                 DevComponents.DotNetBar.Controls.PageSliderPage tab = tabContrl as DevComponents.DotNetBar.Controls.PageSliderPage;
                 if (tab == null || !tab.Enabled)
@@ -372,7 +372,7 @@ namespace DrataVel.Reader.Demo
             }
             if (bCheck)
             {
-                foreach (Control tabContrl in this.antennaPanel.Controls)
+                foreach (Control tabContrl in this.pageSlider.Controls)
                 {
                     DevComponents.DotNetBar.Controls.PageSliderPage tab = tabContrl as DevComponents.DotNetBar.Controls.PageSliderPage;
                     if (tab == null || !tab.Enabled)
@@ -469,7 +469,7 @@ namespace DrataVel.Reader.Demo
                     clientConn.SendSynMsg(gpf);
                     if (gpf.RtCode == (byte)0x00)
                     {
-                        foreach (Control tabContrl in this.antennaPanel.Controls)
+                        foreach (Control tabContrl in this.pageSlider.Controls)
                         {
                             DevComponents.DotNetBar.Controls.PageSliderPage tab = tabContrl as DevComponents.DotNetBar.Controls.PageSliderPage;
                             if (tab == null || !tab.Enabled)
@@ -535,7 +535,7 @@ namespace DrataVel.Reader.Demo
                 MsgBaseInventoryHybrid msg = new MsgBaseInventoryHybrid();
                 msg.AntennaEnable = uint.Parse(antennaControl.Tag.ToString());
                 msg.InventoryMode = Byte.Parse(inventoryModeHolder.Tag.ToString());
-                Form f = new DrataVel.Reader.Demo.Frms.FrmHybridRead(msg, getSelectedEpcEntity());
+                Form f = new DrataVel.Reader.Demo.Frms.FrmHybridRead(msg, GetActiveRow());
                 f.ShowDialog();
                 
                 if (f.DialogResult== DialogResult.OK)
@@ -626,16 +626,16 @@ namespace DrataVel.Reader.Demo
         private void ShowAntennaHubDetail(object sender, DataGridViewCellMouseEventArgs e)
         {
             // While a plain Read is running, the tag table is live, so no detail dialog is opened.
-            if (currentState == eReaderState.Read)
+            if (readerState == eReaderState.Read)
             {
                 return;
             }
 
-            // Only the 16 columns after iPointResult count as antenna columns. Column iPointResult
+            // Only the 16 columns after antennaPower count as antenna columns. Column antennaPower
             // + n maps to port n, for n from 1 to 16.
-            if (e.ColumnIndex <= iPointResult || e.ColumnIndex > (iPointResult + 16))
+            if (e.ColumnIndex <= antennaPower || e.ColumnIndex > (antennaPower + 16))
             { return; }
-            int iPort = e.ColumnIndex - iPointResult;
+            int iPort = e.ColumnIndex - antennaPower;
 
             Dictionary<string, TagRow> dic = GetAntennaTagTable(iPort);
             // No dialog opens for a port with no tags.
@@ -663,7 +663,7 @@ namespace DrataVel.Reader.Demo
         private void UpdateMenuEnabledState(object sender, CancelEventArgs e)
         {
             // The tag actions need a selected row and a table that is not updating.
-            if (getSelectedEpcEntity() == null || currentState == eReaderState.Read)
+            if (GetActiveRow() == null || readerState == eReaderState.Read)
             {
                 filterMenuItem.Enabled = false;
                 deleteMenuItem.Enabled = false;
@@ -693,17 +693,17 @@ namespace DrataVel.Reader.Demo
 
         private void OnReadButtonClick(object sender, EventArgs e)
         {
-            TsbDelete_Click(null, null);
+            StopInventory(null, null);
         }
         private void OnSecondaryClick(object sender, EventArgs e)
         {
-            tsbClrAllTag_Click(null, null);
+            ResetInventoryData(null, null);
         }
         private void ResetInventoryData(object sender/*清除按钮传进去的参数*/, EventArgs e/*清除按钮传进去的参数*/)
         {
-            // Clearing happens under tagLock so a receive thread cannot add rows to the table or
+            // Clearing happens under dataLock so a receive thread cannot add rows to the table or
             // dictionary halfway through the reset.
-            lock (tagLock)
+            lock (dataLock)
             {
                 if (dataGrid != null)
                 {
@@ -725,15 +725,15 @@ namespace DrataVel.Reader.Demo
                 // The mode index selects the dialog: 0 and 3 open a read/write test, while 1 and 2
                 // are unsupported. Other values do nothing.
                 int iIndex = int.Parse(inventoryModeControl.Tag.ToString());
-                DataGridViewRow epc = getSelectedEpcEntity();
+                DataGridViewRow epc = GetActiveRow();
                 uint ant = uint.Parse(antennaControl.Tag.ToString());
                 if (iIndex == 0)
                 {
                     Frms.FrmPerformanceRw frm = new Frms.FrmPerformanceRw(clientConn, epc, ant);
-                    // menuEnabledFlag stays false while the modal test dialog runs.
-                    menuEnabledFlag = false;
+                    // isReadingEnabled stays false while the modal test dialog runs.
+                    isReadingEnabled = false;
                     frm.ShowDialog();
-                    menuEnabledFlag = true;
+                    isReadingEnabled = true;
                 }
                 else if (1 == iIndex)
                 {
@@ -746,9 +746,9 @@ namespace DrataVel.Reader.Demo
                 else if (3 == iIndex)
                 {
                     Frms.FrmPerformanceGJbRw frm = new Frms.FrmPerformanceGJbRw(clientConn, epc, ant);
-                    menuEnabledFlag = false;
+                    isReadingEnabled = false;
                     frm.ShowDialog();
-                    menuEnabledFlag = true;
+                    isReadingEnabled = true;
                 }
             }
         }
@@ -790,16 +790,16 @@ namespace DrataVel.Reader.Demo
 
         private void SignalCountUpdate()
         {
-            // This only runs when groupUdp is unchecked. A bad number in countTextBox skips the
+            // This only runs when gbCycleInventory is unchecked. A bad number in numericTextBox skips the
             // pulse through the empty catch.
-            if (!groupUdp.Checked)
+            if (!gbCycleInventory.Checked)
             {
                 StartWorkerOnce();
                 try
                 {
                     if (stopOnTimeoutCheck.Checked)
                     {
-                        waitTimeout = Int32.Parse(countTextBox.Text.Trim());
+                        waitTimeout = Int32.Parse(numericTextBox.Text.Trim());
                     }
                     lock (stopSignal)
                     {

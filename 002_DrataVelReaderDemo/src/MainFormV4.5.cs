@@ -36,7 +36,7 @@ System.Threading.ThreadPool.QueueUserWorkItem(new System.Threading.WaitCallback(
 private void SyncSourceChecked(object sender, EventArgs e)
 {if (stopOnTimeoutCheck.Checked){repeatCheck.Checked = true;}}
 [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-private void ApplyReportInterval(){try{if (clearCheck.Checked){clearTimeout = int.Parse(((Control)clearTimeoutInput).Text.Trim()); 
+private void ApplyReportInterval(){try{if (clearCheck.Checked){clearTimeout = int.Parse(((Control)intervalTextBox).Text.Trim()); 
 // Intervals below 1000 ms are raised to 1000; text that does not parse is ignored and leaves both
 // the interval and the loop as they were.
 if (clearTimeout < 1000){clearTimeout = 1000;}StartReaderThreadOnce();}}catch{ }}
@@ -76,20 +76,20 @@ private void ConnectLogSession()
     // The session writer opens only once while it is null; if opening fails it is closed and set
     // back to null so the next call tries again, and the header is written only after a successful
     // open.
-    if (sessionLogCheck.Checked && sessionWriter == null)
+    if (optionCheckItemOne.Checked && activeReader == null)
         {
 
             try
             {
-				 sessionWriter = new AppHost.ClipboardService();
-                    if (!sessionWriter.Open(sessionAddress))
+				 activeReader = new AppHost.ClipboardService();
+                    if (!activeReader.Open(sessionAddress))
                     {
-                        sessionWriter.Close();
-                        sessionWriter = null;
+                        activeReader.Close();
+                        activeReader = null;
                         return;
                     }
 				string header = ResourceStrings.Messages.GetString(770);
-                    sessionWriter.Write(header);
+                    activeReader.Write(header);
             }
             catch { }
         }
@@ -122,14 +122,14 @@ private void LogTagToSession(TagRow tag)
 			LogRunTag(tag);
             // Reads are sent to the session only while the box is ticked and a writer is open;
             // write errors are swallowed so a lost session never stops the tag display.
-            if (!sessionLogCheck.Checked || tag == null || sessionWriter == null)
+            if (!optionCheckItemOne.Checked || tag == null || activeReader == null)
             {
                 return;
             }
             try
             {
                 string strDec = string.Format(ResourceStrings.Messages.GetString(902), tag.Type, tag.Epc, (tag.Tid == null ? "" : tag.Tid), (tag.Userdata == null ? "" : tag.Userdata), tag.AntId, tag.Rssi, tag.Frequency, tag.Phase, DateTimeUtils.Now);
-                sessionWriter.Write(strDec);
+                activeReader.Write(strDec);
             }
             catch { }
         }		
@@ -155,10 +155,10 @@ private void CloseLogSession()
             {
                 // Setting the field to null after Close lets ConnectLogSession open a new writer
                 // later.
-                if (sessionWriter != null)
+                if (activeReader != null)
                 {
-                    sessionWriter.Close();
-                    sessionWriter = null;
+                    activeReader.Close();
+                    activeReader = null;
                 }
             }
             catch { }
@@ -178,11 +178,11 @@ private void CloseRunSession()
 }
 [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
 private void SyncRunAutoChecked(object sender, EventArgs e)
-{clearCheck.Checked = recordCheck.Checked;}
+{clearCheck.Checked = optionCheckItemTwo.Checked;}
 [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
 private void LogRunTag(TagRow tag)
         {
-            if (!recordCheck.Checked || tag == null)
+            if (!optionCheckItemTwo.Checked || tag == null)
             {
                 return;
             }
@@ -201,9 +201,9 @@ private void LogRunTag(TagRow tag)
         {
             // Headers are reset only when something was stored, so clearing an empty table leaves
             // them untouched.
-            if (antennaTags != null && antennaTags.Count > 0)
+            if (tagRowsByIndex != null && tagRowsByIndex.Count > 0)
             {
-                antennaTags.Clear();
+                tagRowsByIndex.Clear();
                 ResetAntennaColumnHeaders();
             }
         }
@@ -224,7 +224,7 @@ private void AddTagToAntennaTable(TagRow tag)
                 // form.
                 string key = tag.Epc + ResourceStrings.Messages.GetString(1038) + tag.Tid;
 
-                if (!antennaTags.ContainsKey((int)tag.AntId))
+                if (!tagRowsByIndex.ContainsKey((int)tag.AntId))
                 {
                     Dictionary<string, TagRow> row2 = new Dictionary<string, TagRow>();
                     // A clone is stored so the cached entry owns its counts and later reads do not
@@ -234,7 +234,7 @@ private void AddTagToAntennaTable(TagRow tag)
                     // add to it through plusChildAntId.
                     rd.InitChildAntId(rd.ChildAnt);
                     row2.Add(key, rd);
-                    antennaTags.Add((int)rd.AntId, row2);
+                    tagRowsByIndex.Add((int)rd.AntId, row2);
 
                     // The column header changes only the first time an antenna appears;
                     // ClearAntennaTags puts all headers back.
@@ -242,7 +242,7 @@ private void AddTagToAntennaTable(TagRow tag)
                 }
                 else
                 {
-                    Dictionary<string, TagRow> row = antennaTags[(int)tag.AntId];
+                    Dictionary<string, TagRow> row = tagRowsByIndex[(int)tag.AntId];
                     if (row.ContainsKey(key))
                     {
                         TagRow rr = row[key];
@@ -265,9 +265,9 @@ private void AddTagToAntennaTable(TagRow tag)
 [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
 private Dictionary<string, TagRow> GetAntennaTagTable(int antId)
         {
-            if (antennaTags != null && antennaTags.ContainsKey(antId))
+            if (tagRowsByIndex != null && tagRowsByIndex.ContainsKey(antId))
             {
-                return antennaTags[antId];
+                return tagRowsByIndex[antId];
             }
             return null;
         }
@@ -356,10 +356,10 @@ private void StartMessageWorker(){apiLogRunning = true;System.Threading.ThreadPo
 [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
 public void OnApiLogMsg(string msg)
         {
-            // Once the queue holds maxPendingMessages the new message is dropped, but the pulse
+            // Once the queue holds maxLogLength the new message is dropped, but the pulse
             // below still wakes the worker so it drains the backlog. The count is read outside the
             // lock, so the limit can be overrun slightly under concurrency.
-            if (pendingMessages.Count < maxPendingMessages)
+            if (pendingMessages.Count < maxLogLength)
             {
                 // Throws on a null msg; blank messages are replaced with a fixed resource text so
                 // the log still shows that something arrived.
@@ -388,7 +388,7 @@ public void OnApiLogMsg(string msg)
 [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
 public void OnEncapedTagEpcLog(EncapedLogBaseEpcInfo msg)
         {
-            if (!menuEnabledFlag || msg == null) 
+            if (!isReadingEnabled || msg == null) 
             {
                 return;
             }
@@ -396,7 +396,7 @@ public void OnEncapedTagEpcLog(EncapedLogBaseEpcInfo msg)
             // that case it still beeps, is logged and counted like a good read.
             if (msg.logBaseEpcInfo.Result != 0)
             {
-                if (!showFailedCheck.Checked)
+                if (!optionCheckItemThree.Checked)
                 {
                     return;
                 }
@@ -405,7 +405,7 @@ public void OnEncapedTagEpcLog(EncapedLogBaseEpcInfo msg)
             ReadBeep();
 
             DataGridViewRow row = null;
-            lock (tagLock)
+            lock (dataLock)
             {
                 try
                 {
@@ -488,7 +488,7 @@ public void OnEncapedTagEpcLog(EncapedLogBaseEpcInfo msg)
                         );
                         dicTagViewRow.Add(key, row);
                         // The new-tag count and the grid dictionary are updated together inside
-                        // tagLock, so the count of distinct tags matches the number of rows.
+                        // dataLock, so the count of distinct tags matches the number of rows.
                         Counter.AddTag(tagRow.PrimaryKey);
                         row.Tag = tagRow;
                         Echo(new InvokeData(eDisplayType.ShowNewTag, row));
@@ -524,20 +524,20 @@ public void delegateEncapedTagEpcOver(EncapedLogBaseEpcOver msg)
 [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
 public void OnEncapedTagEpcGroupReport(EncapedLogBaseEpcGroupReport msg)
         {
-            if (!menuEnabledFlag || msg == null) 
+            if (!isReadingEnabled || msg == null) 
             {
                 return;
             }
             // Group reports do not beep; only single EPC and 6B reads call ReadBeep.
             if (msg.logBaseEpcGroupReport.Result != 0)
             {
-                if (!showFailedCheck.Checked)
+                if (!optionCheckItemThree.Checked)
                 {
                     return;
                 }
             }           
             DataGridViewRow row = null;
-            lock (tagLock)
+            lock (dataLock)
             {
                 try
                 {
@@ -666,7 +666,7 @@ public void delegateEncapedMcuTemperature(EncapedLogBaseMcuTemperature msg)
 [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
 public void OnEncapedTag6bLog(EncapedLogBase6bInfo msg)
         {
-            if (!menuEnabledFlag || msg == null) 
+            if (!isReadingEnabled || msg == null) 
             {
                 return;
             }
@@ -680,7 +680,7 @@ public void OnEncapedTag6bLog(EncapedLogBase6bInfo msg)
             ReadBeep();
 
             DataGridViewRow row = null;
-            lock (tagLock)
+            lock (dataLock)
             {
                 // msg was already tested for null on entry, so this test always passes.
                 if (msg != null)

@@ -42,22 +42,22 @@ namespace DrataVel.Reader.Demo
                             // turns green.
                             if (null != clientConn)
                             {
-                                linkState.Text = clientConn.Name;
+                                statusLabelThree.Text = clientConn.Name;
                             }
-                            linkState.ForeColor = Color.Green;
+                            statusLabelThree.ForeColor = Color.Green;
                         }
                         else
                         {
-                            linkState.Text = RCL.Val("#jA8rOCAuxeX2UbJ4x8");
-                            linkState.ForeColor = Color.Red;
+                            statusLabelThree.Text = RCL.Val("#jA8rOCAuxeX2UbJ4x8");
+                            statusLabelThree.ForeColor = Color.Red;
                         }
-                        MarginStatusStrip.Refresh();
+                        statusStrip.Refresh();
                         // The login is queued on the thread pool for every online change, both
-                        // connect and disconnect, so authLogin runs off the UI thread. It must
+                        // connect and disconnect, so FlashHeart runs off the UI thread. It must
                         // marshal back itself if it touches controls.
                         if (AppConfigControl.Instance.AuthMode.Equals("Login_By_Server"))
                         {
-                            ThreadPool.QueueUserWorkItem(authLogin);
+                            ThreadPool.QueueUserWorkItem(FlashHeart);
                         }
                         break;
                     case eDisplayType.ApiLog:
@@ -95,14 +95,13 @@ namespace DrataVel.Reader.Demo
                             // fails the cast, and the whole update for this tag is skipped.
                             long count = ((long)(dr.Cells["TimeCount"].Value)) + 1;
                             dr.Cells["TimeCount"].Value = count;
-                            // Columns exist as Ant1 to Ant16, so only those ids get a per-antenna
-                            // count. For AntId 3 the cell "Ant3" goes up by one. A higher id still
-                            // counts in TimeCount only.
+                            // Only ids 1 to 16 get a per-antenna count. For AntId 3 the cell
+                            // "分组3" goes up by one. A higher id still counts in TimeCount only.
                             if (tag.AntId <= 16)
                             {
                                 // The cast needs the antenna cell to be seeded with a long when
                                 // the row is created.
-                                dr.Cells["Ant" + tag.AntId.ToString()].Value = ((long)dr.Cells["Ant" + tag.AntId.ToString()].Value) + 1;
+                                dr.Cells["分组" + tag.AntId.ToString()].Value = ((long)dr.Cells["分组" + tag.AntId.ToString()].Value) + 1;
                             }
                             // Each optional field is written only when the new read carries a
                             // value. An empty string leaves the last shown value in place. The
@@ -433,12 +432,12 @@ namespace DrataVel.Reader.Demo
                         }
                         break;
                     // The gauge reads the form's counters, not invo.Data. Callers only raise the
-                    // event after updating MainTagTimes, MainSpeedTimes, errorCount and
+                    // event after updating uniqueTagCount, totalReadCount, errorCount and
                     // counterStatus.
                     case eDisplayType.UpdateGauge:           //更新速度
                         {
-                            ((NumericIndicator)this.speedGauge.GaugeItems["strtagCount"]).Text = MainTagTimes.ToString();
-                            ((NumericIndicator)this.speedGauge.GaugeItems["strSpeed"]).Text = MainSpeedTimes.ToString();
+                            ((NumericIndicator)this.speedGauge.GaugeItems["strtagCount"]).Text = uniqueTagCount.ToString();
+                            ((NumericIndicator)this.speedGauge.GaugeItems["strSpeed"]).Text = totalReadCount.ToString();
                             ((NumericIndicator)this.speedGauge.GaugeItems["strTime"]).Text = errorCount.ToString() + " s";
                             ((NumericIndicator)this.speedGauge.GaugeItems["strTotalTag"]).Text = counterStatus;
                             // The needle follows the same errorCount value that the strTime
@@ -452,12 +451,12 @@ namespace DrataVel.Reader.Demo
                             // while it was off get painted. False turns it off without a refresh.
                             if (((Boolean)invo.Data))
                             {
-                                EnableWindow(dataGrid.Handle, 11, true, 0);
+                                SendMessage(dataGrid.Handle, 11, true, 0);
                                 dataGrid.Refresh();
                             }
                             else
                             {
-                                EnableWindow(dataGrid.Handle, 11, false, 0);
+                                SendMessage(dataGrid.Handle, 11, false, 0);
                             }
                         }
                         break;

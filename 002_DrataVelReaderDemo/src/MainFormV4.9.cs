@@ -165,7 +165,7 @@ namespace DrataVel.Reader.Demo
         {
             try
             {
-                this.DBIPhoxS3E.Text = "";
+                this.logControl.Text = "";
             }
             catch { }
         }

@@ -431,7 +431,7 @@ namespace DrataVel.Reader.Demo
         /// change.
         /// </summary>
         [MethodImpl(MethodImplOptions.NoInlining)]
-        protected override void WndProc(ref Message m)
+        protected override void WndProc(ref System.Windows.Forms.Message m)
         {
             try
             {

@@ -137,7 +137,7 @@ tag.TemperatureCelsius,
 
             // The raw frame dump runs after the lock is released and whether or not a row was
             // built. It only needs msgData.
-            if (cbkShowDebug.Checked)
+            if (rawDataLogCheck.Checked)
             {
                 OnApiLogMsg("Data(原始数据):" + Util.BytesToHexString(msg.logBaseGbInfo.msgData) + "\r\n");
             }
@@ -255,7 +255,7 @@ tag.TemperatureCelsius,
                 }
             }
 
-            if (cbkShowDebug.Checked)
+            if (rawDataLogCheck.Checked)
             {
                 OnApiLogMsg(("Data(原始数据):" + Util.BytesToHexString(msg.logBaseGJbInfo.msgData)) + "\r\n");
             }
@@ -360,7 +360,7 @@ tag.TemperatureCelsius,
                 }
             }
 
-            if (cbkShowDebug.Checked)
+            if (rawDataLogCheck.Checked)
             {
                 OnApiLogMsg("Data(原始数据):" + Util.BytesToHexString(msg.logBaseTlInfo.msgData) + "\r\n");
             }
@@ -466,7 +466,7 @@ tag.TemperatureCelsius,
                 }
             }
 
-            if (cbkShowDebug.Checked)
+            if (rawDataLogCheck.Checked)
             {
                 OnApiLogMsg("Data(原始数据):" + Util.BytesToHexString(msg.logBase6dInfo.msgData) + "\r\n");
             }
@@ -629,9 +629,9 @@ tag.TemperatureCelsius,
                 return;
             }
 
-            // protocolGroup.Tag must hold an integer. 0, 2 and 3 open the Epc, Gb and GJb writers,
+            // inventoryModeControl.Tag must hold an integer. 0, 2 and 3 open the Epc, Gb and GJb writers,
             // 1 shows NO_SUPPORT, and any other value does nothing.
-            int tagType = int.Parse(protocolGroup.Tag.ToString());
+            int tagType = int.Parse(inventoryModeControl.Tag.ToString());
             DataGridViewRow row = GetSelectedRow();
             // GetSelectedRow has already shown its tip when it returns null, so this only stops
             // here.
@@ -639,9 +639,9 @@ tag.TemperatureCelsius,
             {
                 return;
             }
-            // bankPanel.Tag must parse as a non-negative integer. It is passed to the dialog as
+            // antennaControl.Tag must parse as a non-negative integer. It is passed to the dialog as
             // the antenna.
-            uint antenna = uint.Parse(bankPanel.Tag.ToString());
+            uint antenna = uint.Parse(antennaControl.Tag.ToString());
             if (0 == tagType)
             {
                 FrmEpcWriteEpc frm = new FrmEpcWriteEpc(clientConn, row, antenna);
@@ -671,13 +671,13 @@ tag.TemperatureCelsius,
             }
 
             // Same protocol mapping as OnWriteEpcClick. Protocol 1 has no user-data writer.
-            int tagType = int.Parse(protocolGroup.Tag.ToString());
+            int tagType = int.Parse(inventoryModeControl.Tag.ToString());
             DataGridViewRow row = GetSelectedRow();
             if (null == row)
             {
                 return;
             }
-            uint antenna = uint.Parse(bankPanel.Tag.ToString());
+            uint antenna = uint.Parse(antennaControl.Tag.ToString());
             if (0 == tagType)
             {
                 FrmEpcWriteUserdata frm = new FrmEpcWriteUserdata(clientConn, row, antenna);
@@ -706,11 +706,11 @@ tag.TemperatureCelsius,
             {
                 return;
             }
-            int tagType = int.Parse(protocolGroup.Tag.ToString());
+            int tagType = int.Parse(inventoryModeControl.Tag.ToString());
             // Unlike the write actions, a missing selection does not stop this. The dialog gets
             // the row as returned, possibly null, after GetSelectedRow's tip.
             DataGridViewRow row = GetSelectedRow();
-            uint antenna = uint.Parse(bankPanel.Tag.ToString());
+            uint antenna = uint.Parse(antennaControl.Tag.ToString());
 
             if (0 == tagType)
             {
@@ -743,7 +743,7 @@ tag.TemperatureCelsius,
             {
                 return;
             }
-            uint antenna =uint.Parse(bankPanel.Tag.ToString());
+            uint antenna =uint.Parse(antennaControl.Tag.ToString());
             // This dialog needs only the connection and antenna, not a selected grid row.
             FrmSuperRw frm = new FrmSuperRw(clientConn, antenna);
             frm.ShowDialog();

@@ -129,13 +129,14 @@ namespace DrataVel.Reader.Demo
 				Thread.CurrentThread.CurrentCulture = new CultureInfo("zh-CN");
 				Thread.CurrentThread.CurrentUICulture = new CultureInfo("zh-CN");
 			}
-			// Cancel quits the application. OK carries on and opens a window anyway.
+			// Cancel quits the application. OK carries on and opens a window anyway. The question
+			// is asked on the UI thread, which owns the windows.
 			if (WinFormUtils.CheckRepeatRun())
 			{
-				DialogResult dialogResult = MessageBox.Show(Process.GetCurrentProcess().ProcessName + msg, caption, MessageBoxButtons.OKCancel, MessageBoxIcon.Question);
+				DialogResult dialogResult = (DialogResult)Invoke(new Func<DialogResult>(() => MessageBox.Show(this, Process.GetCurrentProcess().ProcessName + msg, caption, MessageBoxButtons.OKCancel, MessageBoxIcon.Question)));
 				if (DialogResult.Cancel == dialogResult)
 				{
-					Application.Exit();
+					Invoke(new MethodInvoker(Application.Exit));
 					return;
 				}
 			}
