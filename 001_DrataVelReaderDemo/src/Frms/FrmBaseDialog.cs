@@ -4,6 +4,7 @@ using System.Windows.Forms;
 using DevComponents.DotNetBar.Controls;
 using DevComponents.DotNetBar.Metro;
 using DrataVel.Reader.Api.Protocol;
+using Gx = DrataVel.Reader.Api.Protocol.Gx;
 using DrataVel.Reader.Language;
 namespace DrataVel.Reader.Demo.Frms
 {
