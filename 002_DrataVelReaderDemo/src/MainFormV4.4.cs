@@ -650,9 +650,9 @@ namespace DrataVel.Reader.Demo
         {
             try
             {
-                if (dataGrid.Columns[e.ColumnIndex].Name.Equals("EPC"))
+                if (dataGrid.Columns[e.ColumnIndex].Name.Equals("Icon"))
                 {
-                    // The EPC column always displays an image in place of its text.
+                    // The icon column always displays this image.
                     e.Value = Reader.Demo.Properties.Resources.EPCSearch;
                 }
             }

@@ -111,7 +111,7 @@ namespace DrataVel.Reader.Demo
             this.viewDropDown.DropDownItemClicked += new ToolStripItemClickedEventHandler(this.EncodingMenuItemClicked);
             ToolStripDropDownButton columns = Item(new ToolStripDropDownButton(), "列", null);
             columns.DropDownItems.AddRange(new ToolStripItem[] {
-                new ToolStripMenuItem("TID") { Tag = "Tid", CheckOnClick = true, Checked = true },
+                new ToolStripMenuItem("TID") { Tag = "TID", CheckOnClick = true, Checked = true },
                 new ToolStripMenuItem("用户区") { Tag = "Userdata", CheckOnClick = true, Checked = true },
                 new ToolStripMenuItem("保留区") { Tag = "Reserved", CheckOnClick = true, Checked = true },
                 new ToolStripMenuItem("RSSI") { Tag = "Rssi", CheckOnClick = true, Checked = true }});
@@ -169,10 +169,10 @@ namespace DrataVel.Reader.Demo
             this.dataGrid.RowHeadersWidth = 50;
             this.dataGrid.Columns.AddRange(new DataGridViewColumn[] {
                 Col(new DataGridViewTextBoxColumn(), "ReaderName", "读写器", 90), Col(new DataGridViewTextBoxColumn(), "Type", "类型", 50),
-                Col(new DataGridViewImageColumn(), "EPC", "", 24), Col(new DataGridViewTextBoxColumn(), "ChipType", "芯片", 70),
+                Col(new DataGridViewImageColumn(), "Icon", "", 24), Col(new DataGridViewTextBoxColumn(), "ChipType", "芯片", 70),
                 Col(new DataGridViewTextBoxColumn(), "CtesiusLTU27", "LTU27", 60), Col(new DataGridViewTextBoxColumn(), "CtesiusLTU31", "LTU31", 60),
                 Col(new DataGridViewTextBoxColumn(), "Nvm2d", "温度", 60), Col(new DataGridViewTextBoxColumn(), "Humidity", "湿度", 60),
-                Col(new DataGridViewTextBoxColumn(), "Epc", "EPC", 220), Col(new DataGridViewTextBoxColumn(), "Tid", "TID", 200),
+                Col(new DataGridViewTextBoxColumn(), "EPC", "EPC", 220), Col(new DataGridViewTextBoxColumn(), "TID", "TID", 200),
                 Col(new DataGridViewTextBoxColumn(), "Userdata", "用户区", 100), Col(new DataGridViewTextBoxColumn(), "Reserved", "保留区", 100),
                 Col(new DataGridViewTextBoxColumn(), "EpcBlock", "EPC块", 80), Col(new DataGridViewTextBoxColumn(), "TimeCount", "次数", 60)});
             DataGridViewTextBoxColumn[] antColumns = {
