@@ -89,22 +89,23 @@ namespace DrataVel.Reader.Demo
 			// UI thread, because the timer runs there.
 			if (changedSvc)
 			{
+				// Stopping the timer first keeps the window from being opened again by a tick that
+				// runs while the new window shows a dialog.
+				timerBgStrip.Stop();
 				panelStrip.Width = 600;
 				FrmPerformance mainform = new FrmPerformance();
 				mainform.Show();
 				Hide();
 				base.WindowState = FormWindowState.Minimized;
-				// Stopping the timer keeps the window from being opened again on the next tick.
-				timerBgStrip.Stop();
 			}
 			if (changedTag)
 			{
+				timerBgStrip.Stop();
 				panelStrip.Width = 600;
 				MainFormV4 mainform2 = new MainFormV4();
 				mainform2.Show();
 				Hide();
 				base.WindowState = FormWindowState.Minimized;
-				timerBgStrip.Stop();
 			}
 		}
 

@@ -81,7 +81,7 @@ namespace DrataVel.Reader.Demo.Config
                 // Config_9C candidate.
                 if (!Directory.Exists(m_rootPath))
                 {
-                    m_rootPath = AppDomain.CurrentDomain.BaseDirectory;
+                    m_rootPath = AppDomain.CurrentDomain.BaseDirectory.TrimEnd(Path.DirectorySeparatorChar) + Path.DirectorySeparatorChar;
                 }
             }
             catch { }
