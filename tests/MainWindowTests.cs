@@ -39,10 +39,11 @@ namespace DrataVel.Reader.Demo.Tests
             Timer closer = new Timer { Interval = 100 };
             closer.Tick += (s, e) =>
             {
-                foreach (Form f in Application.OpenForms.OfType<FrmCreateClient>().ToList())
+                // The connect dialog is cancelled; a repeat-run question (another copy running) is answered OK.
+                foreach (Form f in Application.OpenForms.Cast<Form>().Where(f => f.Modal).ToList())
                 {
-                    asked = true;
-                    f.DialogResult = DialogResult.Cancel;
+                    asked |= f is FrmCreateClient;
+                    f.DialogResult = f is FrmCreateClient ? DialogResult.Cancel : DialogResult.OK;
                 }
             };
             try
@@ -50,8 +51,9 @@ namespace DrataVel.Reader.Demo.Tests
                 Environment.CurrentDirectory = AppDomain.CurrentDomain.BaseDirectory;
                 AppConfigControl.Instance.RunMode = "";
                 SplashScreenForm splash = new SplashScreenForm();
-                Call(splash, "ThreadWorker");
+                _ = splash.Handle;
                 closer.Start();
+                Call(splash, "ThreadWorker");
                 Call(splash, "timerBlueStrip_Tick", null, EventArgs.Empty);
                 MainFormV4 main = Application.OpenForms.OfType<MainFormV4>().Single(f => f.Visible);
                 Assert.False(splash.Visible);
