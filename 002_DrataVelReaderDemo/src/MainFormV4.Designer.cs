@@ -190,7 +190,7 @@ namespace DrataVel.Reader.Demo
             }
             this.dataGrid.Columns.AddRange(new DataGridViewColumn[] {
                 Col(new DataGridViewTextBoxColumn(), "Rssi", "RSSI", 50), Col(new DataGridViewTextBoxColumn(), "Dbm", "dBm", 50),
-                Col(new DataGridViewTextBoxColumn(), "EpcCrc", "CRC", 60), Col(new DataGridViewTextBoxColumn(), "Frequency", "频点", 70),
+                Col(new DataGridViewTextBoxColumn(), "CRC", "CRC", 60), Col(new DataGridViewTextBoxColumn(), "Frequency", "频点", 70),
                 Col(new DataGridViewTextBoxColumn(), "Phase", "相位", 70), Col(new DataGridViewTextBoxColumn(), "LastTime", "时间", 150),
                 Col(new DataGridViewTextBoxColumn(), "Epc2v2Challenge", "Challenge", 100), Col(new DataGridViewTextBoxColumn(), "Epc2v2TagResponse", "Response", 100)});
             // Antenna columns n = 1..16 are the columns antennaPower + n.
