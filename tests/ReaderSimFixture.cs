@@ -1,0 +1,85 @@
+using System;
+using System.Diagnostics;
+using System.IO;
+using System.Net;
+using System.Net.Sockets;
+using System.Threading;
+using DrataVel.Reader.Api.DAL;
+
+namespace DrataVel.Reader.Demo.Tests
+{
+    /// <summary>
+    /// Runs the reader stand-in (stubs/ReaderSim/bin/Release/net48/ReaderSim.exe, built by test.sh) on a free
+    /// 127.0.0.1 port, with its own fresh reader state, until Dispose. Use as an xunit IClassFixture or with using.
+    /// </summary>
+    public sealed class ReaderSimFixture : IDisposable
+    {
+        private readonly Process process;
+
+        public ReaderSimFixture()
+        {
+            string dir = AppDomain.CurrentDomain.BaseDirectory, exe;
+            while (!File.Exists(exe = Path.Combine(dir, "stubs", "ReaderSim", "bin", "Release", "net48", "ReaderSim.exe")))
+            {
+                dir = Path.GetDirectoryName(dir.TrimEnd(Path.DirectorySeparatorChar)) ?? throw new FileNotFoundException("ReaderSim.exe is not built (./test.sh builds it)");
+            }
+            TcpListener free = new TcpListener(IPAddress.Loopback, 0);
+            free.Start();
+            Port = ((IPEndPoint)free.LocalEndpoint).Port;
+            free.Stop();
+            bool mono = Type.GetType("Mono.Runtime") != null;
+            process = Process.Start(new ProcessStartInfo(mono ? "mono" : exe, (mono ? "\"" + exe + "\" " : "") + Port)
+            {
+                UseShellExecute = false,
+                CreateNoWindow = true,
+                RedirectStandardOutput = true
+            });
+            process.OutputDataReceived += (s, e) => { };
+            process.BeginOutputReadLine();
+            for (int i = 0; ; i++)
+            {
+                try
+                {
+                    using (new TcpClient("127.0.0.1", Port))
+                    {
+                        break;
+                    }
+                }
+                catch (SocketException) when (i < 100 && !process.HasExited)
+                {
+                    Thread.Sleep(200);
+                }
+            }
+        }
+
+        public int Port { get; }
+
+        /// <summary>A GClient connected to the stand-in ("127.0.0.1:Port").</summary>
+        public GClient Open()
+        {
+            GClient client = new GClient();
+            eConnectionAttemptEventStatusType status = 0;
+            if (!client.OpenTcp("127.0.0.1:" + Port, 3000, ref status, false))
+            {
+                throw new InvalidOperationException("The reader stand-in does not answer on port " + Port + ": " + status);
+            }
+            return client;
+        }
+
+        public void Dispose()
+        {
+            try
+            {
+                if (!process.HasExited)
+                {
+                    process.Kill();
+                }
+                process.WaitForExit(5000);
+            }
+            catch (InvalidOperationException)
+            {
+            }
+            process.Dispose();
+        }
+    }
+}
