@@ -10,7 +10,7 @@ pids=()
 if [ -f stubs/ReaderSim/ReaderSim.csproj ]; then
     dotnet build stubs/ReaderSim/ReaderSim.csproj -c Release -nologo -v q
     mono stubs/ReaderSim/bin/Release/net48/ReaderSim.exe 8160 & pids+=($!)
-    sleep 1
+    for _ in $(seq 50); do (exec 3<>/dev/tcp/127.0.0.1/8160) 2>/dev/null && break; sleep 0.2; done
     if command -v socat >/dev/null; then
         socat pty,raw,echo=0,link=/dev/ttyS9 tcp:127.0.0.1:8160 & pids+=($!)
     fi
