@@ -7,6 +7,7 @@ using System.IO;
 using System.Linq;
 using System.Net;
 using System.Net.Sockets;
+using System.Reflection;
 using System.Text;
 using System.Text.RegularExpressions;
 using System.Threading;
@@ -225,9 +226,12 @@ namespace ReaderSim
             string type = (string)o["type"];
             JObject b = o["body"] as JObject ?? new JObject();
             // An RS485 bus: only the reader's own address answers.
-            if (o["addr"] != null && (int)o["addr"] != Held("MsgAppGetSerialParam", "Rs485Address", 1))
+            lock (gate)
             {
-                return;
+                if (o["addr"] != null && (int)o["addr"] != Held("MsgAppGetSerialParam", "Rs485Address", 1))
+                {
+                    return;
+                }
             }
             Action after = null;
             JObject reply;
@@ -404,8 +408,24 @@ namespace ReaderSim
 
         private JObject Fetch(string key, JObject b)
         {
-            JObject cur = (state[Key(key, b)] ?? state[key]) as JObject;
-            return cur == null ? Fail(2, "This reader holds no values for " + key) : (JObject)cur.DeepClone();
+            if (!((state[Key(key, b)] ?? state[key]) is JObject cur))
+            {
+                return Fail(2, "This reader holds no values for " + key);
+            }
+            // Only the message's own properties, and only values that fit their types.
+            JObject r = new JObject();
+            foreach (PropertyInfo p in Wire.NewMessage(key).GetType().GetProperties().Where(p => cur[p.Name] != null))
+            {
+                try
+                {
+                    cur[p.Name].ToObject(p.PropertyType, Wire.Serializer);
+                    r[p.Name] = cur[p.Name].DeepClone();
+                }
+                catch (Exception)
+                {
+                }
+            }
+            return r;
         }
 
         private JObject Upgrade(string type, JObject b)

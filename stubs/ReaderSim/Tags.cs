@@ -108,8 +108,8 @@ namespace ReaderSim
             return true;
         }
 
-        /// <summary>Rounds over the enabled antennas every 150 ms until a stop, the single round (InventoryMode 0)
-        /// or Timeout ms; then the Over reports.</summary>
+        /// <summary>Rounds over the enabled antennas every 150 ms until a stop or Timeout ms (one round when
+        /// InventoryMode is 0 and no Timeout is set); then the Over reports.</summary>
         private void Inventory(Session s, string[] protos, JObject b)
         {
             int[] ants;
@@ -147,7 +147,7 @@ namespace ReaderSim
                     reports.ForEach(r => s.Event((string)r["event"], r["body"]));
                 }
             }
-            while ((int?)b["InventoryMode"] > 0 && (timeout == 0 || sw.ElapsedMilliseconds < timeout) && !s.Wait(150));
+            while (((int?)b["InventoryMode"] > 0 || timeout > 0) && (timeout == 0 || sw.ElapsedMilliseconds < timeout) && !s.Wait(150));
             foreach (string p in protos)
             {
                 s.Event("OnEncapedTag" + p + "Over", new JObject());
