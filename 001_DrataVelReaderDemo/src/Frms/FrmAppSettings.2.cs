@@ -513,11 +513,11 @@ namespace DrataVel.Reader.Demo.Frms
             {
                 if (clientConn != null)
                 {
-                    // All four fields are required. The thrown message is swallowed by the empty
-                    // catch, so the user sees no tip.
+                    // All four fields are required.
                     if (this.udpOnOffCombo.SelectedIndex < 0 || String.IsNullOrEmpty(this.udpIpBox.Text.Trim()) || String.IsNullOrEmpty(this.udpPortBox.Text.Trim()) || String.IsNullOrEmpty(this.udpCycleBox.Text.Trim()))
                     {
-                        throw new Exception((string)Reader.Demo.Language.Demo.ErrPfLYHLt_AOZPG_O0C);
+                        this.ShowTip((string)Reader.Demo.Language.Demo.ErrPfLYHLt_AOZPG_O0C, 2000);
+                        return;
                     }
                     MsgAppSetUdpReport set = new MsgAppSetUdpReport();
                     set.OnOff = (byte)this.udpOnOffCombo.SelectedIndex;

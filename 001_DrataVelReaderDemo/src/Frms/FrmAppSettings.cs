@@ -36,6 +36,7 @@ namespace DrataVel.Reader.Demo.Frms
                     // The grid is cleared and the state set before the pulse, so the woken scan
                     // loop fills an empty grid in search mode.
                     hotspotState = 1;
+                    StartScanWorker();
                     // Pulse needs the lock held; it wakes one thread waiting on signalLock,
                     // presumably the scan loop.
                     lock (signalLock)
