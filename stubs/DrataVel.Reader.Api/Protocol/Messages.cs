@@ -73,6 +73,7 @@ namespace DrataVel.Reader.Api.Protocol.Gx
     [Serializable] public class MsgAppSetTemperatureControl : Message { public byte Action { get; set; } public byte OnOff { get; set; } public short Threshold { get; set; } }
     [Serializable] public class MsgAppSetUdpReport : Message { public ushort Cycle { get; set; } public byte OnOff { get; set; } public string ReportIp { get; set; } public ushort ReportPort { get; set; } }
     [Serializable] public class MsgAppSetWiegand : Message { public ushort PulseWidth { get; set; } public ushort SymbolPeriod { get; set; } public byte WiganContent { get; set; } public byte WiganFormat { get; set; } public byte WiganSwitch { get; set; } }
+    [Serializable] public class MsgAppSetWifiHotspot : Message { public string Password { get; set; } public string SSID { get; set; } }
     [Serializable] public class MsgAppSetWifiHotspotSearch : Message { }
     [Serializable] public class MsgAppSetWifiIp : Message { public byte AutoIp { get; set; } public string Dns1 { get; set; } public string Dns2 { get; set; } public string Gateway { get; set; } public string IP { get; set; } public string Mask { get; set; } public uint NetworkId { get; set; } }
     [Serializable] public class MsgAppSetWifiOnOff : Message { public byte OnOff { get; set; } }
