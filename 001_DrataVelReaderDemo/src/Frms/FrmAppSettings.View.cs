@@ -146,7 +146,7 @@ namespace DrataVel.Reader.Demo.Frms
         private SuperTabItem InitGpioPage(SuperTabItem tab, SuperTabControlPanel page)
         {
             FlowLayoutPanel p = Page(tab, page, "GPIO");
-            FlowLayoutPanel f = Grp(p, "GPO输出", 950, 270);
+            FlowLayoutPanel f = Grp(p, "GPO输出", 950, 300);
             selectAllCheck = Put(f, null, new CheckBoxX(), 80);
             selectAllCheck.Text = "全选";
             selectAllCheck.CheckedChanged += new EventHandler(this.ApplyCheckAllToEnabledBoxes);
@@ -154,7 +154,7 @@ namespace DrataVel.Reader.Demo.Frms
             selectAllCombo.SelectedIndexChanged += new EventHandler(this.ApplySelectedIndexToEnabledComboBoxes);
             Br(selectAllCombo);
             gpoPairPanel = Put(f, null, new FlowLayoutPanel(), 930);
-            gpoPairPanel.Height = 150;
+            gpoPairPanel.Height = 185;
             CheckBoxX[] chs = { chGpo1 = new CheckBoxX(), chGpo2 = new CheckBoxX(), chGpo3 = new CheckBoxX(), chGpo4 = new CheckBoxX(),
                 chGpo5 = new CheckBoxX(), chGpo6 = new CheckBoxX(), chGpo7 = new CheckBoxX(), chGpo8 = new CheckBoxX(),
                 chGpo9 = new CheckBoxX(), chGpo10 = new CheckBoxX(), chGpo11 = new CheckBoxX(), chGpo12 = new CheckBoxX(),
@@ -183,14 +183,18 @@ namespace DrataVel.Reader.Demo.Frms
             cmbGpo_Other = Put(f, null, Level(), 80);
             samGpoKeepTime = Put(f, "保持时间", new TextBoxX(), 70);
             Btn(f, "设置", ApplyGpoSettings);
-            f = Grp(p, "GPI状态", 950, 90);
+            f = Grp(p, "GPI状态", 950, 115);
             LabelX[] lbs = { lblGpi1 = new LabelX(), lblGpi2 = new LabelX(), lblGpi3 = new LabelX(), lblGpi4 = new LabelX(),
                 lblGpi5 = new LabelX(), lblGpi6 = new LabelX(), lblGpi7 = new LabelX(), lblGpi8 = new LabelX(),
                 lblGpi9 = new LabelX(), lblGpi10 = new LabelX(), lblGpi11 = new LabelX(), lblGpi12 = new LabelX(),
                 lblGpi13 = new LabelX(), lblGpi14 = new LabelX(), lblGpi15 = new LabelX(), lblGpi16 = new LabelX() };
             for (int i = 0; i < 16; i++)
             {
-                Put(f, (i + 1) + ":", lbs[i], 50).Text = "--";
+                Put(f, (i + 1) + ":", lbs[i], 35).Text = "--";
+                if (i % 8 == 7)
+                {
+                    Br(lbs[i]);
+                }
             }
             goToOptBtn = Btn(f, "读取", RefreshGpiState);
             ckAutoRefreshGpiInfo = Put(f, null, new CheckBoxX(), 80);
@@ -200,7 +204,7 @@ namespace DrataVel.Reader.Demo.Frms
                 labelGpi4 = new LabelX(), labelGpi5 = new LabelX(), labelGpi6 = new LabelX() };
             for (int i = 0; i < 6; i++)
             {
-                Put(f, (i + 1) + ":", polled[i], 50).Text = "--";
+                Put(f, (i + 1) + ":", polled[i], 35).Text = "--";
             }
             f = Grp(p, "GPI触发", 950, 90);
             comboBoxGpiAlarmPin = Put(f, "GPI端口", Cb("GPI1", "GPI2", "GPI3", "GPI4", "GPI5", "GPI6"), 70);
@@ -256,7 +260,7 @@ namespace DrataVel.Reader.Demo.Frms
         private SuperTabItem InitEasPage(SuperTabItem tab, SuperTabControlPanel page)
         {
             FlowLayoutPanel p = Page(tab, page, "EAS/报警");
-            FlowLayoutPanel f = Grp(p, "EAS", 950, 200);
+            FlowLayoutPanel f = Grp(p, "EAS", 950, 150);
             easOnOffCombo = Put(f, "开关", OnOff(), 60);
             easAreaCombo = Put(f, "匹配区", Cb("保留区", "EPC", "TID", "用户区"), 80);
             easMatchStartBox = Put(f, "起始", new TextBoxX(), 50);
@@ -349,7 +353,7 @@ namespace DrataVel.Reader.Demo.Frms
             Btn(f, "网络状态", GetInternetState);
             internetTopCombo = Put(f, "网络优先", Cb("以太网", "WiFi", "4G"), 80);
             Btn(f, "设置", SetInternetTop);
-            f = Grp(p, "以太网IPv6", 950, 90);
+            f = Grp(p, "以太网IPv6", 950, 115);
             dhcpRadio = Put(f, null, new RadioButton(), 100);
             dhcpRadio.Text = "自动获取";
             dhcpRadio.Checked = true;
