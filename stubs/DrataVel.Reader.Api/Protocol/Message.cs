@@ -44,7 +44,7 @@ namespace DrataVel.Reader.Api.Protocol.Gx
     [Serializable] public class ParamEpcReadUserdata { public ushort Start { get; set; } public byte Len { get; set; } }
     [Serializable] public class ParamEpcReadReserved { public ushort Start { get; set; } public byte Len { get; set; } }
     [Serializable] public class ParamEpcBlock { public ushort Start { get; set; } public byte Len { get; set; } }
-    [Serializable] public class ParamEasAction { public byte Gpo1 { get; set; } public byte Gpo2 { get; set; } public byte Gpo3 { get; set; } public byte Gpo4 { get; set; } public ushort KeepTime { get; set; } }
+    [Serializable] public class ParamEasAction { public byte Gpo1 { get; set; } = 255; public byte Gpo2 { get; set; } = 255; public byte Gpo3 { get; set; } = 255; public byte Gpo4 { get; set; } = 255; public ushort KeepTime { get; set; } }
     [Serializable] public class ParamEasCusAction { public byte GpoIndex { get; set; } public byte Mode { get; set; } public ushort KeepTime { get; set; } }
     [Serializable] public class ParamEasCusMatch { public byte Area { get; set; } public byte OrAnd { get; set; } public ushort MatchStart { get; set; } public byte MatchLen { get; set; } public string SMatchData { get; set; } public byte[] BMatchData { get; set; } }
     [Serializable] public class ParamGJBSimInit { public byte[] Pwd { get; set; } }
