@@ -80,9 +80,7 @@ namespace DrataVel.Reader.Demo.Frms
                     }
                     if (rfidPowerCheckBoxPower14.Checked)  //天线14
                     {
-                        // Antenna 14 reads from comboBoxPower14. Every other antenna uses an
-                        // antennaPowerCombo control.
-                        msg.DicPower.Add((byte)14, (byte)(comboBoxPower14.SelectedIndex));
+                        msg.DicPower.Add((byte)14, (byte)(antennaPowerCombo14.SelectedIndex));
                     }
                     if (rfidPowerCheckBoxPower15.Checked)  //天线15
                     {
@@ -849,13 +847,13 @@ namespace DrataVel.Reader.Demo.Frms
         /// </summary>
         private void OnNodeMouseClick(object c, TreeNodeMouseClickEventArgs e)
         {
-            var tn = (treeViewAfx1.GetNodeAt(e.X, e.Y));
+            var tn = (nwRfidSettings.GetNodeAt(e.X, e.Y));
 
             // Only a right click on an actual node selects it first, so the context menu is built
             // for the node under the cursor.
             if (e.Button == MouseButtons.Right && tn != null)
             {
-                treeViewAfx1.SelectedNode = tn;
+                nwRfidSettings.SelectedNode = tn;
 
                 init_Show_ContextMenu(tn);
 

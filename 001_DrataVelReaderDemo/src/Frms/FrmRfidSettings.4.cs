@@ -594,7 +594,7 @@ namespace DrataVel.Reader.Demo.Frms
                 // the indices depend on the combo item order.
                 baseSpeedCombo.SelectedIndex = 1;
                 sessionCombo.SelectedIndex = 0;
-                cbMinFre.SelectedIndex = 4;
+                qValueCombo.SelectedIndex = 4;
                 inventoryFlagCombo.SelectedIndex = 2;
                 ApplyBasebandSettings(null, null);
                 superTooltip1.HideTooltip();
@@ -603,7 +603,7 @@ namespace DrataVel.Reader.Demo.Frms
             {
                 baseSpeedCombo.SelectedIndex = 1;
                 sessionCombo.SelectedIndex = 2;
-                cbMinFre.SelectedIndex = 4;
+                qValueCombo.SelectedIndex = 4;
                 inventoryFlagCombo.SelectedIndex = 0;
                 ApplyBasebandSettings(null, null);
                 superTooltip1.HideTooltip();
@@ -612,7 +612,7 @@ namespace DrataVel.Reader.Demo.Frms
             {
                 baseSpeedCombo.SelectedIndex = 3;
                 sessionCombo.SelectedIndex = 0;
-                cbMinFre.SelectedIndex = 0;
+                qValueCombo.SelectedIndex = 0;
                 inventoryFlagCombo.SelectedIndex = 2;
                 ApplyBasebandSettings(null, null);
                 superTooltip1.HideTooltip();

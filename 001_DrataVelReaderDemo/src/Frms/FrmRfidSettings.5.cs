@@ -45,7 +45,7 @@ namespace DrataVel.Reader.Demo.Frms
 
                     TreeNode childNode = new TreeNode();
                     childNode.Text = tagname;
-                    childNode.Tag = "ParamEasCusMatch";
+                    childNode.Tag = "Match";
                     // The node is filled from param before it is added, so it enters the tree
                     // already complete.
                     Owner.updateNodeMatch(childNode, param);
