@@ -1,5 +1,6 @@
 using System;
 using System.Windows.Forms;
+using DevComponents.DotNetBar;
 using DevComponents.DotNetBar.Controls;
 using DrataVel.Reader.Api.Protocol.Gx;
 using DrataVel.Reader.Api.Utils;
