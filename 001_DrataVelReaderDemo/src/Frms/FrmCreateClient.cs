@@ -136,10 +136,10 @@ namespace DrataVel.Reader.Demo.Frms
             cbbCOMPORT.Items.Clear();
             foreach (string item in GetSerialPortNames())
             {
-                // A registry value may hold more than the bare port name, so only the "COMn" part
-                // is kept. For example, "COM12" comes out as "COM12". If nothing matches, an empty
+                // A registry value may hold more than the bare port name, so only the "COMn" part (or a /dev/tty
+                // device path) is kept. For example, "COM12" comes out as "COM12". If nothing matches, an empty
                 // string is added.
-                string substring = Regex.Match(item, @"COM\d{1,10}").Value;
+                string substring = Regex.Match(item, @"COM\d{1,10}|/dev/tty\w+").Value;
                 cbbCOMPORT.Items.Add(substring);
             }
             if (cbbCOMPORT.Items.Count > 0)
@@ -162,7 +162,7 @@ namespace DrataVel.Reader.Demo.Frms
             {
                 foreach (string item in GetSerialPortNames())
                 {
-                    string substring = Regex.Match(item, @"COM\d{1,10}").Value;
+                    string substring = Regex.Match(item, @"COM\d{1,10}|/dev/tty\w+").Value;
                     string com = substring + "," + cbbBaudrate.Text;
                     clientConn = new GClient();
 
@@ -518,6 +518,11 @@ namespace DrataVel.Reader.Demo.Frms
 
 		public static string[] GetSerialPortNames()
 		{
+			// Without the Windows registry (Linux, Mono) the system's own port list is used.
+			if (Environment.OSVersion.Platform == PlatformID.Unix)
+			{
+				return System.IO.Ports.SerialPort.GetPortNames();
+			}
 			string[] array = null;
 			List<string> list = new List<string>();
             // This is the predefined HKEY_LOCAL_MACHINE handle, 0x80000002, written as a signed
