@@ -25,13 +25,13 @@ namespace DrataVel.Reader.Demo.Frms
 
         private void InitializeComponent()
         {
-            dgvDetail = new DataGridView { Dock = DockStyle.Fill, AllowUserToAddRows = false, ReadOnly = true, RowHeadersVisible = false };
+            dgvDetail = new DataGridView { Dock = DockStyle.Fill, AllowUserToAddRows = false, ReadOnly = true, RowHeadersVisible = false, AutoSizeColumnsMode = DataGridViewAutoSizeColumnsMode.AllCells };
             dgvDetail.Columns.Add("EPC", "EPC");
             dgvDetail.Columns.Add("TID", "TID");
             dgvDetail.Columns.Add("AllAnt", "合计");
             for (int i = 1; i <= 16; i++)
             {
-                dgvDetail.Columns.Add("Ant" + i, "端口" + i).Width = 50;
+                dgvDetail.Columns.Add("Ant" + i, "端口" + i);
             }
             Controls.Add(dgvDetail);
             ClientSize = new Size(1000, 400);
