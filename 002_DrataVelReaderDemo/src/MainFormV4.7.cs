@@ -145,12 +145,10 @@ namespace DrataVel.Reader.Demo
             saveDialog.DefaultExt = "txt";
             saveDialog.Filter = "文本文件|*.txt";
             saveDialog.FileName = fileName;
-            saveDialog.ShowDialog(this);
+            bool cancelled = saveDialog.ShowDialog(this) != DialogResult.OK;
             this.Focus();
             saveFileName = saveDialog.FileName;
-            // A cancelled dialog leaves FileName without a drive colon, so a missing ":" is
-            // treated as cancel. A UNC path with no colon is skipped the same way.
-            if (saveFileName.IndexOf(":") < 0) return; //被点了取消 
+            if (cancelled) return; //被点了取消 
             using (System.IO.FileStream fs = (System.IO.FileStream)System.IO.File.Open(saveFileName, System.IO.FileMode.Create, System.IO.FileAccess.ReadWrite))
             {
                 System.IO.StreamWriter sw = new System.IO.StreamWriter(fs);
@@ -196,12 +194,12 @@ namespace DrataVel.Reader.Demo
             saveDialog.DefaultExt = "xls";
             saveDialog.Filter = "xls文件（*.xls)|*.xls";
             saveDialog.FileName = fileName;
-            saveDialog.ShowDialog(this);
+            bool cancelled = saveDialog.ShowDialog(this) != DialogResult.OK;
             this.Focus();
             saveFileName = saveDialog.FileName;
             // Same cancel check as the text export. This return happens before any workbook is
             // built.
-            if (saveFileName.IndexOf(":") < 0) return; //被点了取消 
+            if (cancelled) return; //被点了取消 
 
             IWorkbook wBook = new HSSFWorkbook();
             // The sheet name is the export day's date in yyyyMMdd form, so each export gets one
@@ -278,7 +276,6 @@ namespace DrataVel.Reader.Demo
             titleCell.CellStyle = headerStyle;
             #endregion
 
-            // This check is always true here, because a path without ":" has already returned.
             if ( saveFileName != "")
             {
                 try
