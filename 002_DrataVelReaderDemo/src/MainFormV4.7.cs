@@ -101,7 +101,7 @@ namespace DrataVel.Reader.Demo
         {
             if (CheckConnected())
             {
-                FrmUpgrade frmUpgrade = new FrmUpgrade(clientConn, "Reader Lite 在线升级");
+                FrmUpgrade frmUpgrade = new FrmUpgrade(clientConn, ResourceStrings.Lookup.Get(2888));
                 frmUpgrade.ShowDialog();
             }
         }
@@ -110,7 +110,7 @@ namespace DrataVel.Reader.Demo
         {
             if (CheckConnected())
             {
-                FrmUpgrade frmUpgrade = new FrmUpgrade(clientConn, "模块在线升级");
+                FrmUpgrade frmUpgrade = new FrmUpgrade(clientConn, ResourceStrings.Lookup.Get(2898));
                 frmUpgrade.StartPosition = FormStartPosition.CenterScreen;
                 // Unlike the Lite upgrade, this window is modeless, so the main form stays usable
                 // while the module upgrade runs.

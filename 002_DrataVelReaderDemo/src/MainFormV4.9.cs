@@ -179,9 +179,9 @@ namespace DrataVel.Reader.Demo
             // Init runs before the worker starts so the worker sees an initialised form.
             this.Init();  //初始化界面信息     
             this.StartWorkerOnce();
-            // Only the exact value "English" switches labels; any other value keeps the Chinese
+            // Only the exact value "en-US" switches labels; any other value keeps the Chinese
             // title.
-            if (AppConfigControl.Instance.Language.Equals("English"))
+            if (AppConfigControl.Instance.Language.Equals("en-US"))
             {
                 this.ApplyLocalizedLabels();
             }
@@ -499,15 +499,15 @@ namespace DrataVel.Reader.Demo
         /// <param name="e"></param>
         private void ToggleLanguage(object c, EventArgs e)
         {
-            // Any value other than "中文" switches to Chinese. The restart is needed because labels
-            // are applied only at load.
-            if (AppConfigControl.Instance.Language.Equals("中文"))
+            // The culture names AppLauncher reads: "en-US" switches to "zh-CN", any other value to
+            // "en-US". The restart is needed because labels are applied only at load.
+            if (AppConfigControl.Instance.Language.Equals("en-US"))
             {
-                AppConfigControl.Instance.Language = "English";
+                AppConfigControl.Instance.Language = "zh-CN";
             }
             else
             {
-                AppConfigControl.Instance.Language = "中文";
+                AppConfigControl.Instance.Language = "en-US";
             }
             Application.Restart();
         }

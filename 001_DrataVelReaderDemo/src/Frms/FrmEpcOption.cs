@@ -54,18 +54,17 @@ namespace DrataVel.Reader.Demo.Frms
         {
             if (this.m_dgvrSelected != null)
             {
-                if (this.m_dgvrSelected.Cells["Column_EPC"].Value != null)
+                if (this.m_dgvrSelected.Cells[GlobalParam.PC].Value != null)
                 {
-                    this.txtSelectData.Text = this.m_dgvrSelected.Cells["Column_EPC"].Value.ToString();
+                    this.txtSelectData.Text = this.m_dgvrSelected.Cells[GlobalParam.PC].Value.ToString();
                 }
-                if (this.m_dgvrSelected.Cells["Column_TID"].Value != null)
+                if (this.m_dgvrSelected.Cells[GlobalParam.TID].Value != null)
                 {
-                    this.txtFilterTID.Text = this.m_dgvrSelected.Cells["Column_TID"].Value.ToString();
+                    this.txtFilterTID.Text = this.m_dgvrSelected.Cells[GlobalParam.TID].Value.ToString();
                 }
-                if (this.m_dgvrSelected.Cells["Column_ReadCount"].Value != null)
+                if (this.m_dgvrSelected.Cells["Userdata"].Value != null)
                 {
-                    // The ReadCount cell of the row is what fills the user-data filter box.
-                    this.txtFilterUserData.Text = this.m_dgvrSelected.Cells["Column_ReadCount"].Value.ToString();
+                    this.txtFilterUserData.Text = this.m_dgvrSelected.Cells["Userdata"].Value.ToString();
                 }
                 // The KeyPress handlers are added only when a row was passed, so without one the
                 // password boxes accept any text.

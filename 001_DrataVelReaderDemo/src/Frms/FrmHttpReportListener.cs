@@ -126,15 +126,17 @@ namespace DrataVel.Reader.Demo.Frms
 				if (!string.IsNullOrEmpty(this.tbxFile.Text.Trim()))
 				{
 					FileInfo fileInfo = new FileInfo(this.tbxFile.Text.Trim());
-					// The package is copied into RootPath under its own name, replacing any older
-					// copy. The link sent out is the listen address plus that name.
-					string text2 = AppConfigControl.Instance.RootPath + "/" + fileInfo.Name;
+					// The package is copied into RootPath/files, where "/files/" requests are served
+					// from, replacing any older copy. The link sent out is the listen address (a "*"
+					// host becomes this machine's name) plus "/files/" and that name.
+					Directory.CreateDirectory(AppConfigControl.Instance.RootPath + "files");
+					string text2 = AppConfigControl.Instance.RootPath + "files/" + fileInfo.Name;
 					if (File.Exists(text2))
 					{
 						File.Delete(text2);
 					}
 					File.Copy(this.tbxFile.Text.Trim(), text2);
-					text = this.txtServer.Text.Trim() + "/" + fileInfo.Name;
+					text = this.txtServer.Text.Trim().Replace("*", Dns.GetHostName()).TrimEnd('/') + "/files/" + fileInfo.Name;
 					// When the test box is ticked, the link goes out by multicast instead of over
 					// the live connection. It is then sent as "url#version".
 					if (!this.ckbTest.Checked)
@@ -362,7 +364,7 @@ namespace DrataVel.Reader.Demo.Frms
 						else if (httpListenerContext.Request.Url.LocalPath.StartsWith("/files/"))
 						{
 							httpListenerContext.Response.AddHeader("Content-Disposition", "attachment; filename=UpgradeApp.apk");
-							string filePath = ResolveFilePath(AppConfigControl.Instance.RootPath, httpListenerContext.Request.Url.LocalPath.TrimStart('/').Replace('/', '\\'));
+							string filePath = ResolveFilePath(AppConfigControl.Instance.RootPath, httpListenerContext.Request.Url.LocalPath.TrimStart('/').Replace('/', Path.DirectorySeparatorChar));
 							if (filePath == null)
 							{
 								throw new FileNotFoundException();
@@ -426,9 +428,9 @@ namespace DrataVel.Reader.Demo.Frms
 		/// </summary>
 		private static string ResolveFilePath(string root, string relative)
 		{
-			// The trailing backslash stops a sibling folder such as "files2" from passing the
+			// The trailing separator stops a sibling folder such as "files2" from passing the
 			// prefix check.
-			string baseDir = Path.GetFullPath(root + "files").TrimEnd('\\', '/') + "\\";
+			string baseDir = Path.GetFullPath(root + "files").TrimEnd('\\', '/') + Path.DirectorySeparatorChar;
 			string fullPath = Path.GetFullPath(root + relative);
 			if (!fullPath.StartsWith(baseDir, StringComparison.OrdinalIgnoreCase))
 			{

@@ -9,6 +9,7 @@ using System.IO;
 using System.Runtime.CompilerServices;
 using System.Threading;
 using System.Windows.Forms;
+using Message = DrataVel.Reader.Api.Protocol.Gx.Message;
 
 namespace DrataVel.Reader.Demo.Frms
 {
@@ -93,7 +94,7 @@ namespace DrataVel.Reader.Demo.Frms
 		{
 			OpenFileDialog openFileDialog = new OpenFileDialog();
 			openFileDialog.RestoreDirectory = true;
-			openFileDialog.Filter = ResourceStrings.Lookup.Get(63924);
+			try { openFileDialog.Filter = ResourceStrings.Lookup.Get(63924); } catch (ArgumentException) { }
 			openFileDialog.FilterIndex = 1;
 			openFileDialog.RestoreDirectory = true;
 			if (openFileDialog.ShowDialog(this) != DialogResult.OK)
