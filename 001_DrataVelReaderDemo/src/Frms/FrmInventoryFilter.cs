@@ -499,7 +499,7 @@ namespace DrataVel.Reader.Demo.Frms
             this.btnQuery.Size = new System.Drawing.Size(89, 33);
             this.btnQuery.Style = DevComponents.DotNetBar.eDotNetBarStyle.OfficeXP;
             this.btnQuery.TabIndex = 47;
-            this.btnQuery.Text = "首次启动查询";
+            this.btnQuery.Text = "设置";
             this.btnQuery.TextColor = System.Drawing.Color.FromArgb(((int)(((byte)(0)))), ((int)(((byte)(192)))), ((int)(((byte)(0)))));
             this.btnQuery.Click += new System.EventHandler(this.btnMatchSet_Click);
             // 
@@ -513,7 +513,7 @@ namespace DrataVel.Reader.Demo.Frms
             this.btnDelete.Size = new System.Drawing.Size(89, 33);
             this.btnDelete.Style = DevComponents.DotNetBar.eDotNetBarStyle.OfficeXP;
             this.btnDelete.TabIndex = 47;
-            this.btnDelete.Text = "移除";
+            this.btnDelete.Text = "查询";
             this.btnDelete.TextColor = System.Drawing.Color.FromArgb(((int)(((byte)(0)))), ((int)(((byte)(192)))), ((int)(((byte)(0)))));
             this.btnDelete.Click += new System.EventHandler(this.btnMatchGet_Click);
             // 
@@ -527,7 +527,7 @@ namespace DrataVel.Reader.Demo.Frms
             this.btnStop.Size = new System.Drawing.Size(89, 33);
             this.btnStop.Style = DevComponents.DotNetBar.eDotNetBarStyle.OfficeXP;
             this.btnStop.TabIndex = 47;
-            this.btnStop.Text = "清除返回";
+            this.btnStop.Text = "清空所有";
             this.btnStop.TextColor = System.Drawing.Color.Black;
             this.btnStop.Click += new System.EventHandler(this.btnEpcClear_Click);
             // 
@@ -541,7 +541,7 @@ namespace DrataVel.Reader.Demo.Frms
             this.btnClear.Size = new System.Drawing.Size(89, 33);
             this.btnClear.Style = DevComponents.DotNetBar.eDotNetBarStyle.OfficeXP;
             this.btnClear.TabIndex = 47;
-            this.btnClear.Text = "清空所有";
+            this.btnClear.Text = "移除";
             this.btnClear.TextColor = System.Drawing.Color.Black;
             this.btnClear.Click += new System.EventHandler(this.btnAddDelete_Click);
             // 
