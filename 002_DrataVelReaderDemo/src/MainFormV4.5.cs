@@ -687,8 +687,8 @@ public void OnEncapedTag6bLog(EncapedLogBase6bInfo msg)
                 {
                     try
                     {
-                        // 6B reads skip the antenna table, and the row is built with antenna
-                        // columns 1 to 16 only, without the EPC2v2 cells.
+                        // 6B reads skip the antenna table, and the row is built without the
+                        // EPC2v2 cells.
                         TagRow tagRow = new TagRow(msg.reader, msg.logBase6bInfo);
                         LogTagToSession(tagRow);
                         Counter.ReadCount++;
@@ -727,6 +727,7 @@ public void OnEncapedTag6bLog(EncapedLogBase6bInfo msg)
                                 tagRow.Ant14,
                                 tagRow.Ant15,
                                 tagRow.Ant16,                               
+                                tagRow.Ant17, tagRow.Ant18, tagRow.Ant19, tagRow.Ant20, tagRow.Ant21, tagRow.Ant22, tagRow.Ant23, tagRow.Ant24, tagRow.Ant25, tagRow.Ant26, tagRow.Ant27, tagRow.Ant28, tagRow.Ant29, tagRow.Ant30, tagRow.Ant31, tagRow.Ant32,
                                 tagRow.Rssi,
                                 tagRow.RssiDBm,
                                 tagRow.EpcCrc,
