@@ -318,8 +318,12 @@ namespace DrataVel.Reader.Demo
                     clientConn.Close();
                 }
 
-                // If Close throws, the catch skips Application.Exit.
-                Application.Exit();
+                // If Close throws, the catch skips Application.Exit. It is not called again while
+                // Application.Exit or Restart closes the forms (Mono would re-enter this handler).
+                if (e.CloseReason != CloseReason.ApplicationExitCall)
+                {
+                    Application.Exit();
+                }
             }
             catch { }
         }
