@@ -9,7 +9,7 @@ namespace DrataVel.Reader.Demo.Frms
 {
     /// <summary>
     /// GB tag access on the selected tag (the row may be null: then no filter): write an area,
-    /// erase words, lock an area, kill. Area and lock mode are the combo indexes.
+    /// erase words, lock a password or area, kill. Areas and lock mode are the combo indexes.
     /// </summary>
     public class FrmGbOpion : FrmReaderDialog
     {
@@ -19,6 +19,7 @@ namespace DrataVel.Reader.Demo.Frms
         private TextBox txtStart;
         private TextBox txtData;
         private TextBox txtLen;
+        private ComboBox cboLockArea;
         private ComboBox cboMode;
         private TextBox txtKillPwd;
 
@@ -35,6 +36,7 @@ namespace DrataVel.Reader.Demo.Frms
             AddButton("写入", btnWrite_Click);
             txtLen = AddBox("擦除长度(字)", "1");
             AddButton("擦除", btnErase_Click);
+            cboLockArea = AddCombo("锁定区域", "灭活密码", "访问密码", "编码区", "标签信息区", "用户区");
             cboMode = AddCombo("锁定方式", "解锁", "锁定", "永久解锁", "永久锁定");
             AddButton("锁定", btnLock_Click);
             txtKillPwd = AddBox("灭活密码", "00000000");
@@ -98,7 +100,7 @@ namespace DrataVel.Reader.Demo.Frms
                 msg.HexPassword = txtPwd.Text.Trim();
                 if (CheckInput(msg.HexPassword, msg.HexPassword, msg.Filter))
                 {
-                    msg.Area = (byte)cboArea.SelectedIndex;
+                    msg.Area = (byte)cboLockArea.SelectedIndex;
                     msg.Mode = (byte)cboMode.SelectedIndex;
                     Send(msg);
                 }
