@@ -205,6 +205,7 @@ namespace DevComponents.DotNetBar
                 if (Tabs[i] is SuperTabItem tab)
                 {
                     tab.Checked = i == selectedIndex;
+                    tab.BackColor = tab.Checked ? SystemColors.Window : Color.Empty;
                     if (tab.AttachedControl != null)
                     {
                         tab.AttachedControl.Visible = tab.Checked;

@@ -120,9 +120,13 @@ namespace DevComponents.DotNetBar.Metro
             }
             foreach (ToolStripItem item in strip.Items)
             {
-                if (item is MetroTabItem tab && tab.Panel != null)
+                if (item is MetroTabItem tab)
                 {
-                    tab.Panel.Visible = tab == current;
+                    tab.BackColor = tab == current ? SystemColors.Window : Color.Empty;
+                    if (tab.Panel != null)
+                    {
+                        tab.Panel.Visible = tab == current;
+                    }
                 }
             }
         }
