@@ -1,0 +1,313 @@
+using System;
+using System.Diagnostics;
+using System.IO;
+using System.Linq;
+using System.Net;
+using System.Net.Sockets;
+using System.Reflection;
+using System.Threading;
+using System.Windows.Forms;
+using DrataVel.Reader.Api.DAL;
+using DrataVel.Reader.Demo.Config;
+using DrataVel.Reader.Demo.Frms;
+using DrataVel.Reader.Language;
+using Xunit;
+
+namespace DrataVel.Reader.Demo.Tests
+{
+    public class ConnectionTests : IClassFixture<ReaderSimFixture>
+    {
+        private readonly ReaderSimFixture sim;
+
+        public ConnectionTests(ReaderSimFixture sim)
+        {
+            this.sim = sim;
+        }
+
+        private static string Msg(int id)
+        {
+            return RCL.Val(ResourceStrings.Messages.BmDbNlrLi89(id));
+        }
+
+        // Opens the connect dialog through the main window; ok: the dialog's own OK button is clicked.
+        private static void Connect(MainFormV4 form, string param, bool ok)
+        {
+            AppConfigControl.Instance.TcpClientParam = param;
+            using (Ui.OnModal<FrmCreateClient>(f => Ui.Call(f, ok ? "btnOk_Click" : "btnCancel_Click", null, EventArgs.Empty)))
+            {
+                form.GetClient(eConnectType.TcpClient);
+            }
+        }
+
+        [Fact]
+        public void ConnectDialogOpensTheSavedAddressAndTheWindowShowsTheReader()
+        {
+            string saved = AppConfigControl.Instance.TcpClientParam;
+            try
+            {
+                using (MainFormV4 form = Ui.NewMain())
+                {
+                    Connect(form, "127.0.0.1:" + sim.Port, true);
+                    Assert.NotNull(form.clientConn);
+                    Assert.Equal("127.0.0.1:" + sim.Port, Ui.Field<ToolStripItem>(form, "statusLabelThree").Text);
+                    Assert.True(Ui.Tip(form, Msg(168)));
+                    // Capabilities: four antennas, so the fifth box is off.
+                    Assert.False(Ui.Antenna(form, 5).Enabled);
+                    Assert.True(Ui.Antenna(form, 4).Enabled);
+                    Assert.Equal("127.0.0.1:" + sim.Port, AppConfigControl.Instance.TcpClientParam);
+                    Assert.Equal("127.0.0.1:" + sim.Port, Ui.Field<Control>(new FrmCreateClient(form, eConnectType.TcpClient), "txtParam").Text);
+                    form.CloseConn();
+                }
+            }
+            finally
+            {
+                AppConfigControl.Instance.TcpClientParam = saved;
+            }
+        }
+
+        [Fact]
+        public void EmptyAddressClosedPortCancelAndRefusedVersionLeaveNoLink()
+        {
+            string saved = AppConfigControl.Instance.TcpClientParam;
+            TcpListener mute = new TcpListener(IPAddress.Loopback, 0);
+            mute.Start();
+            try
+            {
+                using (MainFormV4 form = Ui.NewMain())
+                {
+                    int closed = ((IPEndPoint)mute.LocalEndpoint).Port + 1;
+                    foreach (string param in new[] { "", "127.0.0.1:" + closed, "127.0.0.1:" + sim.Port })
+                    {
+                        Ui.ClearTips(form);
+                        Connect(form, param, param != "127.0.0.1:" + sim.Port);
+                        Assert.Null(form.clientConn);
+                        Assert.True(Ui.Tip(form, Msg(212)));
+                    }
+                    // A reader that never answers the version query: the question is answered Cancel.
+                    using (Ui.OnModal<Form>(f => f.DialogResult = DialogResult.Cancel, f => !(f is FrmCreateClient)))
+                    {
+                        Connect(form, "127.0.0.1:" + ((IPEndPoint)mute.LocalEndpoint).Port, true);
+                    }
+                    Assert.Null(form.clientConn);
+                }
+            }
+            finally
+            {
+                mute.Stop();
+                AppConfigControl.Instance.TcpClientParam = saved;
+            }
+        }
+
+        [Fact]
+        public void SerialPortListAndAutomaticBaudAndPortSearchReachTheBridgedReader()
+        {
+            using (MainFormV4 form = Ui.NewMain())
+            {
+                // A bridge ends when its port is closed, so each search gets its own.
+                foreach (string link in new[] { "three", "two" })
+                {
+                    File.Delete("/dev/ttyS8");
+                    Process socat = Process.Start(new ProcessStartInfo("socat", "pty,raw,echo=0,link=/dev/ttyS8 tcp:127.0.0.1:" + sim.Port) { UseShellExecute = false });
+                    try
+                    {
+                        Assert.True(Ui.Pump(() => File.Exists("/dev/ttyS8"), 5000));
+                        Assert.Contains("/dev/ttyS8", FrmCreateClient.GetSerialPortNames());
+                        FrmCreateClient dialog = new FrmCreateClient(form, eConnectType.Serial);
+                        ComboBox ports = Ui.Field<ComboBox>(dialog, "cbbCOMPORT");
+                        Assert.Equal(FrmCreateClient.GetSerialPortNames(), ports.Items.Cast<object>().Select(i => i.ToString()));
+                        ports.SelectedItem = "/dev/ttyS8";
+                        Ui.Call(dialog, "tooltipSend1_MarkupLinkClick", null, new DevComponents.DotNetBar.MarkupLinkClickEventArgs(link));
+                        Assert.Equal(DialogResult.OK, dialog.DialogResult);
+                        Assert.StartsWith(link == "two" ? "/dev/tty" : "/dev/ttyS8", form.clientConn.Name);
+                        form.clientConn.Close();
+                    }
+                    finally
+                    {
+                        socat.Kill();
+                        socat.WaitForExit();
+                        File.Delete("/dev/ttyS8");
+                    }
+                }
+            }
+        }
+
+        [Fact]
+        public void ServerModeAdoptsTheReaderThatDialsIn()
+        {
+            int port = Ui.FreePort();
+            Process reader = null;
+            using (MainFormV4 form = Ui.NewMain())
+            {
+                using (Ui.OnModal<FrmTcpServer>(f =>
+                {
+                    Ui.Field<TextBox>(f, "txtPort").Text = port.ToString();
+                    Ui.Field<Button>(f, "btnStart").PerformClick();
+                    reader = Ui.StartSim("--connect 127.0.0.1:" + port);
+                    Ui.Pump(() => Ui.Field<ListBox>(f, "lstReaders").Items.Count > 0, 10000);
+                    Ui.Field<Button>(f, "btnStart").PerformClick();
+                    f.Close();
+                }))
+                {
+                    Ui.Call(form, "ShowTcpServerDialog", null, EventArgs.Empty);
+                }
+                try
+                {
+                    Assert.NotNull(form.clientConn);
+                    Assert.Equal(form.clientConn.Name, Ui.Field<ToolStripItem>(form, "statusLabelThree").Text);
+                    // The stopped server refuses the next reader.
+                    Assert.Throws<SocketException>(() => new TcpClient("127.0.0.1", port).Close());
+                    // Link loss: the reader goes away and the window goes offline.
+                    reader.Kill();
+                    Assert.True(Ui.Pump(() => form.clientConn == null, 5000));
+                }
+                finally
+                {
+                    if (!reader.HasExited)
+                    {
+                        reader.Kill();
+                    }
+                    reader.Dispose();
+                }
+            }
+        }
+
+        [Fact]
+        public void HeartbeatKeyAndDeviceAuthenticationReachTheReader()
+        {
+            string auth = AppConfigControl.Instance.AuthMode;
+            try
+            {
+                using (MainFormV4 form = Ui.NewMain())
+                {
+                    Ui.Call(form, "OnHotKeyDown", null, new KeyEventArgs(Keys.F6));
+                    Assert.False(Ui.Tip(form, "心跳成功"));
+                    AppConfigControl.Instance.AuthMode = "Login_By_Server";
+                    Ui.Open(form, sim);
+                    Ui.Call(form, "OnHotKeyDown", null, new KeyEventArgs(Keys.F6));
+                    Assert.True(Ui.Tip(form, "心跳成功"));
+                    // FlashHeart hands the session the key it sent with the authentication.
+                    Assert.True(Ui.Pump(() => form.clientConn.MInventoryLicense != null, 5000));
+                    form.CloseConn();
+                }
+            }
+            finally
+            {
+                AppConfigControl.Instance.AuthMode = auth;
+            }
+        }
+    }
+
+    /// <summary>Drives the program's windows from tests: fields and handlers by reflection, modal dialogs by a timer.</summary>
+    internal static class Ui
+    {
+        private const BindingFlags Any = BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public;
+
+        public static T Field<T>(object o, string name)
+        {
+            for (Type t = o.GetType(); t != null; t = t.BaseType)
+            {
+                FieldInfo f = t.GetField(name, Any);
+                if (f != null)
+                {
+                    return (T)f.GetValue(o);
+                }
+            }
+            throw new MissingFieldException(o.GetType().Name, name);
+        }
+
+        public static void Call(object o, string name, params object[] args)
+        {
+            try
+            {
+                o.GetType().GetMethod(name, Any).Invoke(o, args);
+            }
+            catch (TargetInvocationException e)
+            {
+                throw e.InnerException;
+            }
+        }
+
+        /// <summary>Runs the window's messages until the condition holds or the time is up.</summary>
+        public static bool Pump(Func<bool> done, int ms)
+        {
+            Stopwatch w = Stopwatch.StartNew();
+            while (!done())
+            {
+                if (w.ElapsedMilliseconds > ms)
+                {
+                    return false;
+                }
+                Application.DoEvents();
+                Thread.Sleep(20);
+            }
+            return true;
+        }
+
+        /// <summary>Answers each modal dialog of type T (that matches) once, from inside its own message loop.</summary>
+        public static IDisposable OnModal<T>(Action<T> answer, Func<T, bool> match = null) where T : Form
+        {
+            System.Windows.Forms.Timer timer = new System.Windows.Forms.Timer { Interval = 200 };
+            timer.Tick += (s, e) =>
+            {
+                foreach (T f in Application.OpenForms.OfType<T>().Where(f => f.Modal && f.Visible && f.Tag == null && (match == null || match(f))).ToList())
+                {
+                    f.Tag = "answered";
+                    answer(f);
+                }
+            };
+            timer.Start();
+            return timer;
+        }
+
+        public static MainFormV4 NewMain()
+        {
+            MainFormV4 form = new MainFormV4();
+            _ = form.Handle;
+            return form;
+        }
+
+        public static void Open(MainFormV4 form, ReaderSimFixture sim)
+        {
+            form.clientConn = sim.Open();
+            form.Subscribe();
+            form.Echo(new InvokeData(eDisplayType.IsOnline, true));
+            form.EnableButton(eReaderState.Connected);
+        }
+
+        public static bool Tip(Form form, string text)
+        {
+            return Pump(() => form.Controls.OfType<Label>().Any(l => l.Text == text), 1000);
+        }
+
+        public static void ClearTips(Form form)
+        {
+            form.Controls.OfType<Label>().ToList().ForEach(l => l.Dispose());
+        }
+
+        public static DevComponents.DotNetBar.Controls.CheckBoxX Antenna(MainFormV4 form, int n)
+        {
+            return Field<GroupBox>(form, "antennaControl").Controls.OfType<Control>().SelectMany(p => p.Controls.OfType<Control>())
+                .SelectMany(p => p.Controls.OfType<DevComponents.DotNetBar.Controls.CheckBoxX>()).Single(b => b.Text == "天线" + n);
+        }
+
+        public static int FreePort()
+        {
+            TcpListener l = new TcpListener(IPAddress.Loopback, 0);
+            l.Start();
+            int port = ((IPEndPoint)l.LocalEndpoint).Port;
+            l.Stop();
+            return port;
+        }
+
+        /// <summary>Starts another reader stand-in with the given arguments.</summary>
+        public static Process StartSim(string args)
+        {
+            string dir = AppDomain.CurrentDomain.BaseDirectory, exe;
+            while (!File.Exists(exe = Path.Combine(dir, "stubs", "ReaderSim", "bin", "Release", "net48", "ReaderSim.exe")))
+            {
+                dir = Path.GetDirectoryName(dir.TrimEnd(Path.DirectorySeparatorChar));
+            }
+            return Process.Start(new ProcessStartInfo("mono", "\"" + exe + "\" " + args) { UseShellExecute = false, RedirectStandardOutput = true });
+        }
+    }
+}
