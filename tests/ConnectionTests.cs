@@ -263,7 +263,23 @@ namespace DrataVel.Reader.Demo.Tests
         {
             MainFormV4 form = new MainFormV4();
             _ = form.Handle;
+            // A test that ends early still leaves no reader events for the disposed window.
+            form.Disposed += (s, e) => form.CloseConn();
             return form;
+        }
+
+        /// <summary>Detaches a window whose Init ran from the SDK's log, so its log worker gets no more lines once it is gone.</summary>
+        public static void Release(MainFormV4 form)
+        {
+            FieldInfo log = typeof(DrataVel.Reader.Api.Utils.Log).GetField("OnApiLog", BindingFlags.Static | BindingFlags.NonPublic | BindingFlags.Public);
+            Delegate all = (Delegate)log.GetValue(null);
+            foreach (Delegate d in all?.GetInvocationList().Where(d => d.Target == form) ?? Enumerable.Empty<Delegate>())
+            {
+                all = Delegate.Remove(all, d);
+            }
+            log.SetValue(null, all);
+            form.CloseConn();
+            Pump(() => false, 300);
         }
 
         public static void Open(MainFormV4 form, ReaderSimFixture sim)
@@ -282,6 +298,20 @@ namespace DrataVel.Reader.Demo.Tests
         public static void ClearTips(Form form)
         {
             form.Controls.OfType<Label>().ToList().ForEach(l => l.Dispose());
+        }
+
+        /// <summary>Answers a save-file dialog: the file name typed and saved, or cancelled when file is null.</summary>
+        public static void SaveAs(Form dialog, string file)
+        {
+            if (file == null)
+            {
+                dialog.DialogResult = DialogResult.Cancel;
+                return;
+            }
+            Func<Control, System.Collections.Generic.IEnumerable<Control>> all = null;
+            all = c => c.Controls.Cast<Control>().SelectMany(x => new[] { x }.Concat(all(x)));
+            all(dialog).OfType<ComboBox>().First(c => c.GetType() == typeof(ComboBox) && c.DropDownStyle == ComboBoxStyle.DropDown).Text = file;
+            ((Button)dialog.AcceptButton).PerformClick();
         }
 
         public static DevComponents.DotNetBar.Controls.CheckBoxX Antenna(MainFormV4 form, int n)

@@ -1,0 +1,269 @@
+using System;
+using System.Collections.Generic;
+using System.IO;
+using System.Linq;
+using System.Windows.Forms;
+using DrataVel.Reader.Demo.Config;
+using DrataVel.Reader.Demo.Entity;
+using DrataVel.Reader.Demo.Frms;
+using DrataVel.Reader.Language;
+using NPOI.HSSF.UserModel;
+using Xunit;
+
+namespace DrataVel.Reader.Demo.Tests
+{
+    public class InventoryTests : IClassFixture<ReaderSimFixture>
+    {
+        private const string Epc1 = "E28011700000020A1B2C0001", Epc2 = "E28011700000020A1B2C0002", Epc3 = "300833B2DDD9014000000003";
+        private readonly ReaderSimFixture sim;
+
+        public InventoryTests(ReaderSimFixture sim)
+        {
+            this.sim = sim;
+        }
+
+        // A connected main window with antennas 1 and 2 on and the given protocol chosen.
+        private MainFormV4 Open(string protocol)
+        {
+            MainFormV4 form = Ui.NewMain();
+            Ui.Open(form, sim);
+            Ui.Antenna(form, 2).Checked = true;
+            Protocol(form, protocol);
+            return form;
+        }
+
+        private static void Protocol(MainFormV4 form, string name)
+        {
+            Ui.Field<GroupBox>(form, "inventoryModeControl").Controls.OfType<RadioButton>().Single(r => r.Text == name).Checked = true;
+        }
+
+        private static DataGridView Grid(MainFormV4 form)
+        {
+            return Ui.Field<DataGridView>(form, "dataGrid");
+        }
+
+        private static List<string> Cells(MainFormV4 form, string column)
+        {
+            return Grid(form).Rows.Cast<DataGridViewRow>().Select(r => Convert.ToString(r.Cells[column].Value)).ToList();
+        }
+
+        // Runs a handler of the window, waits for the rows, then stops the reader.
+        private static bool Read(MainFormV4 form, string handler, int rows)
+        {
+            Ui.Call(form, handler, null, EventArgs.Empty);
+            bool got = Ui.Pump(() => Grid(form).Rows.Count >= rows, 5000);
+            Ui.Call(form, "StopInventory", null, EventArgs.Empty);
+            return got;
+        }
+
+        [Fact]
+        public void EachProtocolFillsTheGridWithItsTagsOnTheChosenAntennas()
+        {
+            var expected = new[]
+            {
+                Tuple.Create("EPC", "EPC", new[] { Epc1, Epc2, Epc3 }),
+                Tuple.Create("6B", "TID", new[] { "E00401000000A001", "E00401000000A002" }),
+                Tuple.Create("GB", "EPC", new[] { "6A0000000000000000000101" }),
+                Tuple.Create("GJB", "EPC", new[] { "7B0000000000000000000201", "7B0000000000000000000202" }),
+                Tuple.Create("TL", "EPC", new[] { "5A0000000000000000000301" }),
+                Tuple.Create("6D", "EPC", new[] { "4D0000000000000000000401" })
+            };
+            using (MainFormV4 form = Open("EPC"))
+            {
+                foreach (var p in expected)
+                {
+                    Protocol(form, p.Item1);
+                    Assert.True(Read(form, p.Item1 == "6B" ? "SendInventoryWithTid" : "SendInventory", p.Item3.Length), p.Item1);
+                    Assert.Equal(p.Item3.OrderBy(x => x), Cells(form, p.Item2).OrderBy(x => x));
+                    // Per-antenna and total counts, read count and the gauge's tag count.
+                    DataGridViewRow first = Grid(form).Rows.Cast<DataGridViewRow>().First(r => Convert.ToString(r.Cells[p.Item2].Value) == p.Item3[0]);
+                    int ant = p.Item1 == "6D" ? 2 : 1;
+                    Assert.True((long)first.Cells["分组" + ant].Value > 0);
+                    Assert.Equal(first.Cells["分组" + ant].Value, first.Cells["TimeCount"].Value);
+                    Assert.True(Counter.ReadCount >= p.Item3.Length);
+                }
+                form.CloseConn();
+            }
+        }
+
+        [Fact]
+        public void InventoryWithTidShowsEachTagsTid()
+        {
+            using (MainFormV4 form = Open("EPC"))
+            {
+                Assert.True(Read(form, "SendInventoryWithTid", 3));
+                Assert.Equal("E2801170200020A1B2C00001", Grid(form).Rows.Cast<DataGridViewRow>().Single(r => (string)r.Cells["EPC"].Value == Epc1).Cells["TID"].Value);
+                Assert.DoesNotContain("", Cells(form, "TID"));
+                Protocol(form, "GB");
+                Assert.True(Read(form, "SendInventoryWithTid", 1));
+                Assert.Equal(new[] { "C1D2000000000101" }, Cells(form, "TID"));
+                form.CloseConn();
+            }
+        }
+
+        [Fact]
+        public void StopEndsTheReadAndTheSettingsStopFirstAndWaitForTheReply()
+        {
+            string wait = AppConfigControl.Instance.InventoryWaitingForReturn, stop = AppConfigControl.Instance.BeforeInventoryStop;
+            try
+            {
+                MainFormV4 form = Open("EPC");
+                try
+                {
+                    Assert.True(Read(form, "SendInventory", 3));
+                    Assert.True(Ui.Tip(form, RCL.Val("INV_LANG_004")));
+                    Assert.Equal(eReaderState.Connected, Ui.Field<eReaderState>(form, "readerState"));
+                    Ui.Pump(() => false, 300);
+                    long count = (long)Grid(form).Rows[0].Cells["TimeCount"].Value;
+                    Ui.Pump(() => false, 600);
+                    Assert.Equal(count, (long)Grid(form).Rows[0].Cells["TimeCount"].Value);
+
+                    // "1" (the other window's value) leaves both settings off; "true" turns them on.
+                    foreach (string value in new[] { "1", "true" })
+                    {
+                        AppConfigControl.Instance.InventoryWaitingForReturn = value;
+                        AppConfigControl.Instance.BeforeInventoryStop = value;
+                        Ui.Call(form, "Init");
+                        Assert.Equal(value == "true", Ui.Field<bool>(form, "waitForReturn"));
+                        Assert.Equal(value == "true", Ui.Field<bool>(form, "stopBeforeInventory"));
+                        // No antenna: only a read that waits for the reply shows the reader's refusal.
+                        Ui.Antenna(form, 1).Checked = false;
+                        Ui.Antenna(form, 2).Checked = false;
+                        Ui.ClearTips(form);
+                        Ui.Call(form, "SendInventory", null, EventArgs.Empty);
+                        Assert.Equal(value == "true", Ui.Tip(form, "No antenna enabled"));
+                        Ui.Antenna(form, 1).Checked = true;
+                    }
+                    Assert.True(Read(form, "SendInventory", 2));
+                }
+                finally
+                {
+                    Ui.Release(form);
+                    form.Dispose();
+                }
+            }
+            finally
+            {
+                AppConfigControl.Instance.InventoryWaitingForReturn = wait;
+                AppConfigControl.Instance.BeforeInventoryStop = stop;
+            }
+        }
+
+        [Fact]
+        public void InputChecksShowTheirTips()
+        {
+            using (MainFormV4 form = Ui.NewMain())
+            {
+                Ui.Call(form, "SendInventory", null, EventArgs.Empty);
+                Assert.True(Ui.Tip(form, RCL.Val(ResourceStrings.Messages.BmDbNlrLi89(256))));
+                Ui.Open(form, sim);
+                // 6B has no EPC-only read; a timeout that is not a number builds no message.
+                Protocol(form, "6B");
+                Ui.Call(form, "SendInventory", null, EventArgs.Empty);
+                Assert.True(Ui.Tip(form, RCL.Val("id_3263")));
+                Ui.Call(form, "ReadUserdataBank", null, EventArgs.Empty);
+                Assert.True(Ui.Tip(form, RCL.Val("INV_LANG_002")));
+                Protocol(form, "EPC");
+                Ui.ClearTips(form);
+                Ui.Field<CheckBox>(form, "gbCycleInventory").Checked = true;
+                Ui.Field<TextBox>(form, "numericTextBox").Text = "5s";
+                Ui.Call(form, "SendInventoryWithTid", null, EventArgs.Empty);
+                Assert.True(Ui.Tip(form, RCL.Val("id_3263")));
+                Assert.Empty(Grid(form).Rows);
+                form.CloseConn();
+            }
+        }
+
+        [Fact]
+        public void CustomReadDialogsEditTheMessageTheWindowSends()
+        {
+            using (MainFormV4 form = Open("EPC"))
+            {
+                using (Ui.OnModal<FrmEpcCustomRead>(f => { Ui.Field<CheckBox>(f, "chkReadTid").Checked = true; Ui.Call(f, "btnConfirm_Click", null, EventArgs.Empty); }))
+                {
+                    Assert.True(Read(form, "ShowCustomInventoryDialog", 3));
+                }
+                Assert.Contains("E2801170200020A1B2C00001", Cells(form, "TID"));
+
+                Protocol(form, "6B");
+                Ui.Call(form, "ResetInventoryData", null, EventArgs.Empty);
+                using (Ui.OnModal<Frm6bCustomRead>(f => { Ui.Field<ComboBox>(f, "cmbArea").SelectedIndex = 1; Ui.Call(f, "btnConfirm_Click", null, EventArgs.Empty); }))
+                {
+                    Assert.True(Read(form, "ShowCustomInventoryDialog", 2));
+                }
+                Assert.Contains("0102030405060708", Cells(form, "Userdata"));
+                // The dialog keeps its choice for the next opening.
+                Assert.Equal(1, Ui.Field<ComboBox>(new Frm6bCustomRead(new Api.Protocol.Gx.MsgBaseInventory6b()), "cmbArea").SelectedIndex);
+
+                foreach (string p in new[] { "GB", "GJB" })
+                {
+                    Protocol(form, p);
+                    Ui.Call(form, "ResetInventoryData", null, EventArgs.Empty);
+                    using (Ui.OnModal<Form>(f => { Ui.Field<CheckBox>(f, "chkReadTid").Checked = true; Ui.Call(f, "btnConfirm_Click", null, EventArgs.Empty); },
+                        f => f is FrmGbCustomRead || f is FrmGJbCustomRead))
+                    {
+                        Assert.True(Read(form, "ShowCustomInventoryDialog", 1), p);
+                    }
+                    Assert.DoesNotContain("", Cells(form, "TID"));
+                }
+
+                Protocol(form, "TL");
+                Ui.Call(form, "ResetInventoryData", null, EventArgs.Empty);
+                using (Ui.OnModal<FrmTlCustomRead>(f => { Ui.Field<RadioButton>(f, "radioButton2").Checked = true; Ui.Call(f, "btnRead_Click", null, EventArgs.Empty); }))
+                {
+                    Assert.True(Read(form, "ShowCustomInventoryDialog", 1));
+                }
+                Assert.Equal(1, form.inventoryTlTagType);
+                Assert.Equal(new[] { "TL" }, Cells(form, "Type"));
+
+                // Hybrid: every protocol on antenna 1, single round.
+                Ui.Call(form, "ResetInventoryData", null, EventArgs.Empty);
+                using (Ui.OnModal<FrmHybridRead>(f => { Ui.Field<TextBox>(f, "txtAntenna").Text = "1"; Ui.Field<ComboBox>(f, "cmbMode").SelectedIndex = 0; Ui.Call(f, "btnConfirm_Click", null, EventArgs.Empty); }))
+                {
+                    Assert.True(Read(form, "RunHybridInventory", 6));
+                }
+                Assert.Equal(new[] { "6b", "Epc", "Gb", "Gj", "TL" }, Cells(form, "Type").Distinct().OrderBy(t => t, StringComparer.Ordinal));
+                form.CloseConn();
+            }
+        }
+
+        [Fact]
+        public void ExportWritesTheVisibleGridToTxtAndXlsAndCancelWritesNothing()
+        {
+            string dir = Path.Combine(Path.GetTempPath(), "dlga-export-" + Guid.NewGuid().ToString("N"));
+            Directory.CreateDirectory(dir);
+            try
+            {
+                using (MainFormV4 form = Open("EPC"))
+                {
+                    Assert.True(Read(form, "SendInventory", 3));
+                    foreach (string ext in new[] { "txt", "xls" })
+                    {
+                        string file = Path.Combine(dir, "tags." + ext);
+                        foreach (bool save in new[] { false, true })
+                        {
+                            using (Ui.OnModal<Form>(f => Ui.SaveAs(f, save ? file : null), f => !(f is MainFormV4)))
+                            {
+                                Ui.Call(form, ext == "txt" ? "ExportTxtClick" : "ExportExcelClick", null, EventArgs.Empty);
+                            }
+                            Assert.Equal(save, File.Exists(file));
+                        }
+                        string[] lines = ext == "txt" ? File.ReadAllLines(file)
+                            : Enumerable.Range(2, 4).Select(i => string.Join(",", new HSSFWorkbook(File.OpenRead(file)).GetSheetAt(0).GetRow(i).Cells.Select(c => c.StringCellValue))).ToArray();
+                        Assert.StartsWith("读写器,类型,", lines[0].Replace(",,", ","));
+                        Assert.Equal(4, lines.Length);
+                        foreach (string epc in new[] { Epc1, Epc2, Epc3 })
+                        {
+                            Assert.Contains(lines, l => l.Contains("," + epc + ","));
+                        }
+                    }
+                    form.CloseConn();
+                }
+            }
+            finally
+            {
+                Directory.Delete(dir, true);
+            }
+        }
+    }
+}
