@@ -265,5 +265,134 @@ namespace DrataVel.Reader.Demo.Tests
                 Directory.Delete(dir, true);
             }
         }
+
+        [Fact]
+        public void SensorReadsRunUntilStoppedAndShowTheirColumn()
+        {
+            var reads = new[]
+            {
+                Tuple.Create("ReadReservedBank", "Humidity"), Tuple.Create("ReadCtesiusMode1", "CtesiusLTU27"), Tuple.Create("ReadCtesiusMode2", "CtesiusLTU31"),
+                Tuple.Create("ReadMagnusS3", "CtesiusLTU31"), Tuple.Create("ReadUserAndReservedBanks", "Nvm2d"), Tuple.Create("ReadUserdataBank", "Nvm2d"),
+                Tuple.Create("ReadQuanrayMode", "EPC")
+            };
+            using (MainFormV4 form = Open("EPC"))
+            {
+                foreach (var r in reads)
+                {
+                    Ui.Call(form, r.Item1, null, EventArgs.Empty);
+                    Assert.Equal(eReaderState.Read, Ui.Field<eReaderState>(form, "readerState"));
+                    Assert.True(Grid(form).Columns[r.Item2].Visible, r.Item1);
+                    Assert.True(Ui.Pump(() => Grid(form).Rows.Count == 3, 5000), r.Item1);
+                    Ui.Call(form, "StopInventory", null, EventArgs.Empty);
+                }
+                form.CloseConn();
+            }
+        }
+
+        [Fact]
+        public void IdleTimeStopsTheReadAndTheClearIntervalEmptiesTheGrid()
+        {
+            using (MainFormV4 form = Open("EPC"))
+            {
+                // The window starts the stop watcher when it loads.
+                Ui.Call(form, "StartWorkerOnce");
+                Ui.Pump(() => false, 300);
+                Ui.Field<CheckBox>(form, "stopOnTimeoutCheck").Checked = true;
+                Ui.Field<TextBox>(form, "numericTextBox").Text = "800";
+                Ui.Call(form, "SendInventory", null, EventArgs.Empty);
+                Assert.True(Ui.Pump(() => Ui.Field<eReaderState>(form, "readerState") == eReaderState.Connected, 4000));
+                Assert.True(Ui.Tip(form, RCL.Val("INV_LANG_004")));
+
+                Ui.Field<CheckBox>(form, "stopOnTimeoutCheck").Checked = false;
+                Ui.Field<CheckBox>(form, "clearCheck").Checked = true;
+                Ui.Field<TextBox>(form, "intervalTextBox").Text = "1000";
+                Ui.Call(form, "SendInventory", null, EventArgs.Empty);
+                Assert.True(Ui.Pump(() => Grid(form).Rows.Count == 3, 3000));
+                Assert.True(Ui.Pump(() => Grid(form).Rows.Count == 0, 3000));
+                Assert.True(Ui.Pump(() => Grid(form).Rows.Count == 3, 3000));
+                Ui.Call(form, "StopInventory", null, EventArgs.Empty);
+                form.CloseConn();
+            }
+        }
+
+        [Fact]
+        public void GridHelpersCopyEncodeShowHubPortsAndClear()
+        {
+            using (MainFormV4 form = Open("EPC"))
+            {
+                Assert.True(Read(form, "SendInventory", 3));
+                DataGridView grid = Grid(form);
+                grid.ClearSelection();
+                grid.Rows[0].Cells["EPC"].Selected = true;
+                Ui.Call(form, "CopySelectedCell", null, EventArgs.Empty);
+                Assert.Equal(grid.Rows[0].Cells["EPC"].Value, Clipboard.GetText());
+
+                ToolStripDropDownButton encodings = Ui.Field<ToolStripDropDownButton>(form, "viewDropDown");
+                ToolStripItem second = encodings.DropDownItems[2];
+                Ui.Call(form, "EncodingMenuItemClicked", null, new ToolStripItemClickedEventArgs(second));
+                Assert.Equal(new[] { false, false, true, false }, encodings.DropDownItems.Cast<ToolStripMenuItem>().Select(i => i.Checked));
+                Assert.Equal(2, Convert.ToInt32(Ui.Field<object>(form, "tagEncoding")));
+
+                // Two reads of one tag through hub ports 2 and 3 of antenna 1.
+                foreach (byte port in new byte[] { 2, 3 })
+                {
+                    form.OnEncapedTagEpcLog(new Api.DAL.EncapedLogBaseEpcInfo
+                    {
+                        reader = "hub",
+                        logBaseEpcInfo = new Api.Protocol.Gx.LogBaseEpcInfo { Epc = "AA01", Tid = "BB01", AntId = 1, ChildAntId = port }
+                    });
+                }
+                int antenna1 = grid.Columns["分组1"].Index;
+                int ports = 0;
+                using (Ui.OnModal<FrmAntHubDetail>(f => { ports = Ui.Field<DataGridView>(f, "dgvDetail").Rows[0].Cells.Cast<DataGridViewCell>().Count(c => Equals(c.Value, 1L)); f.Close(); }))
+                {
+                    Ui.Call(form, "ShowAntennaHubDetail", null, new DataGridViewCellMouseEventArgs(antenna1, -1, 0, 0, new MouseEventArgs(MouseButtons.Left, 2, 0, 0, 0)));
+                }
+                Assert.Equal(2, ports);
+
+                Ui.Call(form, "clearCtxTls_Click", null, EventArgs.Empty);
+                Assert.Empty(grid.Rows);
+                Assert.Empty(form.dicTagViewRow);
+                form.CloseConn();
+            }
+        }
+
+        [Fact]
+        public void SessionAndDebugLogFilesAndLiveReaderEvents()
+        {
+            string session = AppConfigControl.Instance.RootPath + "session.log", run = AppConfigControl.Instance.RootPath + "run.log";
+            File.Delete(session);
+            File.Delete(run);
+            MainFormV4 form = Open("EPC");
+            try
+            {
+                Ui.Field<CheckBox>(form, "logCheck").Checked = true;
+                Ui.Field<CheckBox>(form, "gpiLogCheckBox").Checked = true;
+                Ui.Call(form, "Init");
+                Ui.Field<DevComponents.DotNetBar.CheckBoxItem>(form, "optionCheckItemOne").Checked = true;
+                form.clientConn.SendSynMsg(new Api.Protocol.Gx.MsgBaseLogOnOff { AntStatusOnOff = 1, RwType = 1 });
+                Assert.True(Read(form, "SendInventory", 3));
+                Assert.Equal(System.Drawing.Color.Green, Ui.Field<DevComponents.DotNetBar.Controls.CheckBoxX>(form, "antenna1CheckBox").TextColor);
+                form.clientConn.SendSynMsg(new Api.Protocol.Gx.MsgAppGetCache());
+                form.delegateEncapedMcuTemperature(new Api.DAL.EncapedLogBaseMcuTemperature { logBaseMcuTemperature = new Api.Protocol.Gx.LogBaseMcuTemperature { Temperature = 2534, msgData = new byte[0] } });
+                form.OnEncapedIoKey(new Api.DAL.EncapedLogIoKey { logAppIoKey = new Api.Protocol.Gx.LogAppIoKey { KeyCode = 7, KeyValue = 1 } });
+                form.OnEncapedNTransport(new Api.DAL.EncapedLogNTransport { logAppNTransport = new Api.Protocol.Gx.LogAppNTransport { Index = 2, TransportData = new byte[] { 0xAB } } });
+                form.OnEncapedGpiAll(new Api.DAL.EncapedLogBaseGpiAll { reader = "r", logBaseGpiAll = new Api.Protocol.Gx.LogBaseGpiAll { GpiAllState = 5 } });
+                Assert.Equal("25.34℃", Ui.Field<Label>(form, "labelMcuTemperature").Text);
+                TextBox log = Ui.Field<TextBox>(form, "logControl");
+                foreach (string line in new[] { "Cache Tag over", " keyCode:7 keyValue:1", "nTransportData:AB", " GPIAll:101" })
+                {
+                    Assert.True(Ui.Pump(() => log.Text.Contains(line), 3000), line);
+                    Assert.True(Ui.Pump(() => File.Exists(run) && File.ReadAllText(run).Contains(line), 3000), line);
+                }
+                // The session log: its header, then one line per read until the read is over.
+                Assert.True(File.ReadAllLines(session).Length > 3);
+            }
+            finally
+            {
+                Ui.Release(form);
+                form.Dispose();
+            }
+        }
     }
 }

@@ -160,9 +160,9 @@ namespace DrataVel.Reader.Demo
 					}
 					if (soundCheck.Checked)
 					{
-						// 131073 is SND_ALIAS | SND_ASYNC: it plays the system sound alias without
-						// blocking. The 120 ms sleep spaces successive beeps.
-						PlaySound("SystemExclamation", IntPtr.Zero, 131073);
+						// The system exclamation sound plays without blocking (also where winmm's
+						// PlaySound is missing). The 120 ms sleep spaces successive beeps.
+						System.Media.SystemSounds.Exclamation.Play();
 						Thread.Sleep(120);
 					}
 				}
