@@ -3,6 +3,7 @@ using System.Linq;
 using System.Reflection;
 using System.Windows.Forms;
 using DevComponents.DotNetBar;
+using DrataVel.Reader.Api.DAL;
 using DrataVel.Reader.Api.Protocol.Gx;
 using DrataVel.Reader.Demo.Frms;
 using DrataVel.Reader.Demo.Frms.Custom;
@@ -10,14 +11,19 @@ using Xunit;
 
 namespace DrataVel.Reader.Demo.Tests
 {
-    public class RfidSettingsTests : IClassFixture<ReaderSimFixture>
+    public class RfidSettingsTests : IClassFixture<ReaderSimFixture>, IDisposable
     {
         private const BindingFlags Any = BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public;
-        private readonly ReaderSimFixture sim;
+        private readonly GClient client;
 
         public RfidSettingsTests(ReaderSimFixture sim)
         {
-            this.sim = sim;
+            client = sim.Open();
+        }
+
+        public void Dispose()
+        {
+            client.Close();
         }
 
         private static T F<T>(FrmRfidSettings f, string name)
@@ -47,7 +53,7 @@ namespace DrataVel.Reader.Demo.Tests
 
         private FrmRfidSettings Open()
         {
-            FrmRfidSettings f = new FrmRfidSettings(sim.Client);
+            FrmRfidSettings f = new FrmRfidSettings(client);
             Run(f, "OnRefreshClick");
             return f;
         }
@@ -84,17 +90,19 @@ namespace DrataVel.Reader.Demo.Tests
         {
             using (FrmRfidSettings f = Open())
             {
+                Run(f, "LoadCapabilities");
+                Assert.False(F<Control>(f, "antennaPowerCombo5").Enabled);
                 F<CheckBox>(f, "rfidPowerCheckAll").Checked = true;
                 Sel(f, "comboBoxComm", 20);
-                Sel(f, "antennaPowerCombo14", 7);
-                Assert.True(F<CheckBox>(f, "rfidPowerCheckBoxPower16").Checked);
+                Sel(f, "antennaPowerCombo3", 7);
+                Assert.False(F<CheckBox>(f, "rfidPowerCheckBoxPower5").Checked);
                 Run(f, "SaveAntennaPower");
                 Sel(f, "antennaPowerCombo1", 0);
-                Sel(f, "antennaPowerCombo14", 0);
+                Sel(f, "antennaPowerCombo3", 0);
                 Run(f, "ReadPowerSettings");
                 Assert.Equal(20, Sel(f, "antennaPowerCombo1"));
-                Assert.Equal(7, Sel(f, "antennaPowerCombo14"));
-                Assert.Equal(20, Sel(f, "antennaPowerCombo16"));
+                Assert.Equal(7, Sel(f, "antennaPowerCombo3"));
+                Assert.Equal(20, Sel(f, "antennaPowerCombo4"));
             }
         }
 
@@ -143,6 +151,9 @@ namespace DrataVel.Reader.Demo.Tests
         {
             using (FrmRfidSettings f = Open())
             {
+                Sel(f, "baseSpeedCombo", 0);
+                Sel(f, "qValueCombo", 9);
+                Run(f, "ApplyBasebandSettings");
                 Run(f, "OnPresetLinkClick", new MarkupLinkClickEventArgs("fcc"));
                 Sel(f, "qValueCombo", 0);
                 Sel(f, "sessionCombo", 0);
@@ -162,6 +173,7 @@ namespace DrataVel.Reader.Demo.Tests
                 ListBox points = F<ListBox>(f, "LstPoint");
                 Assert.Equal("902.750", points.Items[0].ToString());
                 Sel(f, "cmbRfidWorkMode", 0);
+                Run(f, "ClearSelectedPoints");
                 points.SetSelected(1, true);
                 points.SetSelected(4, true);
                 Run(f, "AddSelectedPoints");
