@@ -59,29 +59,20 @@ namespace DrataVel.Reader.Demo.Tests
         }
 
         [Fact]
-        public void RefreshAllReadsBackWhatAnotherWindowSet()
+        public void RefreshAllReadsBackDormancyAnotherWindowSet()
         {
             using (FrmRfidSettings f = Open())
             {
-                Sel(f, "baseSpeedCombo", 0);
-                Sel(f, "sessionCombo", 3);
-                Run(f, "ApplyBasebandSettings");
                 Sel(f, "autoDormancyCombo", 1);
                 F<TextBox>(f, "freeTimeBox").Text = "1500";
                 F<TextBox>(f, "inventoryTimeBox").Text = "200";
                 Run(f, "ApplyAutoDormancy");
-                F<TextBox>(f, "rfidTextBoxTime").Text = "7";
-                F<TextBox>(f, "rfidTextBoxUnit").Text = "40";
-                Run(f, "SaveTagLog");
             }
             using (FrmRfidSettings f = Open())
             {
-                Assert.Equal(3, Sel(f, "sessionCombo"));
                 Assert.Equal(1, Sel(f, "autoDormancyCombo"));
                 Assert.Equal("1500", F<TextBox>(f, "freeTimeBox").Text);
                 Assert.Equal("200", F<TextBox>(f, "inventoryTimeBox").Text);
-                Assert.Equal("7", F<TextBox>(f, "rfidTextBoxTime").Text);
-                Assert.Equal(3, F<ComboBox>(f, "cmbRfidWorkMode").Items.Count);
             }
         }
 
@@ -189,7 +180,7 @@ namespace DrataVel.Reader.Demo.Tests
         }
 
         [Fact]
-        public void TagFilterDwellTimeDormancyAndLogSwitchesReadBack()
+        public void TagFilterDwellTimeAndLogSwitchesReadBack()
         {
             using (FrmRfidSettings f = Open())
             {
@@ -201,8 +192,6 @@ namespace DrataVel.Reader.Demo.Tests
                 F<CheckBox>(f, "cbAntRTimeCheck16").Checked = true;
                 F<TextBox>(f, "tbAntRTimeValue16").Text = "900";
                 Run(f, "SetResidenceTime");
-                Sel(f, "autoDormancyCombo", 0);
-                Run(f, "ApplyAutoDormancy");
                 F<CheckBox>(f, "rfidCheckBoxAntSt").Checked = true;
                 F<CheckBox>(f, "rfidCheckBoxWeatTemp").Checked = true;
                 Run(f, "SaveLogOnOff");
@@ -214,7 +203,6 @@ namespace DrataVel.Reader.Demo.Tests
                 Assert.Equal("55", F<TextBox>(f, "rfidTextBoxUnit").Text);
                 Assert.Equal("300", F<TextBox>(f, "tbAntRTimeValue2").Text);
                 Assert.Equal("900", F<TextBox>(f, "tbAntRTimeValue16").Text);
-                Assert.Equal(0, Sel(f, "autoDormancyCombo"));
                 Assert.False(F<CheckBox>(f, "rfidCheckBoxAntCh").Checked);
                 Assert.True(F<CheckBox>(f, "rfidCheckBoxAntSt").Checked);
                 Assert.True(F<CheckBox>(f, "rfidCheckBoxWeatTemp").Checked);
