@@ -3,6 +3,7 @@ using System.Linq;
 using System.Reflection;
 using System.Windows.Forms;
 using DevComponents.DotNetBar;
+using DrataVel.Reader.Api.DAL;
 using DrataVel.Reader.Api.Protocol.Gx;
 using DrataVel.Reader.Demo.Frms;
 using DrataVel.Reader.Demo.Frms.Custom;
@@ -10,14 +11,19 @@ using Xunit;
 
 namespace DrataVel.Reader.Demo.Tests
 {
-    public class RfidSettingsTests : IClassFixture<ReaderSimFixture>
+    public class RfidSettingsTests : IClassFixture<ReaderSimFixture>, IDisposable
     {
         private const BindingFlags Any = BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public;
-        private readonly ReaderSimFixture sim;
+        private readonly GClient client;
 
         public RfidSettingsTests(ReaderSimFixture sim)
         {
-            this.sim = sim;
+            client = sim.Open();
+        }
+
+        public void Dispose()
+        {
+            client.Close();
         }
 
         private static T F<T>(FrmRfidSettings f, string name)
@@ -47,35 +53,26 @@ namespace DrataVel.Reader.Demo.Tests
 
         private FrmRfidSettings Open()
         {
-            FrmRfidSettings f = new FrmRfidSettings(sim.Client);
+            FrmRfidSettings f = new FrmRfidSettings(client);
             Run(f, "OnRefreshClick");
             return f;
         }
 
         [Fact]
-        public void RefreshAllReadsBackWhatAnotherWindowSet()
+        public void RefreshAllReadsBackDormancyAnotherWindowSet()
         {
             using (FrmRfidSettings f = Open())
             {
-                Sel(f, "baseSpeedCombo", 0);
-                Sel(f, "sessionCombo", 3);
-                Run(f, "ApplyBasebandSettings");
                 Sel(f, "autoDormancyCombo", 1);
                 F<TextBox>(f, "freeTimeBox").Text = "1500";
                 F<TextBox>(f, "inventoryTimeBox").Text = "200";
                 Run(f, "ApplyAutoDormancy");
-                F<TextBox>(f, "rfidTextBoxTime").Text = "7";
-                F<TextBox>(f, "rfidTextBoxUnit").Text = "40";
-                Run(f, "SaveTagLog");
             }
             using (FrmRfidSettings f = Open())
             {
-                Assert.Equal(3, Sel(f, "sessionCombo"));
                 Assert.Equal(1, Sel(f, "autoDormancyCombo"));
                 Assert.Equal("1500", F<TextBox>(f, "freeTimeBox").Text);
                 Assert.Equal("200", F<TextBox>(f, "inventoryTimeBox").Text);
-                Assert.Equal("7", F<TextBox>(f, "rfidTextBoxTime").Text);
-                Assert.Equal(3, F<ComboBox>(f, "cmbRfidWorkMode").Items.Count);
             }
         }
 
@@ -84,17 +81,19 @@ namespace DrataVel.Reader.Demo.Tests
         {
             using (FrmRfidSettings f = Open())
             {
+                Run(f, "LoadCapabilities");
+                Assert.False(F<Control>(f, "antennaPowerCombo5").Enabled);
                 F<CheckBox>(f, "rfidPowerCheckAll").Checked = true;
                 Sel(f, "comboBoxComm", 20);
-                Sel(f, "antennaPowerCombo14", 7);
-                Assert.True(F<CheckBox>(f, "rfidPowerCheckBoxPower16").Checked);
+                Sel(f, "antennaPowerCombo3", 7);
+                Assert.False(F<CheckBox>(f, "rfidPowerCheckBoxPower5").Checked);
                 Run(f, "SaveAntennaPower");
                 Sel(f, "antennaPowerCombo1", 0);
-                Sel(f, "antennaPowerCombo14", 0);
+                Sel(f, "antennaPowerCombo3", 0);
                 Run(f, "ReadPowerSettings");
                 Assert.Equal(20, Sel(f, "antennaPowerCombo1"));
-                Assert.Equal(7, Sel(f, "antennaPowerCombo14"));
-                Assert.Equal(20, Sel(f, "antennaPowerCombo16"));
+                Assert.Equal(7, Sel(f, "antennaPowerCombo3"));
+                Assert.Equal(20, Sel(f, "antennaPowerCombo4"));
             }
         }
 
@@ -143,6 +142,9 @@ namespace DrataVel.Reader.Demo.Tests
         {
             using (FrmRfidSettings f = Open())
             {
+                Sel(f, "baseSpeedCombo", 0);
+                Sel(f, "qValueCombo", 9);
+                Run(f, "ApplyBasebandSettings");
                 Run(f, "OnPresetLinkClick", new MarkupLinkClickEventArgs("fcc"));
                 Sel(f, "qValueCombo", 0);
                 Sel(f, "sessionCombo", 0);
@@ -162,6 +164,7 @@ namespace DrataVel.Reader.Demo.Tests
                 ListBox points = F<ListBox>(f, "LstPoint");
                 Assert.Equal("902.750", points.Items[0].ToString());
                 Sel(f, "cmbRfidWorkMode", 0);
+                Run(f, "ClearSelectedPoints");
                 points.SetSelected(1, true);
                 points.SetSelected(4, true);
                 Run(f, "AddSelectedPoints");
@@ -177,7 +180,7 @@ namespace DrataVel.Reader.Demo.Tests
         }
 
         [Fact]
-        public void TagFilterDwellTimeDormancyAndLogSwitchesReadBack()
+        public void TagFilterDwellTimeAndLogSwitchesReadBack()
         {
             using (FrmRfidSettings f = Open())
             {
@@ -189,8 +192,6 @@ namespace DrataVel.Reader.Demo.Tests
                 F<CheckBox>(f, "cbAntRTimeCheck16").Checked = true;
                 F<TextBox>(f, "tbAntRTimeValue16").Text = "900";
                 Run(f, "SetResidenceTime");
-                Sel(f, "autoDormancyCombo", 0);
-                Run(f, "ApplyAutoDormancy");
                 F<CheckBox>(f, "rfidCheckBoxAntSt").Checked = true;
                 F<CheckBox>(f, "rfidCheckBoxWeatTemp").Checked = true;
                 Run(f, "SaveLogOnOff");
@@ -202,7 +203,6 @@ namespace DrataVel.Reader.Demo.Tests
                 Assert.Equal("55", F<TextBox>(f, "rfidTextBoxUnit").Text);
                 Assert.Equal("300", F<TextBox>(f, "tbAntRTimeValue2").Text);
                 Assert.Equal("900", F<TextBox>(f, "tbAntRTimeValue16").Text);
-                Assert.Equal(0, Sel(f, "autoDormancyCombo"));
                 Assert.False(F<CheckBox>(f, "rfidCheckBoxAntCh").Checked);
                 Assert.True(F<CheckBox>(f, "rfidCheckBoxAntSt").Checked);
                 Assert.True(F<CheckBox>(f, "rfidCheckBoxWeatTemp").Checked);
