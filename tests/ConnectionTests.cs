@@ -303,6 +303,8 @@ namespace DrataVel.Reader.Demo.Tests
         /// <summary>Answers a save-file dialog: the file name typed and saved, or cancelled when file is null.</summary>
         public static void SaveAs(Form dialog, string file)
         {
+            // Mono's dialog lists its folder on a worker that reports back to the open dialog.
+            Pump(() => false, 1000);
             if (file == null)
             {
                 dialog.DialogResult = DialogResult.Cancel;
