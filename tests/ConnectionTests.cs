@@ -66,7 +66,7 @@ namespace DrataVel.Reader.Demo.Tests
         }
 
         [Fact]
-        public void EmptyAddressClosedPortCancelAndRefusedVersionLeaveNoLink()
+        public void EmptyAddressClosedPortCancelNoUsbAndRefusedVersionLeaveNoLink()
         {
             string saved = AppConfigControl.Instance.TcpClientParam;
             TcpListener mute = new TcpListener(IPAddress.Loopback, 0);
@@ -83,6 +83,14 @@ namespace DrataVel.Reader.Demo.Tests
                         Assert.Null(form.clientConn);
                         Assert.True(Ui.Tip(form, Msg(212)));
                     }
+                    // No USB HID reader here: the list is empty and OK opens nothing.
+                    Ui.ClearTips(form);
+                    using (Ui.OnModal<FrmCreateClient>(f => Ui.Call(f, "btnOk_Click", null, EventArgs.Empty)))
+                    {
+                        form.GetClient(eConnectType.Usb);
+                    }
+                    Assert.Null(form.clientConn);
+                    Assert.True(Ui.Tip(form, Msg(212)));
                     // A reader that never answers the version query: the question is answered Cancel.
                     using (Ui.OnModal<Form>(f => f.DialogResult = DialogResult.Cancel, f => !(f is FrmCreateClient)))
                     {
