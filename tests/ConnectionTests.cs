@@ -107,35 +107,54 @@ namespace DrataVel.Reader.Demo.Tests
         }
 
         [Fact]
-        public void SerialPortListAndAutomaticBaudAndPortSearchReachTheBridgedReader()
+        public void SerialPortListAutomaticBaudAndPortSearchAndTheSavedPortReachTheBridgedReader()
         {
-            using (MainFormV4 form = Ui.NewMain())
+            string saved = AppConfigControl.Instance.Rs232Param;
+            try
             {
-                // A bridge ends when its port is closed, so each search gets its own.
-                foreach (string link in new[] { "three", "two" })
+                using (MainFormV4 form = Ui.NewMain())
                 {
-                    File.Delete("/dev/ttyS8");
-                    Process socat = Process.Start(new ProcessStartInfo("socat", "pty,raw,echo=0,link=/dev/ttyS8 tcp:127.0.0.1:" + sim.Port) { UseShellExecute = false });
-                    try
+                    // A bridge ends when its port is closed, so each way in gets its own.
+                    foreach (string link in new[] { "three", "two", "ok" })
                     {
-                        Assert.True(Ui.Pump(() => File.Exists("/dev/ttyS8"), 5000));
-                        Assert.Contains("/dev/ttyS8", FrmCreateClient.GetSerialPortNames());
-                        FrmCreateClient dialog = new FrmCreateClient(form, eConnectType.Serial);
-                        ComboBox ports = Ui.Field<ComboBox>(dialog, "cbbCOMPORT");
-                        Assert.Equal(FrmCreateClient.GetSerialPortNames(), ports.Items.Cast<object>().Select(i => i.ToString()));
-                        ports.SelectedItem = "/dev/ttyS8";
-                        Ui.Call(dialog, "tooltipSend1_MarkupLinkClick", null, new DevComponents.DotNetBar.MarkupLinkClickEventArgs(link));
-                        Assert.Equal(DialogResult.OK, dialog.DialogResult);
-                        Assert.StartsWith(link == "two" ? "/dev/tty" : "/dev/ttyS8", form.clientConn.Name);
-                        form.clientConn.Close();
-                    }
-                    finally
-                    {
-                        socat.Kill();
-                        socat.WaitForExit();
                         File.Delete("/dev/ttyS8");
+                        Process socat = Process.Start(new ProcessStartInfo("socat", "pty,raw,echo=0,link=/dev/ttyS8 tcp:127.0.0.1:" + sim.Port) { UseShellExecute = false });
+                        try
+                        {
+                            Assert.True(Ui.Pump(() => File.Exists("/dev/ttyS8"), 5000));
+                            Assert.Contains("/dev/ttyS8", FrmCreateClient.GetSerialPortNames());
+                            FrmCreateClient dialog = new FrmCreateClient(form, eConnectType.Serial);
+                            ComboBox ports = Ui.Field<ComboBox>(dialog, "cbbCOMPORT");
+                            Assert.Equal(FrmCreateClient.GetSerialPortNames(), ports.Items.Cast<object>().Select(i => i.ToString()));
+                            ports.SelectedItem = "/dev/ttyS8";
+                            if (link == "ok")
+                            {
+                                Ui.Field<ComboBox>(dialog, "cbbBaudrate").SelectedIndex = 1;
+                                Ui.Call(dialog, "btnOk_Click", null, EventArgs.Empty);
+                            }
+                            else
+                            {
+                                Ui.Call(dialog, "tooltipSend1_MarkupLinkClick", null, new DevComponents.DotNetBar.MarkupLinkClickEventArgs(link));
+                            }
+                            Assert.Equal(DialogResult.OK, dialog.DialogResult);
+                            Assert.StartsWith(link == "two" ? "/dev/tty" : "/dev/ttyS8", form.clientConn.Name);
+                            form.clientConn.Close();
+                        }
+                        finally
+                        {
+                            socat.Kill();
+                            socat.WaitForExit();
+                            File.Delete("/dev/ttyS8");
+                        }
                     }
+                    // The port and baud that were opened come back with the next dialog.
+                    Assert.Equal("/dev/ttyS8,19200", AppConfigControl.Instance.Rs232Param);
+                    Assert.Equal("19200", Ui.Field<ComboBox>(new FrmCreateClient(form, eConnectType.Serial), "cbbBaudrate").Text);
                 }
+            }
+            finally
+            {
+                AppConfigControl.Instance.Rs232Param = saved;
             }
         }
 

@@ -461,6 +461,17 @@ namespace DrataVel.Reader.Demo.Frms
                         cbbUsbHidlist.Visible = true;
                         break;
                 }
+                // A saved serial parameter ("port,baud[,address]") also picks its port, baud and address.
+                string[] saved = txtParam.Text.Split(',');
+                if (saved.Length > 1)
+                {
+                    cbbCOMPORT.Text = saved[0];
+                    cbbBaudrate.Text = saved[1];
+                }
+                if (saved.Length > 2)
+                {
+                    txtAntAdd.Text = saved[2];
+                }
 
             }
             catch
