@@ -349,9 +349,9 @@ namespace DrataVel.Reader.Demo
             }
             if (e.Control && e.Alt && e.Shift && e.KeyCode == Keys.R)
             {
-                // Ctrl+Alt+Shift+R saves RunMode as "True" and restarts, so the new mode takes
-                // effect at the next start.
-                AppConfigControl.Instance.RunMode = "True";
+                // Ctrl+Alt+Shift+R saves the performance RunMode the splash reads and restarts
+                // into it.
+                AppConfigControl.Instance.RunMode = "TagInventory";
                 Application.Restart();
                 return;
             }

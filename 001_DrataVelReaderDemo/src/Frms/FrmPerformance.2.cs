@@ -198,15 +198,15 @@ namespace DrataVel.Reader.Demo.Frms
             string type = data.Type.ToString();
             if (point == null)
             {
-                logList.Items.Add(DateTime.Now.ToString("HH:mm:ss ") + (data.Data ?? type));
+                logList.Items.Add(DateTime.Now.ToString("HH:mm:ss ") + (data.Data ?? "测试结束"));
                 logList.TopIndex = logList.Items.Count - 1;
                 if (type.EndsWith("Over"))
                 {
                     SetRunning(false);
                 }
-                else if (data.Type == eShowPerfType.PerfDisconnected)
+                else if (type.StartsWith("Perf"))
                 {
-                    isRunning = false;
+                    lblLink.Text = data.Data.ToString();
                 }
                 return;
             }

@@ -170,8 +170,6 @@ namespace DrataVel.Reader.Demo.Frms
         {
             MsgBaseGetFreqRange range = new MsgBaseGetFreqRange();
             this.clientConn.SendSynMsg(range);
-            // If the range query fails, the method returns without sending AntPerformancePointOver
-            // or clearing isRunning.
             if (range.RtCode != 0)
             {
                 this.Echo(new InvokePerfData(eShowPerfType.Error, string.Copy("频率范围查询命令返回失败")));
@@ -233,9 +231,9 @@ namespace DrataVel.Reader.Demo.Frms
                     };
                     this.Echo(new InvokePerfData(eShowPerfType.AntPerformanceProgress, point4));
                 }
-                this.Echo(new InvokePerfData(eShowPerfType.AntPerformancePointOver, null));
-                this.isRunning = false;
             }
+            this.Echo(new InvokePerfData(eShowPerfType.AntPerformancePointOver, null));
+            this.isRunning = false;
         }
 
         private void RunRssiPerformance(object c)

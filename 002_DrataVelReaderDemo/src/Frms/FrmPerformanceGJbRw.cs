@@ -306,7 +306,7 @@ namespace DrataVel.Reader.Demo.Frms
 				try
 				{
 					jmI02Nh5at.SendUnsynMsg(YcMWnLe8F0);
-					stopwatch.Start();
+					stopwatch.Restart();
 					TbaWqEYN6R = 0;
 					bool signaled = false;
 					object lockObj = xXrWhBJUon;
