@@ -182,15 +182,18 @@ namespace DrataVel.Reader.Demo.Frms
 
         private void Echo(InvokePerfData data)
         {
-            try
+            if (InvokeRequired)
             {
-                if (InvokeRequired)
+                try
                 {
                     BeginInvoke(new Action<InvokePerfData>(Echo), data);
-                    return;
                 }
+                catch (InvalidOperationException)
+                {
+                }
+                return;
             }
-            catch (InvalidOperationException)
+            if (IsDisposed)
             {
                 return;
             }

@@ -64,6 +64,7 @@ namespace DrataVel.Reader.Demo.Frms
                 filter = new ParamEpcFilter { Area = 1, BitStart = 32, HexData = txtEpc.Text, BData = Util.ConvertHexStringToByteArray(txtEpc.Text) };
                 filter.BitLength = (byte)(filter.BData.Length * 8);
             }
+            // The read is an EPC inventory (the one with ReadUserdata), which no GJB EPC filter matches.
             DyH0HZcVjk = new MsgBaseInventoryEpc { AntennaEnable = antenna, Filter = epc ? filter : null };
             jmI02Nh5at.OnEncapedTagEpcLog += OnEpcLog;
             jmI02Nh5at.OnEncapedTagGJbLog += OnGJbLog;
