@@ -158,7 +158,7 @@ namespace DrataVel.Reader.Demo.Tests
         }
 
         [Fact]
-        public void GpiTriggerIsReadBackPerPortAndEqualStartAndOverAreRefused()
+        public void GpiTriggerIsReadBackAndEqualStartAndOverAreRefused()
         {
             Index("comboBoxGpiAlarmPin", 1);
             Index("cmbTriggerStart", 3);
