@@ -77,6 +77,7 @@ namespace DrataVel.Reader.Demo.Frms
         {
             this.components = new System.ComponentModel.Container();
             this.superTooltip = new SuperTooltip();
+            this.components.Add(this.superTooltip);
             this.mainTabControl = new SuperTabControl();
             this.SuspendLayout();
             this.mainTabControl.Dock = DockStyle.Fill;
