@@ -212,37 +212,37 @@ namespace DrataVel.Reader.Demo.Frms
             Btn(g, "设置", 240, 55, OnSaveSerialParamClick, 100);
 
             p = Page(tabs, "国军标");
-            g = Grp(p, "频率", 8, 8, 600, 55);
+            g = Grp(p, "频率", 8, 8, 660, 55);
             secondFreqRangeCombo = Cmb(g, 10, 20, 250);
             Btn(g, "读取", 270, 20, GetFreqRange, 70);
             Btn(g, "设置", 345, 20, SetFreqRange, 70);
             frequencyComboBox = Cmb(g, 425, 20, 120);
-            antennaGroupBox = Grp(p, "天线", 8, 70, 600, 80);
+            antennaGroupBox = Grp(p, "天线", 8, 70, 660, 80);
             for (int i = 0; i < 16; i++)
             {
-                RadioButton r = Put(new RadioButton(), antennaGroupBox, "天线" + (i + 1), 10 + 72 * (i % 8), 20 + 28 * (i / 8), 70);
+                RadioButton r = Put(new RadioButton(), antennaGroupBox, "天线" + (i + 1), 10 + 80 * (i % 8), 20 + 28 * (i / 8), 78);
                 r.Tag = i;
                 r.CheckedChanged += OnAntennaRadioCheckedChanged;
                 if (i == 0) gen2Radio1 = r;
             }
             gen2Radio1.Checked = true;
-            g = Grp(p, "命令", 8, 157, 600, 125);
+            g = Grp(p, "命令", 8, 157, 660, 125);
             EventHandler[] gjb = { SendGjbNak, SendGjbRefresh, OnGetRnTestClick, OnAccessTestClick, OnAckTestClick, OnWriteTestClick, OnEraseTestClick, OnLockTestClick,
                 OnKillTestClick, OnDivideTestClick, OnDisperseTestClick, OnShrinkTestClick, OnSortTestClick, OnQueryTestClick, OnQueryRepTestClick, OnReadTestClick };
             string[] gjbText = { "NAK", "REFRESHRN", "GETRN", "ACCESS", "ACK", "WRITE", "ERASE", "LOCK", "KILL", "DIVIDE", "DISPERSE", "SHRINK", "SORT", "QUERY", "QUERYREP", "READ" };
             for (int i = 0; i < 16; i++)
             {
-                Btn(g, gjbText[i], 10 + 72 * (i % 8), 20 + 30 * (i / 8), gjb[i], 70);
+                Btn(g, gjbText[i], 10 + 80 * (i % 8), 20 + 30 * (i / 8), gjb[i], 78);
             }
             antennaEnableCheckBox = Put(new System.Windows.Forms.CheckBox(), g, "指定天线", 10, 90);
             Btn(g, "自动寻点", 95, 90, OnAntAutoPointSearchClick);
-            g = Grp(p, "SIM加密", 620, 8, 350, 330);
+            g = Grp(p, "SIM加密", 680, 8, 310, 330);
             string[] simText = { "密码", "新密码", "TID", "索引", "模式", "数据", "结果" };
             TextBoxX[] sim = new TextBoxX[7];
             for (int i = 0; i < 7; i++)
             {
                 Lbl(g, simText[i], 10, 20 + 32 * i, 50);
-                sim[i] = Box(g, 65, 20 + 32 * i, 270);
+                sim[i] = Box(g, 65, 20 + 32 * i, 230);
             }
             passwordTextBox = sim[0];
             newPasswordTextBox = sim[1];
@@ -251,11 +251,11 @@ namespace DrataVel.Reader.Demo.Frms
             modeTextBox = sim[4];
             gen9TextBox = sim[5];
             resultTextBox = sim[6];
-            Btn(g, "设置密码", 10, 250, OnSetSimPasswordClick, 100);
-            Btn(g, "修改密码", 120, 250, OnChangeSimPasswordClick, 100);
-            Btn(g, "标签密码", 230, 250, OnMakeTagPasswordClick, 100);
-            Btn(g, "加密", 10, 285, OnEncryptClick, 100);
-            Btn(g, "解密", 120, 285, OnDecryptClick, 100);
+            Btn(g, "设置密码", 10, 250, OnSetSimPasswordClick, 95);
+            Btn(g, "修改密码", 108, 250, OnChangeSimPasswordClick, 95);
+            Btn(g, "标签密码", 206, 250, OnMakeTagPasswordClick, 95);
+            Btn(g, "加密", 10, 285, OnEncryptClick, 95);
+            Btn(g, "解密", 108, 285, OnDecryptClick, 95);
 
             p = Page(tabs, "HUB/芯片测试");
             g = Grp(p, "天线HUB", 8, 8, 400, 55);
