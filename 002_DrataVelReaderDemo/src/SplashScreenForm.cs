@@ -89,22 +89,23 @@ namespace DrataVel.Reader.Demo
 			// UI thread, because the timer runs there.
 			if (changedSvc)
 			{
+				// Stopping the timer first keeps the window from being opened again by a tick that
+				// runs while the new window shows a dialog.
+				timerBgStrip.Stop();
 				panelStrip.Width = 600;
 				FrmPerformance mainform = new FrmPerformance();
 				mainform.Show();
 				Hide();
 				base.WindowState = FormWindowState.Minimized;
-				// Stopping the timer keeps the window from being opened again on the next tick.
-				timerBgStrip.Stop();
 			}
 			if (changedTag)
 			{
+				timerBgStrip.Stop();
 				panelStrip.Width = 600;
 				MainFormV4 mainform2 = new MainFormV4();
 				mainform2.Show();
 				Hide();
 				base.WindowState = FormWindowState.Minimized;
-				timerBgStrip.Stop();
 			}
 		}
 
@@ -129,13 +130,14 @@ namespace DrataVel.Reader.Demo
 				Thread.CurrentThread.CurrentCulture = new CultureInfo("zh-CN");
 				Thread.CurrentThread.CurrentUICulture = new CultureInfo("zh-CN");
 			}
-			// Cancel quits the application. OK carries on and opens a window anyway.
+			// Cancel quits the application. OK carries on and opens a window anyway. The question
+			// is asked on the UI thread, which owns the windows.
 			if (WinFormUtils.CheckRepeatRun())
 			{
-				DialogResult dialogResult = MessageBox.Show(Process.GetCurrentProcess().ProcessName + msg, caption, MessageBoxButtons.OKCancel, MessageBoxIcon.Question);
+				DialogResult dialogResult = (DialogResult)Invoke(new Func<DialogResult>(() => MessageBox.Show(this, Process.GetCurrentProcess().ProcessName + msg, caption, MessageBoxButtons.OKCancel, MessageBoxIcon.Question)));
 				if (DialogResult.Cancel == dialogResult)
 				{
-					Application.Exit();
+					Invoke(new MethodInvoker(Application.Exit));
 					return;
 				}
 			}
