@@ -318,8 +318,12 @@ namespace DrataVel.Reader.Demo
                     clientConn.Close();
                 }
 
-                // If Close throws, the catch skips Application.Exit.
-                Application.Exit();
+                // If Close throws, the catch skips Application.Exit. It is not called again while
+                // Application.Exit or Restart closes the forms (Mono would re-enter this handler).
+                if (e.CloseReason != CloseReason.ApplicationExitCall)
+                {
+                    Application.Exit();
+                }
             }
             catch { }
         }
@@ -345,9 +349,9 @@ namespace DrataVel.Reader.Demo
             }
             if (e.Control && e.Alt && e.Shift && e.KeyCode == Keys.R)
             {
-                // Ctrl+Alt+Shift+R saves RunMode as "True" and restarts, so the new mode takes
-                // effect at the next start.
-                AppConfigControl.Instance.RunMode = "True";
+                // Ctrl+Alt+Shift+R saves the performance RunMode the splash reads and restarts
+                // into it.
+                AppConfigControl.Instance.RunMode = "TagInventory";
                 Application.Restart();
                 return;
             }
