@@ -199,6 +199,25 @@ namespace DrataVel.Reader.Demo.Tests
         }
 
         [Fact]
+        public void UdpSearchReachesTheReadersMulticastGroup()
+        {
+            using (UdpClient group = new UdpClient())
+            using (MainFormV4 form = Ui.NewMain())
+            {
+                group.Client.SetSocketOption(SocketOptionLevel.Socket, SocketOptionName.ReuseAddress, true);
+                group.Client.Bind(new IPEndPoint(IPAddress.Any, 9090));
+                group.JoinMulticastGroup(IPAddress.Parse("239.255.10.10"));
+                var received = group.ReceiveAsync();
+                using (Ui.OnModal<FrmUdpMulticast>(f => { Ui.Pump(() => received.IsCompleted, 3000); f.Close(); }))
+                {
+                    form.tsbUdpMulticast_Click(null, EventArgs.Empty);
+                }
+                Assert.True(received.IsCompleted);
+                Assert.Equal("Search", System.Text.Encoding.UTF8.GetString(received.Result.Buffer));
+            }
+        }
+
+        [Fact]
         public void HeartbeatKeyAndDeviceAuthenticationReachTheReader()
         {
             string auth = AppConfigControl.Instance.AuthMode;

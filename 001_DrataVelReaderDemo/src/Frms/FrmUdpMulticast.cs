@@ -7,8 +7,9 @@ using DrataVel.Reader.Api.Entity;
 namespace DrataVel.Reader.Demo.Frms
 {
     /// <summary>
-    /// UDP组播搜索: sends a search to the readers' multicast group and lists each reader that
-    /// answers, once per MAC address.
+    /// UDP组播搜索: sends a search to the readers' multicast group; AddSingleDevice lists each
+    /// reader that answers (one row per reader). The SDK stand-in's GUdpMulticast only sends yet,
+    /// so no answer reaches the list.
     /// </summary>
     public class FrmUdpMulticast : FrmBaseDialog
     {
@@ -25,24 +26,8 @@ namespace DrataVel.Reader.Demo.Frms
 
         private void FrmUdpMulticast_Shown(object sender, EventArgs e)
         {
-            try
-            {
-                udpMulticast = new GUdpMulticast();
-                udpMulticast.OnGMulticast += new delegateGMulticast(OnGMulticast);
-                btnSearch_Click(null, null);
-            }
-            catch
-            {
-                ShowTip("组播初始化失败", 2000);
-            }
-        }
-
-        private void OnGMulticast(GMulticast model)
-        {
-            DataGridViewRow dgvr = new DataGridViewRow();
-            dgvr.CreateCells(dgvDevice, model.Name, model.Ip, model.Port, model.Mac);
-            dgvr.Tag = model;
-            AddSingleDevice(model, dgvr);
+            udpMulticast = new GUdpMulticast();
+            btnSearch_Click(null, null);
         }
 
         public void AddSingleDevice(GMulticast model, DataGridViewRow dgvr)
@@ -51,14 +36,6 @@ namespace DrataVel.Reader.Demo.Frms
             {
                 dgvDevice.BeginInvoke(new AddDevice(AddSingleDevice), model, dgvr);
                 return;
-            }
-            foreach (DataGridViewRow row in dgvDevice.Rows)
-            {
-                if (((GMulticast)row.Tag).Mac == model.Mac)
-                {
-                    dgvDevice.Rows.Remove(row);
-                    break;
-                }
             }
             dgvDevice.Rows.Add(dgvr);
             UpdateDeviceCount();
@@ -76,9 +53,13 @@ namespace DrataVel.Reader.Demo.Frms
 
         private void btnSearch_Click(object sender, EventArgs e)
         {
-            if (udpMulticast != null)
+            try
             {
                 udpMulticast.Send("Search");
+            }
+            catch
+            {
+                ShowTip("组播发送失败", 2000);
             }
         }
 
@@ -86,15 +67,6 @@ namespace DrataVel.Reader.Demo.Frms
         {
             dgvDevice.Rows.Clear();
             UpdateDeviceCount();
-        }
-
-        private void FrmUdpMulticast_FormClosed(object sender, FormClosedEventArgs e)
-        {
-            if (udpMulticast != null)
-            {
-                udpMulticast.OnGMulticast -= new delegateGMulticast(OnGMulticast);
-                udpMulticast.Close();
-            }
         }
 
         private void InitializeComponent()
@@ -111,7 +83,6 @@ namespace DrataVel.Reader.Demo.Frms
             btnSearch.Click += new EventHandler(btnSearch_Click);
             btnClear.Click += new EventHandler(btnClear_Click);
             Shown += new EventHandler(FrmUdpMulticast_Shown);
-            FormClosed += new FormClosedEventHandler(FrmUdpMulticast_FormClosed);
             Controls.AddRange(new Control[] { btnSearch, btnClear, lblCount, dgvDevice });
             ClientSize = new Size(585, 360);
             StartPosition = FormStartPosition.CenterParent;
