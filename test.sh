@@ -1,23 +1,25 @@
 #!/usr/bin/env bash
-# Builds the program, its stand-ins and the tests, then runs the tests under Xvfb with Mono.
+# Builds the program, its stand-ins and the tests, then runs the tests under Xvfb with Mono, one
+# test class per runner process (the windows' worker threads stay behind in their process).
 set -euo pipefail
 cd "$(dirname "$0")"
 dotnet build tests/DrataVel.Reader.Demo.Tests.csproj -c Release -nologo -v q
-if [ -f stubs/ReaderSim/ReaderSim.csproj ]; then
-    dotnet build stubs/ReaderSim/ReaderSim.csproj -c Release -nologo -v q
-fi
+dotnet build stubs/ReaderSim/ReaderSim.csproj -c Release -nologo -v q
 runner=$(ls ~/.nuget/packages/xunit.runner.console/2.9.3/tools/net48/xunit.console.exe)
 out=tests/bin/Release/net48
-rm -f "$out/results.xml"
-set +e
-MONO_IOMAP=all xvfb-run -a -s "-screen 0 1280x900x24" mono "$runner" "$out/DrataVel.Reader.Demo.Tests.dll" -noshadow -parallel none -xml "$out/results.xml" "$@"
-rc=$?
-set -e
-if [ -f "$out/results.xml" ]; then
-    python3 - "$out/results.xml" <<'PY'
-import sys, xml.etree.ElementTree as ET
-a = ET.parse(sys.argv[1]).getroot().find('assembly')
-print("%s passed, %s failed" % (a.get('passed'), int(a.get('failed')) + int(a.get('errors'))))
+rm -f "$out"/results-*.xml
+rc=0
+for class in $(grep -ho "public class [A-Za-z]*Tests\b" tests/*.cs | awk '{print $3}' | sort); do
+    MONO_IOMAP=all timeout 600 xvfb-run -a -s "-screen 0 1280x900x24" mono "$runner" "$out/DrataVel.Reader.Demo.Tests.dll" \
+        -noshadow -parallel none -class "DrataVel.Reader.Demo.Tests.$class" -xml "$out/results-$class.xml" "$@" || rc=1
+done
+python3 - "$out" <<'PY'
+import glob, sys, xml.etree.ElementTree as ET
+passed = failed = 0
+for f in glob.glob(sys.argv[1] + '/results-*.xml'):
+    a = ET.parse(f).getroot().find('assembly')
+    passed += int(a.get('passed'))
+    failed += int(a.get('failed')) + int(a.get('errors'))
+print("%d passed, %d failed" % (passed, failed))
 PY
-fi
 exit $rc

@@ -59,7 +59,9 @@ namespace DrataVel.Reader.Demo.Tests
                 Assert.False(splash.Visible);
                 Assert.True(asked);
                 Assert.NotEqual("MainFormV4", main.Text);
-                main.Dispose();
+                // The started window's workers run on: it is released, not disposed.
+                main.Hide();
+                Ui.Release(main);
                 splash.Dispose();
             }
             finally
