@@ -3,7 +3,6 @@ using System.Windows.Forms;
 using DrataVel.Reader.Api.DAL;
 using DrataVel.Reader.Api.Protocol.Gx;
 using DrataVel.Reader.Api.Utils;
-using DrataVel.Reader.Language;
 
 namespace DrataVel.Reader.Demo.Frms
 {
@@ -32,7 +31,7 @@ namespace DrataVel.Reader.Demo.Frms
 
         private void btnWrite_Click(object sender, EventArgs e)
         {
-            try
+            Try(() =>
             {
                 MsgBaseWrite6b msg = new MsgBaseWrite6b();
                 msg.AntennaEnable = antenna;
@@ -42,23 +41,18 @@ namespace DrataVel.Reader.Demo.Frms
                 {
                     msg.HexWriteData += "0";
                 }
-                if (!CheckInput(msg.HexWriteData, msg.HexTid, null))
+                if (CheckInput(msg.HexWriteData, msg.HexTid, null))
                 {
-                    return;
+                    msg.Start = byte.Parse(txtStart.Text.Trim());
+                    msg.BwriteData = Util.ConvertHexStringToByteArray(msg.HexWriteData);
+                    Send(msg);
                 }
-                msg.Start = byte.Parse(txtStart.Text.Trim());
-                msg.BwriteData = Util.ConvertHexStringToByteArray(msg.HexWriteData);
-                Send(msg);
-            }
-            catch
-            {
-                ShowTip(RCL.Val("txt_param_tips"), 2000);
-            }
+            });
         }
 
         private void btnLock_Click(object sender, EventArgs e)
         {
-            try
+            Try(() =>
             {
                 MsgBaseLock6b msg = new MsgBaseLock6b();
                 msg.AntennaEnable = antenna;
@@ -68,11 +62,7 @@ namespace DrataVel.Reader.Demo.Frms
                     msg.LockIndex = byte.Parse(txtLockIndex.Text.Trim());
                     Send(msg);
                 }
-            }
-            catch
-            {
-                ShowTip(RCL.Val("txt_param_tips"), 2000);
-            }
+            });
         }
     }
 }

@@ -2,8 +2,6 @@ using System;
 using System.Windows.Forms;
 using DrataVel.Reader.Api.DAL;
 using DrataVel.Reader.Api.Protocol.Gx;
-using DrataVel.Reader.Api.Utils;
-using DrataVel.Reader.Language;
 
 namespace DrataVel.Reader.Demo.Frms
 {
@@ -28,29 +26,17 @@ namespace DrataVel.Reader.Demo.Frms
             AddButton("写入", btnWrite_Click);
         }
 
+        /// <summary>
+        /// The write message of the tag's protocol.
+        /// </summary>
+        protected virtual MsgBaseWriteEpc NewWrite()
+        {
+            return new MsgBaseWriteEpc();
+        }
+
         private void btnWrite_Click(object sender, EventArgs e)
         {
-            try
-            {
-                MsgBaseWriteEpc msg = new MsgBaseWriteEpc();
-                msg.AntennaEnable = antenna;
-                msg.Filter = Filter(1, 32, txtEpc.Text.Trim());
-                string data = PadWords(txtNewEpc.Text);
-                if (!CheckInput(data, txtPwd.Text.Trim(), msg.Filter))
-                {
-                    return;
-                }
-                msg.HexPassword = txtPwd.Text.Trim();
-                msg.Area = 1;
-                msg.Start = 1;
-                msg.HexWriteData = (data.Length / 4 << 11).ToString("X4") + data;
-                msg.BwriteData = Util.ConvertHexStringToByteArray(msg.HexWriteData);
-                Send(msg);
-            }
-            catch
-            {
-                ShowTip(RCL.Val("txt_param_tips"), 2000);
-            }
+            WriteWords(NewWrite(), txtEpc.Text, txtPwd.Text, 1, "1", txtNewEpc.Text, true);
         }
     }
 }

@@ -1,133 +1,38 @@
-using System;
 using System.Windows.Forms;
 using DrataVel.Reader.Api.DAL;
 using DrataVel.Reader.Api.Protocol.Gx;
-using DrataVel.Reader.Api.Utils;
-using DrataVel.Reader.Language;
 
 namespace DrataVel.Reader.Demo.Frms
 {
     /// <summary>
-    /// GJB tag access on the selected tag (the row may be null: then no filter): write an area,
-    /// erase words, lock a password or area, kill. Areas and lock mode are the combo indexes.
+    /// GJB tag access: FrmGbOpion's jobs with the GJB messages.
     /// </summary>
-    public class FrmGJbOpion : FrmReaderDialog
+    public class FrmGJbOpion : FrmGbOpion
     {
-        private TextBox txtEpc;
-        private TextBox txtPwd;
-        private ComboBox cboArea;
-        private TextBox txtStart;
-        private TextBox txtData;
-        private TextBox txtLen;
-        private ComboBox cboLockArea;
-        private ComboBox cboMode;
-        private TextBox txtKillPwd;
-
         public FrmGJbOpion(GClient clientConn, DataGridViewRow row, uint antenna)
             : base(clientConn, row, antenna)
         {
             this.Text = "GJB标签操作";
-            txtEpc = AddBox("过滤EPC", Cell(GlobalParam.PC));
-            txtPwd = AddBox("访问密码", "00000000");
-            cboArea = AddCombo("区域", "安全区", "编码区", "标签信息区", "用户区");
-            cboArea.SelectedIndex = 3;
-            txtStart = AddBox("起始地址(字)", "0");
-            txtData = AddBox("数据(HEX)", "");
-            AddButton("写入", btnWrite_Click);
-            txtLen = AddBox("擦除长度(字)", "1");
-            AddButton("擦除", btnErase_Click);
-            cboLockArea = AddCombo("锁定区域", "灭活密码", "访问密码", "编码区", "标签信息区", "用户区");
-            cboMode = AddCombo("锁定方式", "解锁", "锁定", "永久解锁", "永久锁定");
-            AddButton("锁定", btnLock_Click);
-            txtKillPwd = AddBox("灭活密码", "00000000");
-            AddButton("灭活", btnKill_Click);
         }
 
-        private void btnWrite_Click(object sender, EventArgs e)
+        protected override MsgBaseWriteEpc NewWrite()
         {
-            try
-            {
-                MsgBaseWriteGJb msg = new MsgBaseWriteGJb();
-                msg.AntennaEnable = antenna;
-                msg.Filter = Filter(1, 32, txtEpc.Text.Trim());
-                msg.HexWriteData = PadWords(txtData.Text);
-                if (!CheckInput(msg.HexWriteData, txtPwd.Text.Trim(), msg.Filter))
-                {
-                    return;
-                }
-                msg.HexPassword = txtPwd.Text.Trim();
-                msg.Area = (byte)cboArea.SelectedIndex;
-                msg.Start = ushort.Parse(txtStart.Text.Trim());
-                msg.BwriteData = Util.ConvertHexStringToByteArray(msg.HexWriteData);
-                Send(msg);
-            }
-            catch
-            {
-                ShowTip(RCL.Val("txt_param_tips"), 2000);
-            }
+            return new MsgBaseWriteGJb();
         }
 
-        private void btnErase_Click(object sender, EventArgs e)
+        protected override MsgBaseEraseGb NewErase()
         {
-            try
-            {
-                MsgBaseEraseGJb msg = new MsgBaseEraseGJb();
-                msg.AntennaEnable = antenna;
-                msg.Filter = Filter(1, 32, txtEpc.Text.Trim());
-                msg.HexPassword = txtPwd.Text.Trim();
-                if (!CheckInput(msg.HexPassword, msg.HexPassword, msg.Filter))
-                {
-                    return;
-                }
-                msg.Area = (byte)cboArea.SelectedIndex;
-                msg.Start = ushort.Parse(txtStart.Text.Trim());
-                msg.Len = ushort.Parse(txtLen.Text.Trim());
-                Send(msg);
-            }
-            catch
-            {
-                ShowTip(RCL.Val("txt_param_tips"), 2000);
-            }
+            return new MsgBaseEraseGJb();
         }
 
-        private void btnLock_Click(object sender, EventArgs e)
+        protected override MsgBaseLockGb NewLock()
         {
-            try
-            {
-                MsgBaseLockGJb msg = new MsgBaseLockGJb();
-                msg.AntennaEnable = antenna;
-                msg.Filter = Filter(1, 32, txtEpc.Text.Trim());
-                msg.HexPassword = txtPwd.Text.Trim();
-                if (CheckInput(msg.HexPassword, msg.HexPassword, msg.Filter))
-                {
-                    msg.Area = (byte)cboLockArea.SelectedIndex;
-                    msg.Mode = (byte)cboMode.SelectedIndex;
-                    Send(msg);
-                }
-            }
-            catch
-            {
-                ShowTip(RCL.Val("txt_param_tips"), 2000);
-            }
+            return new MsgBaseLockGJb();
         }
 
-        private void btnKill_Click(object sender, EventArgs e)
+        protected override MsgBaseDestoryGb NewKill()
         {
-            try
-            {
-                MsgBaseDestoryGJb msg = new MsgBaseDestoryGJb();
-                msg.AntennaEnable = antenna;
-                msg.Filter = Filter(1, 32, txtEpc.Text.Trim());
-                msg.HexPassword = txtKillPwd.Text.Trim();
-                if (CheckInput(msg.HexPassword, msg.HexPassword, msg.Filter))
-                {
-                    Send(msg);
-                }
-            }
-            catch
-            {
-                ShowTip(RCL.Val("txt_param_tips"), 2000);
-            }
+            return new MsgBaseDestoryGJb();
         }
     }
 }

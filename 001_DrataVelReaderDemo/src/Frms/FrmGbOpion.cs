@@ -2,8 +2,6 @@ using System;
 using System.Windows.Forms;
 using DrataVel.Reader.Api.DAL;
 using DrataVel.Reader.Api.Protocol.Gx;
-using DrataVel.Reader.Api.Utils;
-using DrataVel.Reader.Language;
 
 namespace DrataVel.Reader.Demo.Frms
 {
@@ -43,58 +41,54 @@ namespace DrataVel.Reader.Demo.Frms
             AddButton("灭活", btnKill_Click);
         }
 
+        protected virtual MsgBaseWriteEpc NewWrite()
+        {
+            return new MsgBaseWriteGb();
+        }
+
+        protected virtual MsgBaseEraseGb NewErase()
+        {
+            return new MsgBaseEraseGb();
+        }
+
+        protected virtual MsgBaseLockGb NewLock()
+        {
+            return new MsgBaseLockGb();
+        }
+
+        protected virtual MsgBaseDestoryGb NewKill()
+        {
+            return new MsgBaseDestoryGb();
+        }
+
         private void btnWrite_Click(object sender, EventArgs e)
         {
-            try
-            {
-                MsgBaseWriteGb msg = new MsgBaseWriteGb();
-                msg.AntennaEnable = antenna;
-                msg.Filter = Filter(1, 32, txtEpc.Text.Trim());
-                msg.HexWriteData = PadWords(txtData.Text);
-                if (!CheckInput(msg.HexWriteData, txtPwd.Text.Trim(), msg.Filter))
-                {
-                    return;
-                }
-                msg.HexPassword = txtPwd.Text.Trim();
-                msg.Area = (byte)cboArea.SelectedIndex;
-                msg.Start = ushort.Parse(txtStart.Text.Trim());
-                msg.BwriteData = Util.ConvertHexStringToByteArray(msg.HexWriteData);
-                Send(msg);
-            }
-            catch
-            {
-                ShowTip(RCL.Val("txt_param_tips"), 2000);
-            }
+            WriteWords(NewWrite(), txtEpc.Text, txtPwd.Text, (byte)cboArea.SelectedIndex, txtStart.Text, txtData.Text, false);
         }
 
         private void btnErase_Click(object sender, EventArgs e)
         {
-            try
+            Try(() =>
             {
-                MsgBaseEraseGb msg = new MsgBaseEraseGb();
+                MsgBaseEraseGb msg = NewErase();
                 msg.AntennaEnable = antenna;
                 msg.Filter = Filter(1, 32, txtEpc.Text.Trim());
                 msg.HexPassword = txtPwd.Text.Trim();
-                if (!CheckInput(msg.HexPassword, msg.HexPassword, msg.Filter))
+                if (CheckInput(msg.HexPassword, msg.HexPassword, msg.Filter))
                 {
-                    return;
+                    msg.Area = (byte)cboArea.SelectedIndex;
+                    msg.Start = ushort.Parse(txtStart.Text.Trim());
+                    msg.Len = ushort.Parse(txtLen.Text.Trim());
+                    Send(msg);
                 }
-                msg.Area = (byte)cboArea.SelectedIndex;
-                msg.Start = ushort.Parse(txtStart.Text.Trim());
-                msg.Len = ushort.Parse(txtLen.Text.Trim());
-                Send(msg);
-            }
-            catch
-            {
-                ShowTip(RCL.Val("txt_param_tips"), 2000);
-            }
+            });
         }
 
         private void btnLock_Click(object sender, EventArgs e)
         {
-            try
+            Try(() =>
             {
-                MsgBaseLockGb msg = new MsgBaseLockGb();
+                MsgBaseLockGb msg = NewLock();
                 msg.AntennaEnable = antenna;
                 msg.Filter = Filter(1, 32, txtEpc.Text.Trim());
                 msg.HexPassword = txtPwd.Text.Trim();
@@ -104,18 +98,14 @@ namespace DrataVel.Reader.Demo.Frms
                     msg.Mode = (byte)cboMode.SelectedIndex;
                     Send(msg);
                 }
-            }
-            catch
-            {
-                ShowTip(RCL.Val("txt_param_tips"), 2000);
-            }
+            });
         }
 
         private void btnKill_Click(object sender, EventArgs e)
         {
-            try
+            Try(() =>
             {
-                MsgBaseDestoryGb msg = new MsgBaseDestoryGb();
+                MsgBaseDestoryGb msg = NewKill();
                 msg.AntennaEnable = antenna;
                 msg.Filter = Filter(1, 32, txtEpc.Text.Trim());
                 msg.HexPassword = txtKillPwd.Text.Trim();
@@ -123,11 +113,7 @@ namespace DrataVel.Reader.Demo.Frms
                 {
                     Send(msg);
                 }
-            }
-            catch
-            {
-                ShowTip(RCL.Val("txt_param_tips"), 2000);
-            }
+            });
         }
     }
 }

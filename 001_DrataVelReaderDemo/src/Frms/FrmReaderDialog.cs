@@ -124,6 +124,44 @@ namespace DrataVel.Reader.Demo.Frms
             return hex;
         }
 
+        /// <summary>
+        /// Runs a tag job; input that does not parse shows the parameter tip.
+        /// </summary>
+        protected void Try(Action job)
+        {
+            try
+            {
+                job();
+            }
+            catch
+            {
+                ShowTip(RCL.Val("txt_param_tips"), 2000);
+            }
+        }
+
+        /// <summary>
+        /// Writes hex data, padded to whole words, to an area of the tag matched on its EPC from the
+        /// word address given as text; pc puts the PC word (the length in words) before the data.
+        /// </summary>
+        protected void WriteWords(MsgBaseWriteEpc msg, string epc, string password, byte area, string start, string data, bool pc)
+        {
+            Try(() =>
+            {
+                msg.AntennaEnable = antenna;
+                msg.Filter = Filter(1, 32, epc.Trim());
+                data = PadWords(data);
+                if (CheckInput(data, password.Trim(), msg.Filter))
+                {
+                    msg.HexPassword = password.Trim();
+                    msg.Area = area;
+                    msg.Start = ushort.Parse(start.Trim());
+                    msg.HexWriteData = pc ? (data.Length / 4 << 11).ToString("X4") + data : data;
+                    msg.BwriteData = Util.ConvertHexStringToByteArray(msg.HexWriteData);
+                    Send(msg);
+                }
+            });
+        }
+
         protected void Send(Message msg)
         {
             try
