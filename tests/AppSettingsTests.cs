@@ -1,8 +1,6 @@
 using System;
 using System.Linq;
-using System.Reflection;
 using System.Runtime.Serialization;
-using System.Threading;
 using System.Windows.Forms;
 using DevComponents.DotNetBar;
 using DevComponents.DotNetBar.Controls;
@@ -39,53 +37,6 @@ namespace DrataVel.Reader.Demo.Tests
             client.Close();
         }
 
-        private T C<T>(string name)
-        {
-            return (T)typeof(FrmAppSettings).GetField(name, BindingFlags.NonPublic | BindingFlags.Public | BindingFlags.Instance).GetValue(f);
-        }
-
-        private string Text(string name, string text = null)
-        {
-            Control c = C<Control>(name);
-            c.Text = text ?? c.Text;
-            return c.Text;
-        }
-
-        private int Index(string name, int index = -2)
-        {
-            ComboBoxEx c = C<ComboBoxEx>(name);
-            c.SelectedIndex = index == -2 ? c.SelectedIndex : index;
-            return c.SelectedIndex;
-        }
-
-        private bool Check(string name, bool? check = null)
-        {
-            CheckBox c = C<CheckBox>(name);
-            c.Checked = check ?? c.Checked;
-            return c.Checked;
-        }
-
-        // Runs a handler of the window and gives back the tip it showed, or null.
-        private string Act(string handler)
-        {
-            foreach (Label l in f.Controls.OfType<Label>().ToList())
-            {
-                f.Controls.Remove(l);
-            }
-            typeof(FrmAppSettings).GetMethod(handler, BindingFlags.NonPublic | BindingFlags.Instance).Invoke(f, new object[] { null, EventArgs.Empty });
-            return f.Controls.OfType<Label>().Select(l => l.Text).FirstOrDefault();
-        }
-
-        private static void Pump(Func<bool> done)
-        {
-            for (int i = 0; i < 200 && !done(); i++)
-            {
-                Application.DoEvents();
-                Thread.Sleep(25);
-            }
-            Assert.True(done());
-        }
-
         [Theory]
         [InlineData("wifiOnOffCombo", "SetWifiOnOff", "GetWifiOnOff")]
         [InlineData("net4GCombo", "SetNet4G", "GetNet4G")]
@@ -95,36 +46,36 @@ namespace DrataVel.Reader.Demo.Tests
         [InlineData("ccbGuardOnOffCombo", "SaveCcbGuardOnOff", "LoadCcbGuardOnOff")]
         public void OnOffSwitchIsReadBack(string combo, string set, string get)
         {
-            Index(combo, 1);
-            Assert.NotNull(Act(set));
-            Index(combo, 0);
-            Assert.Equal(GET, Act(get));
-            Assert.Equal(1, Index(combo));
+            Ui.Index(f, combo, 1);
+            Assert.NotNull(Ui.Act(f, set));
+            Ui.Index(f, combo, 0);
+            Assert.Equal(GET, Ui.Act(f, get));
+            Assert.Equal(1, Ui.Index(f, combo));
         }
 
         [Fact]
         public void WifiSearchListsHotspotsWhoseIpIsSetAndReadBackAndConnectSucceeds()
         {
             f.Show();
-            Act("OnWifiSearchClick");
-            DataGridView grid = C<DataGridView>("dataGridViewX1");
-            Pump(() => grid.Rows.Count > 0);
+            Ui.Act(f, "OnWifiSearchClick");
+            DataGridView grid = Ui.Field<DataGridView>(f, "dataGridViewX1");
+            Assert.True(Ui.Pump(() => grid.Rows.Count > 0, 5000));
             Assert.Equal("lab-ap", grid.Rows[0].Cells["SSID"].Value);
             grid.CurrentCell = grid.Rows[0].Cells[0];
-            C<RadioButton>("rb_StrIp").Checked = true;
-            Text("txtBoxIP", "192.168.5.20");
-            Text("txtBoxMask", "255.255.255.0");
-            Text("txtBoxGateway", "192.168.5.1");
-            Assert.Equal(SET, Act("SaveWifiIpSettings"));
-            C<RadioButton>("rb_AutoIp").Checked = true;
-            Text("txtBoxIP", "");
-            Assert.Equal(GET, Act("LoadWifiIpSettings"));
-            Assert.True(C<RadioButton>("rb_StrIp").Checked);
-            Assert.Equal("192.168.5.20", Text("txtBoxIP"));
+            Ui.Field<RadioButton>(f, "rb_StrIp").Checked = true;
+            Ui.Text(f, "txtBoxIP", "192.168.5.20");
+            Ui.Text(f, "txtBoxMask", "255.255.255.0");
+            Ui.Text(f, "txtBoxGateway", "192.168.5.1");
+            Assert.Equal(SET, Ui.Act(f, "SaveWifiIpSettings"));
+            Ui.Field<RadioButton>(f, "rb_AutoIp").Checked = true;
+            Ui.Text(f, "txtBoxIP", "");
+            Assert.Equal(GET, Ui.Act(f, "LoadWifiIpSettings"));
+            Assert.True(Ui.Field<RadioButton>(f, "rb_StrIp").Checked);
+            Assert.Equal("192.168.5.20", Ui.Text(f, "txtBoxIP"));
             f.Close();
             using (FrmHotspotConn dlg = new FrmHotspotConn(client, "lab-ap"))
             {
-                typeof(FrmHotspotConn).GetMethod("btnOk_Click", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(dlg, new object[] { null, EventArgs.Empty });
+                Ui.Click(dlg, "btnOk_Click");
                 Assert.Equal(DialogResult.OK, dlg.DialogResult);
             }
         }
@@ -132,184 +83,184 @@ namespace DrataVel.Reader.Demo.Tests
         [Fact]
         public void GpoSelectAllSetsEveryPairAndSends()
         {
-            Index("cmbGpo5", 0);
-            Assert.True(Check("chGpo5"));
-            Assert.False(Check("chGpo6"));
-            Check("selectAllCheck", true);
-            Index("selectAllCombo", 1);
-            Assert.True(Check("chGpo32"));
-            Assert.Equal(1, Index("cmbGpo17"));
-            Text("samGpoKeepTime", "500");
-            Assert.Equal(SET, Act("ApplyGpoSettings"));
+            Ui.Index(f, "cmbGpo5", 0);
+            Assert.True(Ui.Check(f, "chGpo5"));
+            Assert.False(Ui.Check(f, "chGpo6"));
+            Ui.Check(f, "selectAllCheck", true);
+            Ui.Index(f, "selectAllCombo", 1);
+            Assert.True(Ui.Check(f, "chGpo32"));
+            Assert.Equal(1, Ui.Index(f, "cmbGpo17"));
+            Ui.Text(f, "samGpoKeepTime", "500");
+            Assert.Equal(SET, Ui.Act(f, "ApplyGpoSettings"));
         }
 
         [Fact]
         public void GpiLevelsAreReadOnceAndPolledUntilTheWindowCloses()
         {
-            Assert.Equal(GET, Act("RefreshGpiState"));
-            Assert.Equal("msgLowLevel", Text("lblGpi1"));
-            Assert.Equal("--", Text("lblGpi3"));
+            Assert.Equal(GET, Ui.Act(f, "RefreshGpiState"));
+            Assert.Equal("msgLowLevel", Ui.Text(f, "lblGpi1"));
+            Assert.Equal("--", Ui.Text(f, "lblGpi3"));
             f.Show();
-            Check("ckAutoRefreshGpiInfo", true);
-            Assert.False(C<ButtonX>("goToOptBtn").Enabled);
-            Pump(() => Text("labelGpi2") == "高电平");
+            Ui.Check(f, "ckAutoRefreshGpiInfo", true);
+            Assert.False(Ui.Field<ButtonX>(f, "goToOptBtn").Enabled);
+            Assert.True(Ui.Pump(() => Ui.Text(f, "labelGpi2") == "高电平", 5000));
             f.Close();
-            Assert.True(C<ButtonX>("goToOptBtn").Enabled);
+            Assert.True(Ui.Field<ButtonX>(f, "goToOptBtn").Enabled);
         }
 
         [Fact]
         public void GpiTriggerIsReadBackAndEqualStartAndOverAreRefused()
         {
-            Index("comboBoxGpiAlarmPin", 1);
-            Index("cmbTriggerStart", 3);
-            Index("cmbTriggerOver", 6);
-            Assert.True(C<Control>("txbOverDelayTime").Enabled);
-            Text("tooltipText", "AABB");
-            Text("txbOverDelayTime", "50");
-            Check("ckGpiShakeTimeSet", true);
-            Text("txbGpiShakeTimeSend", "20");
-            Assert.Equal(SET, Act("OnSetGpiTriggerClick"));
-            Index("cmbTriggerStart", 0);
-            Index("cmbTriggerOver", 0);
-            Check("ckGpiShakeTimeSet", false);
-            Text("tooltipText", "");
-            Assert.Equal(GET, Act("OnGetGpiTriggerClick"));
-            Assert.Equal(new[] { 3, 6 }, new[] { Index("cmbTriggerStart"), Index("cmbTriggerOver") });
-            Assert.Equal("AABB|50|20", Text("tooltipText") + "|" + Text("txbOverDelayTime") + "|" + Text("txbGpiShakeTimeSend"));
-            Assert.True(Check("ckGpiShakeTimeSet"));
-            Index("cmbTriggerOver", 3);
-            Assert.Equal("启停触发命令和终止触发命令不能相同", Act("OnSetGpiTriggerClick"));
+            Ui.Index(f, "comboBoxGpiAlarmPin", 1);
+            Ui.Index(f, "cmbTriggerStart", 3);
+            Ui.Index(f, "cmbTriggerOver", 6);
+            Assert.True(Ui.Field<Control>(f, "txbOverDelayTime").Enabled);
+            Ui.Text(f, "tooltipText", "AABB");
+            Ui.Text(f, "txbOverDelayTime", "50");
+            Ui.Check(f, "ckGpiShakeTimeSet", true);
+            Ui.Text(f, "txbGpiShakeTimeSend", "20");
+            Assert.Equal(SET, Ui.Act(f, "OnSetGpiTriggerClick"));
+            Ui.Index(f, "cmbTriggerStart", 0);
+            Ui.Index(f, "cmbTriggerOver", 0);
+            Ui.Check(f, "ckGpiShakeTimeSet", false);
+            Ui.Text(f, "tooltipText", "");
+            Assert.Equal(GET, Ui.Act(f, "OnGetGpiTriggerClick"));
+            Assert.Equal(new[] { 3, 6 }, new[] { Ui.Index(f, "cmbTriggerStart"), Ui.Index(f, "cmbTriggerOver") });
+            Assert.Equal("AABB|50|20", Ui.Text(f, "tooltipText") + "|" + Ui.Text(f, "txbOverDelayTime") + "|" + Ui.Text(f, "txbGpiShakeTimeSend"));
+            Assert.True(Ui.Check(f, "ckGpiShakeTimeSet"));
+            Ui.Index(f, "cmbTriggerOver", 3);
+            Assert.Equal("启停触发命令和终止触发命令不能相同", Ui.Act(f, "OnSetGpiTriggerClick"));
         }
 
         [Fact]
         public void WiegandWrittenIsReadBackIntoTheSameControls()
         {
-            Index("cmbWiganSwitch", 1);
-            Index("cmbWiganFormat", 1);
-            Index("cmbWiganContent", 2);
-            Text("tetPulseWidth", "120");
-            Text("tetSymbolPeriod", "1500");
-            Assert.Equal(SET, Act("ApplyWiegandSettings"));
-            Index("cmbWiganContent", 0);
-            Text("tetSymbolPeriod", "");
-            Act("OnGetWiegandClick");
-            Assert.Equal(new[] { 1, 1, 2 }, new[] { Index("cmbWiganSwitch"), Index("cmbWiganFormat"), Index("cmbWiganContent") });
-            Assert.Equal("120/1500", Text("tetPulseWidth") + "/" + Text("tetSymbolPeriod"));
+            Ui.Index(f, "cmbWiganSwitch", 1);
+            Ui.Index(f, "cmbWiganFormat", 1);
+            Ui.Index(f, "cmbWiganContent", 2);
+            Ui.Text(f, "tetPulseWidth", "120");
+            Ui.Text(f, "tetSymbolPeriod", "1500");
+            Assert.Equal(SET, Ui.Act(f, "ApplyWiegandSettings"));
+            Ui.Index(f, "cmbWiganContent", 0);
+            Ui.Text(f, "tetSymbolPeriod", "");
+            Ui.Act(f, "OnGetWiegandClick");
+            Assert.Equal(new[] { 1, 1, 2 }, new[] { Ui.Index(f, "cmbWiganSwitch"), Ui.Index(f, "cmbWiganFormat"), Ui.Index(f, "cmbWiganContent") });
+            Assert.Equal("120/1500", Ui.Text(f, "tetPulseWidth") + "/" + Ui.Text(f, "tetSymbolPeriod"));
         }
 
         [Fact]
         public void BuzzerNeedsASelectionBeforeItSends()
         {
-            Assert.Equal("msgInputOrSelectItemFirst", Act("ApplyBeepSettings"));
-            Index("cmbOsdOnOff", 1);
-            Index("cmbOsdType", 2);
-            Assert.Equal(SET, Act("ApplyBeepSettings"));
-            Assert.Equal("msgInputOrSelectItemFirst", Act("ApplyBeepOnOff"));
-            Index("cmbOnOrOff", 0);
-            Assert.Equal(SET, Act("ApplyBeepOnOff"));
+            Assert.Equal("msgInputOrSelectItemFirst", Ui.Act(f, "ApplyBeepSettings"));
+            Ui.Index(f, "cmbOsdOnOff", 1);
+            Ui.Index(f, "cmbOsdType", 2);
+            Assert.Equal(SET, Ui.Act(f, "ApplyBeepSettings"));
+            Assert.Equal("msgInputOrSelectItemFirst", Ui.Act(f, "ApplyBeepOnOff"));
+            Ui.Index(f, "cmbOnOrOff", 0);
+            Assert.Equal(SET, Ui.Act(f, "ApplyBeepOnOff"));
         }
 
         [Fact]
         public void UsbKeyboardPresetAndCustomSuffixAreReadBack()
         {
-            Index("usbKeyboardCombo", 1);
-            Index("encodeCombo", 1);
-            Index("prefixPresetCombo", 3);
-            string preset = Text("prefixBox");
-            Assert.False(C<Control>("prefixBox").Enabled);
-            Index("suffixPresetCombo", 1);
-            Text("suffixBox", "#END");
-            Assert.Equal(SET, Act("SetUsbKeyboard"));
-            Index("prefixPresetCombo", 0);
-            Assert.Equal("", Text("prefixBox"));
-            Text("suffixBox", "");
-            Index("encodeCombo", 0);
-            Assert.Equal(GET, Act("GetUsbKeyboard"));
-            Assert.Equal(new[] { 3, 1, 1 }, new[] { Index("prefixPresetCombo"), Index("suffixPresetCombo"), Index("encodeCombo") });
-            Assert.Equal(preset + "#END", Text("prefixBox") + Text("suffixBox"));
+            Ui.Index(f, "usbKeyboardCombo", 1);
+            Ui.Index(f, "encodeCombo", 1);
+            Ui.Index(f, "prefixPresetCombo", 3);
+            string preset = Ui.Text(f, "prefixBox");
+            Assert.False(Ui.Field<Control>(f, "prefixBox").Enabled);
+            Ui.Index(f, "suffixPresetCombo", 1);
+            Ui.Text(f, "suffixBox", "#END");
+            Assert.Equal(SET, Ui.Act(f, "SetUsbKeyboard"));
+            Ui.Index(f, "prefixPresetCombo", 0);
+            Assert.Equal("", Ui.Text(f, "prefixBox"));
+            Ui.Text(f, "suffixBox", "");
+            Ui.Index(f, "encodeCombo", 0);
+            Assert.Equal(GET, Ui.Act(f, "GetUsbKeyboard"));
+            Assert.Equal(new[] { 3, 1, 1 }, new[] { Ui.Index(f, "prefixPresetCombo"), Ui.Index(f, "suffixPresetCombo"), Ui.Index(f, "encodeCombo") });
+            Assert.Equal(preset + "#END", Ui.Text(f, "prefixBox") + Ui.Text(f, "suffixBox"));
         }
 
         [Fact]
         public void EasMatchAndUnmatchOutputsAreReadBackAndMaskMustMatchData()
         {
-            Index("easOnOffCombo", 1);
-            Index("easAreaCombo", 1);
-            Text("easMatchStartBox", "32");
-            Text("easMatchDataBox", "E200");
-            Text("easMatchMaskBox", "FFFF");
-            Check("matchGpo1Check", true);
-            Index("matchGpo1Combo", 1);
-            Assert.False(C<Control>("unMatchGpo1Check").Enabled);
-            Text("matchKeepTimeBox", "200");
-            Check("unMatchGpo2Check", true);
-            Index("unMatchGpo2Combo", 0);
-            Text("unMatchKeepTimeBox", "300");
-            Assert.Equal(SET, Act("SaveEasSettings"));
-            Check("unMatchGpo2Check", false);
-            Text("easMatchDataBox", "");
-            Assert.Equal(GET, Act("LoadEasSettings"));
-            Assert.Equal("E200", Text("easMatchDataBox"));
-            Assert.True(Check("matchGpo1Check") && !Check("matchGpo2Check") && Check("unMatchGpo2Check") && !Check("unMatchGpo1Check"));
-            Assert.Equal("1/200/0/300", Index("matchGpo1Combo") + "/" + Text("matchKeepTimeBox") + "/" + Index("unMatchGpo2Combo") + "/" + Text("unMatchKeepTimeBox"));
-            Text("easMatchMaskBox", "FF");
-            Assert.Equal(Texts.End4jc_Mff1KWu43g9, Act("SaveEasSettings"));
+            Ui.Index(f, "easOnOffCombo", 1);
+            Ui.Index(f, "easAreaCombo", 1);
+            Ui.Text(f, "easMatchStartBox", "32");
+            Ui.Text(f, "easMatchDataBox", "E200");
+            Ui.Text(f, "easMatchMaskBox", "FFFF");
+            Ui.Check(f, "matchGpo1Check", true);
+            Ui.Index(f, "matchGpo1Combo", 1);
+            Assert.False(Ui.Field<Control>(f, "unMatchGpo1Check").Enabled);
+            Ui.Text(f, "matchKeepTimeBox", "200");
+            Ui.Check(f, "unMatchGpo2Check", true);
+            Ui.Index(f, "unMatchGpo2Combo", 0);
+            Ui.Text(f, "unMatchKeepTimeBox", "300");
+            Assert.Equal(SET, Ui.Act(f, "SaveEasSettings"));
+            Ui.Check(f, "unMatchGpo2Check", false);
+            Ui.Text(f, "easMatchDataBox", "");
+            Assert.Equal(GET, Ui.Act(f, "LoadEasSettings"));
+            Assert.Equal("E200", Ui.Text(f, "easMatchDataBox"));
+            Assert.True(Ui.Check(f, "matchGpo1Check") && !Ui.Check(f, "matchGpo2Check") && Ui.Check(f, "unMatchGpo2Check") && !Ui.Check(f, "unMatchGpo1Check"));
+            Assert.Equal("1/200/0/300", Ui.Index(f, "matchGpo1Combo") + "/" + Ui.Text(f, "matchKeepTimeBox") + "/" + Ui.Index(f, "unMatchGpo2Combo") + "/" + Ui.Text(f, "unMatchKeepTimeBox"));
+            Ui.Text(f, "easMatchMaskBox", "FF");
+            Assert.Equal(Texts.End4jc_Mff1KWu43g9, Ui.Act(f, "SaveEasSettings"));
         }
 
         [Fact]
         public void AlarmOutputIsReadBackWithItsOneBasedNumber()
         {
-            Index("alarmGpoCombo", 2);
-            Text("alarmKeepTimeBox", "300");
-            Assert.Equal(SET, Act("SaveAlarmPerform"));
-            Index("alarmGpoCombo", 0);
-            Assert.Equal(GET, Act("LoadAlarmPerform"));
-            Assert.Equal(2, Index("alarmGpoCombo"));
-            Assert.Equal("300", Text("alarmKeepTimeBox"));
+            Ui.Index(f, "alarmGpoCombo", 2);
+            Ui.Text(f, "alarmKeepTimeBox", "300");
+            Assert.Equal(SET, Ui.Act(f, "SaveAlarmPerform"));
+            Ui.Index(f, "alarmGpoCombo", 0);
+            Assert.Equal(GET, Ui.Act(f, "LoadAlarmPerform"));
+            Assert.Equal(2, Ui.Index(f, "alarmGpoCombo"));
+            Assert.Equal("300", Ui.Text(f, "alarmKeepTimeBox"));
         }
 
         [Fact]
         public void UdpReportIsReadBackAndAnEmptyFieldShowsItsTip()
         {
-            Index("udpOnOffCombo", 1);
-            Text("udpIpBox", "127.0.0.1");
-            Text("udpPortBox", "9090");
-            Text("udpCycleBox", "500");
-            Assert.Equal(SET, Act("SaveUdpReport"));
-            Text("udpPortBox", "");
-            Assert.Equal(Texts.ErrPfLYHLt_AOZPG_O0C, Act("SaveUdpReport"));
-            Assert.Equal(GET, Act("LoadUdpReport"));
-            Assert.Equal("127.0.0.1:9090/500", Text("udpIpBox") + ":" + Text("udpPortBox") + "/" + Text("udpCycleBox"));
+            Ui.Index(f, "udpOnOffCombo", 1);
+            Ui.Text(f, "udpIpBox", "127.0.0.1");
+            Ui.Text(f, "udpPortBox", "9090");
+            Ui.Text(f, "udpCycleBox", "500");
+            Assert.Equal(SET, Ui.Act(f, "SaveUdpReport"));
+            Ui.Text(f, "udpPortBox", "");
+            Assert.Equal(Texts.ErrPfLYHLt_AOZPG_O0C, Ui.Act(f, "SaveUdpReport"));
+            Assert.Equal(GET, Ui.Act(f, "LoadUdpReport"));
+            Assert.Equal("127.0.0.1:9090/500", Ui.Text(f, "udpIpBox") + ":" + Ui.Text(f, "udpPortBox") + "/" + Ui.Text(f, "udpCycleBox"));
         }
 
         [Fact]
         public void HttpReportIsReadBackAndABadUrlShowsItsTip()
         {
-            Index("httpOnOffCombo", 1);
-            Text("httpUrlBox", "http://127.0.0.1:8080/report");
-            Text("httpCycleBox", "1000");
-            Text("httpTimeoutBox", "3000");
-            Assert.Equal(SET, Act("SaveHttpReport"));
-            Text("httpUrlBox", "ftp://127.0.0.1/report");
-            Assert.Equal(Texts.NYdF9JtpgSPmP2cCv, Act("SaveHttpReport"));
-            Index("httpOnOffCombo", 0);
-            Assert.Equal(GET, Act("LoadHttpReport"));
-            Assert.Equal(1, Index("httpOnOffCombo"));
-            Assert.Equal("http://127.0.0.1:8080/report", Text("httpUrlBox"));
+            Ui.Index(f, "httpOnOffCombo", 1);
+            Ui.Text(f, "httpUrlBox", "http://127.0.0.1:8080/report");
+            Ui.Text(f, "httpCycleBox", "1000");
+            Ui.Text(f, "httpTimeoutBox", "3000");
+            Assert.Equal(SET, Ui.Act(f, "SaveHttpReport"));
+            Ui.Text(f, "httpUrlBox", "ftp://127.0.0.1/report");
+            Assert.Equal(Texts.NYdF9JtpgSPmP2cCv, Ui.Act(f, "SaveHttpReport"));
+            Ui.Index(f, "httpOnOffCombo", 0);
+            Assert.Equal(GET, Ui.Act(f, "LoadHttpReport"));
+            Assert.Equal(1, Ui.Index(f, "httpOnOffCombo"));
+            Assert.Equal("http://127.0.0.1:8080/report", Ui.Text(f, "httpUrlBox"));
         }
 
         [Fact]
         public void ResumeOnSetsTheRepeatFilterOnlyWhenItIsZero()
         {
-            Index("resumeOnOffCombo", 1);
-            Assert.Equal(SET, Act("SaveResumeSetting"));
-            Index("resumeOnOffCombo", 0);
-            Assert.Equal(GET, Act("LoadResumeSetting"));
-            Assert.Equal(1, Index("resumeOnOffCombo"));
+            Ui.Index(f, "resumeOnOffCombo", 1);
+            Assert.Equal(SET, Ui.Act(f, "SaveResumeSetting"));
+            Ui.Index(f, "resumeOnOffCombo", 0);
+            Assert.Equal(GET, Ui.Act(f, "LoadResumeSetting"));
+            Assert.Equal(1, Ui.Index(f, "resumeOnOffCombo"));
             MsgBaseGetTagLog log = new MsgBaseGetTagLog();
             client.SendSynMsg(log);
             Assert.Equal(100, log.RepeatedTime);
             client.SendSynMsg(new MsgBaseSetTagLog { RepeatedTime = 7 });
-            Act("SaveResumeSetting");
+            Ui.Act(f, "SaveResumeSetting");
             client.SendSynMsg(log);
             Assert.Equal(7, log.RepeatedTime);
         }
@@ -317,54 +268,54 @@ namespace DrataVel.Reader.Demo.Tests
         [Fact]
         public void MiddlewareAndGroupReportAreReadBackAndUpgradeUrlIsSent()
         {
-            Index("middlewareOnOffCombo", 1);
-            Index("middlewareTypeCombo", 2);
-            Text("middlewareUrlBox", "http://127.0.0.1/mw");
-            Text("middlewareCustomIdBox", "c7");
-            Assert.Equal(SET, Act("SetMiddlewareConfig"));
-            Text("middlewareCustomIdBox", "");
-            Assert.Equal(GET, Act("LoadMiddlewareSettings"));
-            Assert.Equal(2, Index("middlewareTypeCombo"));
-            Assert.Equal("c7", Text("middlewareCustomIdBox"));
-            Index("groupOnOffCombo", 1);
-            Index("groupTypeCombo", 2);
-            Text("cycleTimeBox", "2500");
-            Assert.Equal(SET, Act("SetGroupReport"));
-            Text("cycleTimeBox", "");
-            Act("GetGroupReport");
-            Assert.Equal("2/2500", Index("groupTypeCombo") + "/" + Text("cycleTimeBox"));
-            Text("httpUpgradeUrlBox", "http://127.0.0.1/fw.bin");
-            Assert.Equal(SET, Act("SaveHttpUpgrade"));
+            Ui.Index(f, "middlewareOnOffCombo", 1);
+            Ui.Index(f, "middlewareTypeCombo", 2);
+            Ui.Text(f, "middlewareUrlBox", "http://127.0.0.1/mw");
+            Ui.Text(f, "middlewareCustomIdBox", "c7");
+            Assert.Equal(SET, Ui.Act(f, "SetMiddlewareConfig"));
+            Ui.Text(f, "middlewareCustomIdBox", "");
+            Assert.Equal(GET, Ui.Act(f, "LoadMiddlewareSettings"));
+            Assert.Equal(2, Ui.Index(f, "middlewareTypeCombo"));
+            Assert.Equal("c7", Ui.Text(f, "middlewareCustomIdBox"));
+            Ui.Index(f, "groupOnOffCombo", 1);
+            Ui.Index(f, "groupTypeCombo", 2);
+            Ui.Text(f, "cycleTimeBox", "2500");
+            Assert.Equal(SET, Ui.Act(f, "SetGroupReport"));
+            Ui.Text(f, "cycleTimeBox", "");
+            Ui.Act(f, "GetGroupReport");
+            Assert.Equal("2/2500", Ui.Index(f, "groupTypeCombo") + "/" + Ui.Text(f, "cycleTimeBox"));
+            Ui.Text(f, "httpUpgradeUrlBox", "http://127.0.0.1/fw.bin");
+            Assert.Equal(SET, Ui.Act(f, "SaveHttpUpgrade"));
         }
 
         [Fact]
         public void Ipv6StaticAddressAndTemperatureControlAreReadBack()
         {
-            C<RadioButton>("staticIpRadio").Checked = true;
-            Text("ipBox", "fd00::20");
-            Text("maskBox", "64");
-            Text("gatewayBox", "fd00::1");
-            Assert.Equal(SET, Act("SetEthernetIPv6"));
-            C<RadioButton>("dhcpRadio").Checked = true;
-            Text("ipBox", "");
-            Act("GetEthernetIPv6");
-            Assert.True(C<RadioButton>("staticIpRadio").Checked);
-            Assert.Equal("fd00::20/64", Text("ipBox") + "/" + Text("maskBox"));
-            Index("temperatureOnOffCombo", 1);
-            Text("thresholdBox", "45.5");
-            Index("actionCombo", 2);
-            Assert.Equal(SET, Act("SetTemperatureControl"));
-            Index("actionCombo", 0);
-            Act("GetTemperatureControl");
-            Assert.Equal(new[] { 1, 2 }, new[] { Index("temperatureOnOffCombo"), Index("actionCombo") });
-            Index("internetTopCombo", 1);
-            Assert.Equal(SET, Act("SetInternetTop"));
+            Ui.Field<RadioButton>(f, "staticIpRadio").Checked = true;
+            Ui.Text(f, "ipBox", "fd00::20");
+            Ui.Text(f, "maskBox", "64");
+            Ui.Text(f, "gatewayBox", "fd00::1");
+            Assert.Equal(SET, Ui.Act(f, "SetEthernetIPv6"));
+            Ui.Field<RadioButton>(f, "dhcpRadio").Checked = true;
+            Ui.Text(f, "ipBox", "");
+            Ui.Act(f, "GetEthernetIPv6");
+            Assert.True(Ui.Field<RadioButton>(f, "staticIpRadio").Checked);
+            Assert.Equal("fd00::20/64", Ui.Text(f, "ipBox") + "/" + Ui.Text(f, "maskBox"));
+            Ui.Index(f, "temperatureOnOffCombo", 1);
+            Ui.Text(f, "thresholdBox", "45.5");
+            Ui.Index(f, "actionCombo", 2);
+            Assert.Equal(SET, Ui.Act(f, "SetTemperatureControl"));
+            Ui.Index(f, "actionCombo", 0);
+            Ui.Act(f, "GetTemperatureControl");
+            Assert.Equal(new[] { 1, 2 }, new[] { Ui.Index(f, "temperatureOnOffCombo"), Ui.Index(f, "actionCombo") });
+            Ui.Index(f, "internetTopCombo", 1);
+            Assert.Equal(SET, Ui.Act(f, "SetInternetTop"));
         }
 
         [Fact]
         public void GpsItemNeedsASelection()
         {
-            Assert.Equal(ResourceStrings.Lookup.B31xGN2Rb4x(22660), Act("GetGpsItem"));
+            Assert.Equal(ResourceStrings.Lookup.B31xGN2Rb4x(22660), Ui.Act(f, "GetGpsItem"));
         }
 
         [Fact]
@@ -374,91 +325,91 @@ namespace DrataVel.Reader.Demo.Tests
             string[] fv = { "B1", "F2", "33", "k", "p", "860000", "dp", "tcp://127.0.0.1:1883" };
             for (int i = 0; i < fork.Length; i++)
             {
-                Text(fork[i], fv[i]);
+                Ui.Text(f, fork[i], fv[i]);
             }
-            Assert.Equal(SET, Act("SaveSfFork"));
-            Text("textBoxX12", "");
-            Assert.Equal(GET, Act("LoadSfFork"));
-            Assert.Equal("B1/33", Text("textBoxX12") + "/" + Text("productIdBox"));
-            Index("guardOnOffCombo", 1);
-            Index("guardInGpiCombo", 1);
-            Index("guardOutGpiCombo", 2);
-            Text("guardCycleBox", "10");
-            Text("guardTimeoutBox", "20");
-            Text("guardLsUrlBox", "http://127.0.0.1/dw");
-            Text("guardInOutTimeoutBox", "30");
-            Text("guardChannelNoBox", "CH1");
-            Assert.Equal(SET, Act("SaveDwChannelGuard"));
-            Index("guardOutGpiCombo", 0);
-            Assert.Equal(GET, Act("LoadDwChannelGuard"));
-            Assert.Equal("2/CH1", Index("guardOutGpiCombo") + "/" + Text("guardChannelNoBox"));
-            Index("jszyOnOffCombo", 1);
+            Assert.Equal(SET, Ui.Act(f, "SaveSfFork"));
+            Ui.Text(f, "textBoxX12", "");
+            Assert.Equal(GET, Ui.Act(f, "LoadSfFork"));
+            Assert.Equal("B1/33", Ui.Text(f, "textBoxX12") + "/" + Ui.Text(f, "productIdBox"));
+            Ui.Index(f, "guardOnOffCombo", 1);
+            Ui.Index(f, "guardInGpiCombo", 1);
+            Ui.Index(f, "guardOutGpiCombo", 2);
+            Ui.Text(f, "guardCycleBox", "10");
+            Ui.Text(f, "guardTimeoutBox", "20");
+            Ui.Text(f, "guardLsUrlBox", "http://127.0.0.1/dw");
+            Ui.Text(f, "guardInOutTimeoutBox", "30");
+            Ui.Text(f, "guardChannelNoBox", "CH1");
+            Assert.Equal(SET, Ui.Act(f, "SaveDwChannelGuard"));
+            Ui.Index(f, "guardOutGpiCombo", 0);
+            Assert.Equal(GET, Ui.Act(f, "LoadDwChannelGuard"));
+            Assert.Equal("2/CH1", Ui.Index(f, "guardOutGpiCombo") + "/" + Ui.Text(f, "guardChannelNoBox"));
+            Ui.Index(f, "jszyOnOffCombo", 1);
             foreach (string b in new[] { "jszyStartTimeBox", "jszyOverTimeBox", "jszyStackTimeBox", "jszyMinReadCountBox", "jszyHttpTimeoutBox" })
             {
-                Text(b, "5");
+                Ui.Text(f, b, "5");
             }
-            Text("jszyLsUrlBox", "http://127.0.0.1/j");
-            Assert.Equal(SET, Act("SaveJszy"));
-            Text("jszyLsUrlBox", "");
-            Assert.Equal(GET, Act("LoadJszy"));
-            Assert.Equal("http://127.0.0.1/j", Text("jszyLsUrlBox"));
-            Index("cykeoOnOffCombo", 1);
-            Text("cykeoReadTimeoutBox", "900");
-            Assert.Equal(SET, Act("SaveCykeoTcpPlc"));
-            Text("cykeoReadTimeoutBox", "");
-            Assert.Equal(GET, Act("LoadCykeoTcpPlc"));
-            Assert.Equal("900", Text("cykeoReadTimeoutBox"));
+            Ui.Text(f, "jszyLsUrlBox", "http://127.0.0.1/j");
+            Assert.Equal(SET, Ui.Act(f, "SaveJszy"));
+            Ui.Text(f, "jszyLsUrlBox", "");
+            Assert.Equal(GET, Ui.Act(f, "LoadJszy"));
+            Assert.Equal("http://127.0.0.1/j", Ui.Text(f, "jszyLsUrlBox"));
+            Ui.Index(f, "cykeoOnOffCombo", 1);
+            Ui.Text(f, "cykeoReadTimeoutBox", "900");
+            Assert.Equal(SET, Ui.Act(f, "SaveCykeoTcpPlc"));
+            Ui.Text(f, "cykeoReadTimeoutBox", "");
+            Assert.Equal(GET, Ui.Act(f, "LoadCykeoTcpPlc"));
+            Assert.Equal("900", Ui.Text(f, "cykeoReadTimeoutBox"));
         }
 
         [Fact]
         public void TimedRebootAndDeviceManagerAndSorterAreReadBack()
         {
-            Index("onOffCombo", 1);
-            Text("remoteIpBox", "127.0.0.1");
-            Text("remotePortBox", "7000");
-            Text("serialNoBox", "123");
-            Assert.Equal("the number you entered is wrong or blank！", Act("ApplySzszOnOff"));
-            Text("serialNoBox", "1234567890");
-            Check("rebootCheck", true);
-            Index("rebootHourCombo", 2);
-            Index("rebootMinuteCombo", 30);
-            Index("rebootSecondCombo", 15);
-            Assert.Equal(SET, Act("ApplySzszOnOff"));
-            Index("rebootHourCombo", 0);
-            Check("rebootCheck", false);
-            Act("LoadSzszOnOff");
-            Assert.True(Check("rebootCheck"));
-            Assert.Equal("2:30:15", Index("rebootHourCombo") + ":" + Index("rebootMinuteCombo") + ":" + Index("rebootSecondCombo"));
-            Index("deviceOnOffCombo", 1);
-            Text("mainServerUrlBox", "http://127.0.0.1/m");
-            Assert.Equal(SET, Act("ApplyDeviceManager"));
-            Text("mainServerUrlBox", "");
-            Act("LoadDeviceManager");
-            Assert.Equal("http://127.0.0.1/m", Text("mainServerUrlBox"));
-            Index("sorterOnOffCombo", 1);
-            Text("serverIpBox", "127.0.0.1");
-            Text("textBoxX17", "12");
-            Text("filterCountBox", "3");
-            Assert.Equal(SET, Act("ApplySorterSettings"));
-            Text("textBoxX17", "");
-            Act("LoadSorterSettings");
-            Assert.Equal("12/3", Text("textBoxX17") + "/" + Text("filterCountBox"));
-            Text("filterCountBox", "9");
-            Assert.Equal(SET, Act("ApplyGkNo"));
-            Text("filterCountBox", "");
-            Act("LoadGkNo");
-            Assert.Equal("9", Text("filterCountBox"));
+            Ui.Index(f, "onOffCombo", 1);
+            Ui.Text(f, "remoteIpBox", "127.0.0.1");
+            Ui.Text(f, "remotePortBox", "7000");
+            Ui.Text(f, "serialNoBox", "123");
+            Assert.Equal("the number you entered is wrong or blank！", Ui.Act(f, "ApplySzszOnOff"));
+            Ui.Text(f, "serialNoBox", "1234567890");
+            Ui.Check(f, "rebootCheck", true);
+            Ui.Index(f, "rebootHourCombo", 2);
+            Ui.Index(f, "rebootMinuteCombo", 30);
+            Ui.Index(f, "rebootSecondCombo", 15);
+            Assert.Equal(SET, Ui.Act(f, "ApplySzszOnOff"));
+            Ui.Index(f, "rebootHourCombo", 0);
+            Ui.Check(f, "rebootCheck", false);
+            Ui.Act(f, "LoadSzszOnOff");
+            Assert.True(Ui.Check(f, "rebootCheck"));
+            Assert.Equal("2:30:15", Ui.Index(f, "rebootHourCombo") + ":" + Ui.Index(f, "rebootMinuteCombo") + ":" + Ui.Index(f, "rebootSecondCombo"));
+            Ui.Index(f, "deviceOnOffCombo", 1);
+            Ui.Text(f, "mainServerUrlBox", "http://127.0.0.1/m");
+            Assert.Equal(SET, Ui.Act(f, "ApplyDeviceManager"));
+            Ui.Text(f, "mainServerUrlBox", "");
+            Ui.Act(f, "LoadDeviceManager");
+            Assert.Equal("http://127.0.0.1/m", Ui.Text(f, "mainServerUrlBox"));
+            Ui.Index(f, "sorterOnOffCombo", 1);
+            Ui.Text(f, "serverIpBox", "127.0.0.1");
+            Ui.Text(f, "textBoxX17", "12");
+            Ui.Text(f, "filterCountBox", "3");
+            Assert.Equal(SET, Ui.Act(f, "ApplySorterSettings"));
+            Ui.Text(f, "textBoxX17", "");
+            Ui.Act(f, "LoadSorterSettings");
+            Assert.Equal("12/3", Ui.Text(f, "textBoxX17") + "/" + Ui.Text(f, "filterCountBox"));
+            Ui.Text(f, "filterCountBox", "9");
+            Assert.Equal(SET, Ui.Act(f, "ApplyGkNo"));
+            Ui.Text(f, "filterCountBox", "");
+            Ui.Act(f, "LoadGkNo");
+            Assert.Equal("9", Ui.Text(f, "filterCountBox"));
         }
 
         [Fact]
         public void LockIsOpenedAndLockStatesShown()
         {
-            Index("lockCabinetCombo", 0);
-            Index("lockNoCombo", 1);
-            Text("lockDelayBox", "3");
-            Assert.Equal(SET, Act("SaveReadiotLock"));
-            Act("LoadReadiotLock");
-            Assert.True(C<GroupBox>("lockCheckGroup").Controls.OfType<CheckBoxX>().All(c => c.Checked));
+            Ui.Index(f, "lockCabinetCombo", 0);
+            Ui.Index(f, "lockNoCombo", 1);
+            Ui.Text(f, "lockDelayBox", "3");
+            Assert.Equal(SET, Ui.Act(f, "SaveReadiotLock"));
+            Ui.Act(f, "LoadReadiotLock");
+            Assert.True(Ui.Field<GroupBox>(f, "lockCheckGroup").Controls.OfType<CheckBoxX>().All(c => c.Checked));
         }
     }
 }

@@ -4,13 +4,10 @@ using System.IO;
 using System.Linq;
 using System.Net;
 using System.Net.Sockets;
-using System.Reflection;
-using System.Threading;
 using System.Windows.Forms;
 using DrataVel.Reader.Api.DAL;
 using DrataVel.Reader.Demo.Config;
 using DrataVel.Reader.Demo.Frms;
-using DrataVel.Reader.Language;
 using Xunit;
 
 namespace DrataVel.Reader.Demo.Tests
@@ -24,16 +21,11 @@ namespace DrataVel.Reader.Demo.Tests
             this.sim = sim;
         }
 
-        private static string Msg(int id)
-        {
-            return RCL.Val(ResourceStrings.Messages.BmDbNlrLi89(id));
-        }
-
         // Opens the connect dialog through the main window; ok: the dialog's own OK button is clicked.
         private static void Connect(MainFormV4 form, string param, bool ok)
         {
             AppConfigControl.Instance.TcpClientParam = param;
-            using (Ui.OnModal<FrmCreateClient>(f => Ui.Call(f, ok ? "btnOk_Click" : "btnCancel_Click", null, EventArgs.Empty)))
+            using (Ui.OnModal<FrmCreateClient>(f => Ui.Click(f, ok ? "btnOk_Click" : "btnCancel_Click")))
             {
                 form.GetClient(eConnectType.TcpClient);
             }
@@ -50,7 +42,7 @@ namespace DrataVel.Reader.Demo.Tests
                     Connect(form, "127.0.0.1:" + sim.Port, true);
                     Assert.NotNull(form.clientConn);
                     Assert.Equal("127.0.0.1:" + sim.Port, Ui.Field<ToolStripItem>(form, "statusLabelThree").Text);
-                    Assert.True(Ui.Tip(form, Msg(168)));
+                    Assert.True(Ui.Tip(form, Ui.Msg(168)));
                     // Capabilities: four antennas, so the fifth box is off.
                     Assert.False(Ui.Antenna(form, 5).Enabled);
                     Assert.True(Ui.Antenna(form, 4).Enabled);
@@ -81,16 +73,16 @@ namespace DrataVel.Reader.Demo.Tests
                         Ui.ClearTips(form);
                         Connect(form, param, param != "127.0.0.1:" + sim.Port);
                         Assert.Null(form.clientConn);
-                        Assert.True(Ui.Tip(form, Msg(212)));
+                        Assert.True(Ui.Tip(form, Ui.Msg(212)));
                     }
                     // No USB HID reader here: the list is empty and OK opens nothing.
                     Ui.ClearTips(form);
-                    using (Ui.OnModal<FrmCreateClient>(f => Ui.Call(f, "btnOk_Click", null, EventArgs.Empty)))
+                    using (Ui.OnModal<FrmCreateClient>(f => Ui.Click(f, "btnOk_Click")))
                     {
                         form.GetClient(eConnectType.Usb);
                     }
                     Assert.Null(form.clientConn);
-                    Assert.True(Ui.Tip(form, Msg(212)));
+                    Assert.True(Ui.Tip(form, Ui.Msg(212)));
                     // A reader that never answers the version query: the question is answered Cancel.
                     using (Ui.OnModal<Form>(f => f.DialogResult = DialogResult.Cancel, f => !(f is FrmCreateClient)))
                     {
@@ -130,7 +122,7 @@ namespace DrataVel.Reader.Demo.Tests
                             if (link == "ok")
                             {
                                 Ui.Field<ComboBox>(dialog, "cbbBaudrate").SelectedIndex = 1;
-                                Ui.Call(dialog, "btnOk_Click", null, EventArgs.Empty);
+                                Ui.Click(dialog, "btnOk_Click");
                             }
                             else
                             {
@@ -175,7 +167,7 @@ namespace DrataVel.Reader.Demo.Tests
                     f.Close();
                 }))
                 {
-                    Ui.Call(form, "ShowTcpServerDialog", null, EventArgs.Empty);
+                    Ui.Click(form, "ShowTcpServerDialog");
                 }
                 try
                 {
@@ -240,152 +232,6 @@ namespace DrataVel.Reader.Demo.Tests
             {
                 AppConfigControl.Instance.AuthMode = auth;
             }
-        }
-    }
-
-    /// <summary>Drives the program's windows from tests: fields and handlers by reflection, modal dialogs by a timer.</summary>
-    internal static class Ui
-    {
-        private const BindingFlags Any = BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public;
-
-        public static T Field<T>(object o, string name)
-        {
-            for (Type t = o.GetType(); t != null; t = t.BaseType)
-            {
-                FieldInfo f = t.GetField(name, Any);
-                if (f != null)
-                {
-                    return (T)f.GetValue(o);
-                }
-            }
-            throw new MissingFieldException(o.GetType().Name, name);
-        }
-
-        public static void Call(object o, string name, params object[] args)
-        {
-            try
-            {
-                o.GetType().GetMethod(name, Any).Invoke(o, args);
-            }
-            catch (TargetInvocationException e)
-            {
-                throw e.InnerException;
-            }
-        }
-
-        /// <summary>Runs the window's messages until the condition holds or the time is up.</summary>
-        public static bool Pump(Func<bool> done, int ms)
-        {
-            Stopwatch w = Stopwatch.StartNew();
-            while (!done())
-            {
-                if (w.ElapsedMilliseconds > ms)
-                {
-                    return false;
-                }
-                Application.DoEvents();
-                Thread.Sleep(20);
-            }
-            return true;
-        }
-
-        /// <summary>Answers each modal dialog of type T (that matches) once, from inside its own message loop.</summary>
-        public static IDisposable OnModal<T>(Action<T> answer, Func<T, bool> match = null) where T : Form
-        {
-            System.Windows.Forms.Timer timer = new System.Windows.Forms.Timer { Interval = 200 };
-            timer.Tick += (s, e) =>
-            {
-                foreach (T f in Application.OpenForms.OfType<T>().Where(f => f.Modal && f.Visible && f.Tag == null && (match == null || match(f))).ToList())
-                {
-                    f.Tag = "answered";
-                    answer(f);
-                }
-            };
-            timer.Start();
-            return timer;
-        }
-
-        public static MainFormV4 NewMain()
-        {
-            MainFormV4 form = new MainFormV4();
-            _ = form.Handle;
-            // A test that ends early still leaves no reader events for the disposed window.
-            form.Disposed += (s, e) => form.CloseConn();
-            return form;
-        }
-
-        /// <summary>Detaches a window whose Init ran from the SDK's log, so its log worker gets no more lines once it is gone.</summary>
-        public static void Release(MainFormV4 form)
-        {
-            FieldInfo log = typeof(DrataVel.Reader.Api.Utils.Log).GetField("OnApiLog", BindingFlags.Static | BindingFlags.NonPublic | BindingFlags.Public);
-            Delegate all = (Delegate)log.GetValue(null);
-            foreach (Delegate d in all?.GetInvocationList().Where(d => d.Target == form) ?? Enumerable.Empty<Delegate>())
-            {
-                all = Delegate.Remove(all, d);
-            }
-            log.SetValue(null, all);
-            form.CloseConn();
-            Pump(() => false, 300);
-        }
-
-        public static void Open(MainFormV4 form, ReaderSimFixture sim)
-        {
-            form.clientConn = sim.Open();
-            form.Subscribe();
-            form.Echo(new InvokeData(eDisplayType.IsOnline, true));
-            form.EnableButton(eReaderState.Connected);
-        }
-
-        public static bool Tip(Form form, string text)
-        {
-            return Pump(() => form.Controls.OfType<Label>().Any(l => l.Text == text), 1000);
-        }
-
-        public static void ClearTips(Form form)
-        {
-            form.Controls.OfType<Label>().ToList().ForEach(l => l.Dispose());
-        }
-
-        /// <summary>Answers a save-file dialog: the file name typed and saved, or cancelled when file is null.</summary>
-        public static void SaveAs(Form dialog, string file)
-        {
-            // Mono's dialog lists its folder on a worker that reports back to the open dialog.
-            Pump(() => false, 1000);
-            if (file == null)
-            {
-                dialog.DialogResult = DialogResult.Cancel;
-                return;
-            }
-            Func<Control, System.Collections.Generic.IEnumerable<Control>> all = null;
-            all = c => c.Controls.Cast<Control>().SelectMany(x => new[] { x }.Concat(all(x)));
-            all(dialog).OfType<ComboBox>().First(c => c.GetType() == typeof(ComboBox) && c.DropDownStyle == ComboBoxStyle.DropDown).Text = file;
-            ((Button)dialog.AcceptButton).PerformClick();
-        }
-
-        public static DevComponents.DotNetBar.Controls.CheckBoxX Antenna(MainFormV4 form, int n)
-        {
-            return Field<GroupBox>(form, "antennaControl").Controls.OfType<Control>().SelectMany(p => p.Controls.OfType<Control>())
-                .SelectMany(p => p.Controls.OfType<DevComponents.DotNetBar.Controls.CheckBoxX>()).Single(b => b.Text == "天线" + n);
-        }
-
-        public static int FreePort()
-        {
-            TcpListener l = new TcpListener(IPAddress.Loopback, 0);
-            l.Start();
-            int port = ((IPEndPoint)l.LocalEndpoint).Port;
-            l.Stop();
-            return port;
-        }
-
-        /// <summary>Starts another reader stand-in with the given arguments.</summary>
-        public static Process StartSim(string args)
-        {
-            string dir = AppDomain.CurrentDomain.BaseDirectory, exe;
-            while (!File.Exists(exe = Path.Combine(dir, "stubs", "ReaderSim", "bin", "Release", "net48", "ReaderSim.exe")))
-            {
-                dir = Path.GetDirectoryName(dir.TrimEnd(Path.DirectorySeparatorChar));
-            }
-            return Process.Start(new ProcessStartInfo("mono", "\"" + exe + "\" " + args) { UseShellExecute = false, RedirectStandardOutput = true });
         }
     }
 }

@@ -50,9 +50,9 @@ namespace DrataVel.Reader.Demo.Tests
         // Runs a handler of the window, waits for the rows, then stops the reader.
         private static bool Read(MainFormV4 form, string handler, int rows)
         {
-            Ui.Call(form, handler, null, EventArgs.Empty);
+            Ui.Click(form, handler);
             bool got = Ui.Pump(() => Grid(form).Rows.Count >= rows, 5000);
-            Ui.Call(form, "StopInventory", null, EventArgs.Empty);
+            Ui.Click(form, "StopInventory");
             return got;
         }
 
@@ -130,7 +130,7 @@ namespace DrataVel.Reader.Demo.Tests
                         Ui.Antenna(form, 1).Checked = false;
                         Ui.Antenna(form, 2).Checked = false;
                         Ui.ClearTips(form);
-                        Ui.Call(form, "SendInventory", null, EventArgs.Empty);
+                        Ui.Click(form, "SendInventory");
                         Assert.Equal(value == "true", Ui.Tip(form, "No antenna enabled"));
                         Ui.Antenna(form, 1).Checked = true;
                     }
@@ -154,20 +154,20 @@ namespace DrataVel.Reader.Demo.Tests
         {
             using (MainFormV4 form = Ui.NewMain())
             {
-                Ui.Call(form, "SendInventory", null, EventArgs.Empty);
-                Assert.True(Ui.Tip(form, RCL.Val(ResourceStrings.Messages.BmDbNlrLi89(256))));
+                Ui.Click(form, "SendInventory");
+                Assert.True(Ui.Tip(form, Ui.Msg(256)));
                 Ui.Open(form, sim);
                 // 6B has no EPC-only read; a timeout that is not a number builds no message.
                 Protocol(form, "6B");
-                Ui.Call(form, "SendInventory", null, EventArgs.Empty);
+                Ui.Click(form, "SendInventory");
                 Assert.True(Ui.Tip(form, RCL.Val("id_3263")));
-                Ui.Call(form, "ReadUserdataBank", null, EventArgs.Empty);
+                Ui.Click(form, "ReadUserdataBank");
                 Assert.True(Ui.Tip(form, RCL.Val("INV_LANG_002")));
                 Protocol(form, "EPC");
                 Ui.ClearTips(form);
-                Ui.Field<CheckBox>(form, "gbCycleInventory").Checked = true;
-                Ui.Field<TextBox>(form, "numericTextBox").Text = "5s";
-                Ui.Call(form, "SendInventoryWithTid", null, EventArgs.Empty);
+                Ui.Check(form, "gbCycleInventory", true);
+                Ui.Text(form, "numericTextBox", "5s");
+                Ui.Click(form, "SendInventoryWithTid");
                 Assert.True(Ui.Tip(form, RCL.Val("id_3263")));
                 Assert.Empty(Grid(form).Rows);
                 form.CloseConn();
@@ -179,15 +179,15 @@ namespace DrataVel.Reader.Demo.Tests
         {
             using (MainFormV4 form = Open("EPC"))
             {
-                using (Ui.OnModal<FrmEpcCustomRead>(f => { Ui.Field<CheckBox>(f, "chkReadTid").Checked = true; Ui.Call(f, "btnConfirm_Click", null, EventArgs.Empty); }))
+                using (Ui.OnModal<FrmEpcCustomRead>(f => { Ui.Check(f, "chkReadTid", true); Ui.Click(f, "btnConfirm_Click"); }))
                 {
                     Assert.True(Read(form, "ShowCustomInventoryDialog", 3));
                 }
                 Assert.Contains("E2801170200020A1B2C00001", Cells(form, "TID"));
 
                 Protocol(form, "6B");
-                Ui.Call(form, "ResetInventoryData", null, EventArgs.Empty);
-                using (Ui.OnModal<Frm6bCustomRead>(f => { Ui.Field<ComboBox>(f, "cmbArea").SelectedIndex = 1; Ui.Call(f, "btnConfirm_Click", null, EventArgs.Empty); }))
+                Ui.Click(form, "ResetInventoryData");
+                using (Ui.OnModal<Frm6bCustomRead>(f => { Ui.Index(f, "cmbArea", 1); Ui.Click(f, "btnConfirm_Click"); }))
                 {
                     Assert.True(Read(form, "ShowCustomInventoryDialog", 2));
                 }
@@ -198,8 +198,8 @@ namespace DrataVel.Reader.Demo.Tests
                 foreach (string p in new[] { "GB", "GJB" })
                 {
                     Protocol(form, p);
-                    Ui.Call(form, "ResetInventoryData", null, EventArgs.Empty);
-                    using (Ui.OnModal<Form>(f => { Ui.Field<CheckBox>(f, "chkReadTid").Checked = true; Ui.Call(f, "btnConfirm_Click", null, EventArgs.Empty); },
+                    Ui.Click(form, "ResetInventoryData");
+                    using (Ui.OnModal<Form>(f => { Ui.Check(f, "chkReadTid", true); Ui.Click(f, "btnConfirm_Click"); },
                         f => f is FrmGbCustomRead || f is FrmGJbCustomRead))
                     {
                         Assert.True(Read(form, "ShowCustomInventoryDialog", 1), p);
@@ -208,8 +208,8 @@ namespace DrataVel.Reader.Demo.Tests
                 }
 
                 Protocol(form, "TL");
-                Ui.Call(form, "ResetInventoryData", null, EventArgs.Empty);
-                using (Ui.OnModal<FrmTlCustomRead>(f => { Ui.Field<RadioButton>(f, "radioButton2").Checked = true; Ui.Call(f, "btnRead_Click", null, EventArgs.Empty); }))
+                Ui.Click(form, "ResetInventoryData");
+                using (Ui.OnModal<FrmTlCustomRead>(f => { Ui.Field<RadioButton>(f, "radioButton2").Checked = true; Ui.Click(f, "btnRead_Click"); }))
                 {
                     Assert.True(Read(form, "ShowCustomInventoryDialog", 1));
                 }
@@ -217,8 +217,8 @@ namespace DrataVel.Reader.Demo.Tests
                 Assert.Equal(new[] { "TL" }, Cells(form, "Type"));
 
                 // Hybrid: every protocol on antenna 1, single round.
-                Ui.Call(form, "ResetInventoryData", null, EventArgs.Empty);
-                using (Ui.OnModal<FrmHybridRead>(f => { Ui.Field<TextBox>(f, "txtAntenna").Text = "1"; Ui.Field<ComboBox>(f, "cmbMode").SelectedIndex = 0; Ui.Call(f, "btnConfirm_Click", null, EventArgs.Empty); }))
+                Ui.Click(form, "ResetInventoryData");
+                using (Ui.OnModal<FrmHybridRead>(f => { Ui.Text(f, "txtAntenna", "1"); Ui.Index(f, "cmbMode", 0); Ui.Click(f, "btnConfirm_Click"); }))
                 {
                     Assert.True(Read(form, "RunHybridInventory", 6));
                 }
@@ -244,7 +244,7 @@ namespace DrataVel.Reader.Demo.Tests
                         {
                             using (Ui.OnModal<Form>(f => Ui.SaveAs(f, save ? file : null), f => !(f is MainFormV4)))
                             {
-                                Ui.Call(form, ext == "txt" ? "ExportTxtClick" : "ExportExcelClick", null, EventArgs.Empty);
+                                Ui.Click(form, ext == "txt" ? "ExportTxtClick" : "ExportExcelClick");
                             }
                             Assert.Equal(save, File.Exists(file));
                         }
@@ -279,11 +279,11 @@ namespace DrataVel.Reader.Demo.Tests
             {
                 foreach (var r in reads)
                 {
-                    Ui.Call(form, r.Item1, null, EventArgs.Empty);
+                    Ui.Click(form, r.Item1);
                     Assert.Equal(eReaderState.Read, Ui.Field<eReaderState>(form, "readerState"));
                     Assert.True(Grid(form).Columns[r.Item2].Visible, r.Item1);
                     Assert.True(Ui.Pump(() => Grid(form).Rows.Count == 3, 5000), r.Item1);
-                    Ui.Call(form, "StopInventory", null, EventArgs.Empty);
+                    Ui.Click(form, "StopInventory");
                 }
                 form.CloseConn();
             }
@@ -297,20 +297,20 @@ namespace DrataVel.Reader.Demo.Tests
                 // The window starts the stop watcher when it loads.
                 Ui.Call(form, "StartWorkerOnce");
                 Ui.Pump(() => false, 300);
-                Ui.Field<CheckBox>(form, "stopOnTimeoutCheck").Checked = true;
-                Ui.Field<TextBox>(form, "numericTextBox").Text = "800";
-                Ui.Call(form, "SendInventory", null, EventArgs.Empty);
+                Ui.Check(form, "stopOnTimeoutCheck", true);
+                Ui.Text(form, "numericTextBox", "800");
+                Ui.Click(form, "SendInventory");
                 Assert.True(Ui.Pump(() => Ui.Field<eReaderState>(form, "readerState") == eReaderState.Connected, 4000));
                 Assert.True(Ui.Tip(form, RCL.Val("INV_LANG_004")));
 
-                Ui.Field<CheckBox>(form, "stopOnTimeoutCheck").Checked = false;
-                Ui.Field<CheckBox>(form, "clearCheck").Checked = true;
-                Ui.Field<TextBox>(form, "intervalTextBox").Text = "1000";
-                Ui.Call(form, "SendInventory", null, EventArgs.Empty);
+                Ui.Check(form, "stopOnTimeoutCheck", false);
+                Ui.Check(form, "clearCheck", true);
+                Ui.Text(form, "intervalTextBox", "1000");
+                Ui.Click(form, "SendInventory");
                 Assert.True(Ui.Pump(() => Grid(form).Rows.Count == 3, 3000));
                 Assert.True(Ui.Pump(() => Grid(form).Rows.Count == 0, 3000));
                 Assert.True(Ui.Pump(() => Grid(form).Rows.Count == 3, 3000));
-                Ui.Call(form, "StopInventory", null, EventArgs.Empty);
+                Ui.Click(form, "StopInventory");
                 form.CloseConn();
             }
         }
@@ -324,7 +324,7 @@ namespace DrataVel.Reader.Demo.Tests
                 DataGridView grid = Grid(form);
                 grid.ClearSelection();
                 grid.Rows[0].Cells["EPC"].Selected = true;
-                Ui.Call(form, "CopySelectedCell", null, EventArgs.Empty);
+                Ui.Click(form, "CopySelectedCell");
                 Assert.Equal(grid.Rows[0].Cells["EPC"].Value, Clipboard.GetText());
 
                 ToolStripDropDownButton encodings = Ui.Field<ToolStripDropDownButton>(form, "viewDropDown");
@@ -350,7 +350,7 @@ namespace DrataVel.Reader.Demo.Tests
                 }
                 Assert.Equal(2, ports);
 
-                Ui.Call(form, "clearCtxTls_Click", null, EventArgs.Empty);
+                Ui.Click(form, "clearCtxTls_Click");
                 Assert.Empty(grid.Rows);
                 Assert.Empty(form.dicTagViewRow);
                 form.CloseConn();
@@ -366,8 +366,8 @@ namespace DrataVel.Reader.Demo.Tests
             MainFormV4 form = Open("EPC");
             try
             {
-                Ui.Field<CheckBox>(form, "logCheck").Checked = true;
-                Ui.Field<CheckBox>(form, "gpiLogCheckBox").Checked = true;
+                Ui.Check(form, "logCheck", true);
+                Ui.Check(form, "gpiLogCheckBox", true);
                 Ui.Call(form, "Init");
                 Ui.Field<DevComponents.DotNetBar.CheckBoxItem>(form, "optionCheckItemOne").Checked = true;
                 form.clientConn.SendSynMsg(new Api.Protocol.Gx.MsgBaseLogOnOff { AntStatusOnOff = 1, RwType = 1 });

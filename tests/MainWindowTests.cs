@@ -1,60 +1,37 @@
 using System;
 using System.Linq;
-using System.Reflection;
 using System.Windows.Forms;
 using DevComponents.DotNetBar.Controls;
 using DrataVel.Reader.Demo.Config;
 using DrataVel.Reader.Demo.Frms;
-using DrataVel.Reader.Language;
 using Xunit;
 
 namespace DrataVel.Reader.Demo.Tests
 {
     public class MainWindowTests
     {
-        private const BindingFlags Any = BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public;
-
-        private static T Field<T>(object o, string name)
-        {
-            return (T)o.GetType().GetField(name, Any).GetValue(o);
-        }
-
-        private static void Call(object o, string name, params object[] args)
-        {
-            o.GetType().GetMethod(name, Any).Invoke(o, args);
-        }
-
-        // The not-connected tip (a toast label on the window) shows that a handler ran.
-        private static bool ShowsNotConnected(Form form)
-        {
-            return form.Controls.OfType<Label>().Any(l => l.Text == RCL.Val(ResourceStrings.Messages.BmDbNlrLi89(256)));
-        }
-
         [Fact]
         public void SplashOpensTheMainWindowWhichAsksForAConnectionWhenShown()
         {
             string dir = Environment.CurrentDirectory;
             string runMode = AppConfigControl.Instance.RunMode;
             bool asked = false;
-            Timer closer = new Timer { Interval = 100 };
-            closer.Tick += (s, e) =>
-            {
-                // The connect dialog is cancelled; a repeat-run question (another copy running) is answered OK.
-                foreach (Form f in Application.OpenForms.Cast<Form>().Where(f => f.Modal).ToList())
-                {
-                    asked |= f is FrmCreateClient;
-                    f.DialogResult = f is FrmCreateClient ? DialogResult.Cancel : DialogResult.OK;
-                }
-            };
             try
             {
                 Environment.CurrentDirectory = AppDomain.CurrentDomain.BaseDirectory;
                 AppConfigControl.Instance.RunMode = "";
                 SplashScreenForm splash = new SplashScreenForm();
                 _ = splash.Handle;
-                closer.Start();
-                Call(splash, "ThreadWorker");
-                Call(splash, "timerBlueStrip_Tick", null, EventArgs.Empty);
+                // The connect dialog is cancelled; a repeat-run question (another copy running) is answered OK.
+                using (Ui.OnModal<Form>(f =>
+                {
+                    asked |= f is FrmCreateClient;
+                    f.DialogResult = f is FrmCreateClient ? DialogResult.Cancel : DialogResult.OK;
+                }))
+                {
+                    Ui.Call(splash, "ThreadWorker");
+                    Ui.Click(splash, "timerBlueStrip_Tick");
+                }
                 MainFormV4 main = Application.OpenForms.OfType<MainFormV4>().Single(f => f.Visible);
                 Assert.False(splash.Visible);
                 Assert.True(asked);
@@ -66,7 +43,6 @@ namespace DrataVel.Reader.Demo.Tests
             }
             finally
             {
-                closer.Dispose();
                 AppConfigControl.Instance.RunMode = runMode;
                 Environment.CurrentDirectory = dir;
             }
@@ -77,24 +53,25 @@ namespace DrataVel.Reader.Demo.Tests
         {
             using (MainFormV4 form = new MainFormV4())
             {
-                Field<ToolStripButton>(form, "optionButton1").PerformClick();
-                Assert.True(ShowsNotConnected(form));
-                form.Controls.OfType<Label>().ToList().ForEach(l => l.Dispose());
-                Call(form, "OnKeyDown", new KeyEventArgs(Keys.Control | Keys.P));
-                Assert.True(ShowsNotConnected(form));
+                // The not-connected tip shows that a handler ran.
+                Ui.Field<ToolStripButton>(form, "optionButton1").PerformClick();
+                Assert.True(Ui.Tip(form, Ui.Msg(256)));
+                Ui.ClearTips(form);
+                Ui.Call(form, "OnKeyDown", new KeyEventArgs(Keys.Control | Keys.P));
+                Assert.True(Ui.Tip(form, Ui.Msg(256)));
 
-                GroupBox protocols = Field<GroupBox>(form, "inventoryModeControl");
+                GroupBox protocols = Ui.Field<GroupBox>(form, "inventoryModeControl");
                 string[] names = { "EPC", "6B", "GB", "GJB", "TL", "6D" };
                 for (int i = 5; i >= 0; i--)
                 {
                     protocols.Controls.OfType<RadioButton>().Single(r => r.Text == names[i]).Checked = true;
                     Assert.Equal(i.ToString(), protocols.Tag);
                 }
-                GroupBox modes = Field<GroupBox>(form, "inventoryModeHolder");
+                GroupBox modes = Ui.Field<GroupBox>(form, "inventoryModeHolder");
                 modes.Controls.OfType<RadioButton>().Single(r => (string)r.Tag == "0").Checked = true;
                 Assert.Equal("0", modes.Tag);
 
-                GroupBox antennas = Field<GroupBox>(form, "antennaControl");
+                GroupBox antennas = Ui.Field<GroupBox>(form, "antennaControl");
                 CheckBoxX[] boxes = antennas.Controls.OfType<Control>().SelectMany(p => p.Controls.OfType<Control>())
                     .SelectMany(p => p.Controls.OfType<CheckBoxX>()).ToArray();
                 Assert.Equal(32, boxes.Length);

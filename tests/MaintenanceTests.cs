@@ -1,9 +1,5 @@
 using System;
 using System.IO;
-using System.Linq;
-using System.Reflection;
-using System.Threading;
-using System.Windows.Forms;
 using DrataVel.Reader.Demo.Frms;
 using Xunit;
 
@@ -14,21 +10,6 @@ namespace DrataVel.Reader.Demo.Tests
     /// </summary>
     public class MaintenanceTests
     {
-        private const BindingFlags All = BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic;
-
-        private static bool TipShown(Form form, string text)
-        {
-            for (int i = 0; i < 50; i++)
-            {
-                if (form.Controls.Cast<Control>().Any(c => c.Text == text))
-                {
-                    return true;
-                }
-                Thread.Sleep(100);
-            }
-            return false;
-        }
-
         [Theory]
         [InlineData(2888)]
         [InlineData(2898)]
@@ -44,12 +25,11 @@ namespace DrataVel.Reader.Demo.Tests
                 // The kind as the main window passes it (linkLiteOS_Click, UpgradeWindowClick).
                 using (FrmUpgrade form = new FrmUpgrade(null, ResourceStrings.Lookup.Get(kind)))
                 {
-                    MethodInfo click = typeof(FrmUpgrade).GetMethod("btnUpgrade_Click", All);
-                    click.Invoke(form, new object[] { null, EventArgs.Empty });
-                    Assert.True(TipShown(form, "L97638"));
-                    ((TextBox)typeof(FrmUpgrade).GetField("txtFilePath", All).GetValue(form)).Text = big;
-                    click.Invoke(form, new object[] { null, EventArgs.Empty });
-                    Assert.True(TipShown(form, "L97426"));
+                    Ui.Click(form, "btnUpgrade_Click");
+                    Assert.True(Ui.Tip(form, "L97638", 5000));
+                    Ui.Text(form, "txtFilePath", big);
+                    Ui.Click(form, "btnUpgrade_Click");
+                    Assert.True(Ui.Tip(form, "L97426", 5000));
                 }
             }
             finally

@@ -1,7 +1,5 @@
 using System;
 using System.Diagnostics;
-using System.IO;
-using System.Net;
 using System.Net.Sockets;
 using System.Threading;
 using DrataVel.Reader.Api.DAL;
@@ -9,8 +7,8 @@ using DrataVel.Reader.Api.DAL;
 namespace DrataVel.Reader.Demo.Tests
 {
     /// <summary>
-    /// Runs the reader stand-in (stubs/ReaderSim/bin/Release/net48/ReaderSim.exe, built by test.sh) on a free
-    /// 127.0.0.1 port, with its own fresh reader state, until Dispose. Use as an xunit IClassFixture or with using.
+    /// Runs the reader stand-in (Ui.StartSim) on a free 127.0.0.1 port, with its own fresh reader state,
+    /// until Dispose. Use as an xunit IClassFixture or with using.
     /// </summary>
     public sealed class ReaderSimFixture : IDisposable
     {
@@ -18,22 +16,8 @@ namespace DrataVel.Reader.Demo.Tests
 
         public ReaderSimFixture()
         {
-            string dir = AppDomain.CurrentDomain.BaseDirectory, exe;
-            while (!File.Exists(exe = Path.Combine(dir, "stubs", "ReaderSim", "bin", "Release", "net48", "ReaderSim.exe")))
-            {
-                dir = Path.GetDirectoryName(dir.TrimEnd(Path.DirectorySeparatorChar)) ?? throw new FileNotFoundException("ReaderSim.exe is not built (./test.sh builds it)");
-            }
-            TcpListener free = new TcpListener(IPAddress.Loopback, 0);
-            free.Start();
-            Port = ((IPEndPoint)free.LocalEndpoint).Port;
-            free.Stop();
-            bool mono = Type.GetType("Mono.Runtime") != null;
-            process = Process.Start(new ProcessStartInfo(mono ? "mono" : exe, (mono ? "\"" + exe + "\" " : "") + Port)
-            {
-                UseShellExecute = false,
-                CreateNoWindow = true,
-                RedirectStandardOutput = true
-            });
+            Port = Ui.FreePort();
+            process = Ui.StartSim(Port.ToString());
             process.OutputDataReceived += (s, e) => { };
             process.BeginOutputReadLine();
             for (int i = 0; ; i++)

@@ -1,6 +1,5 @@
 using System;
 using System.Linq;
-using System.Reflection;
 using System.Windows.Forms;
 using DevComponents.DotNetBar;
 using DrataVel.Reader.Api.DAL;
@@ -13,7 +12,6 @@ namespace DrataVel.Reader.Demo.Tests
 {
     public class RfidSettingsTests : IClassFixture<ReaderSimFixture>, IDisposable
     {
-        private const BindingFlags Any = BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public;
         private readonly GClient client;
 
         public RfidSettingsTests(ReaderSimFixture sim)
@@ -26,35 +24,10 @@ namespace DrataVel.Reader.Demo.Tests
             client.Close();
         }
 
-        private static T F<T>(FrmRfidSettings f, string name)
-        {
-            return (T)typeof(FrmRfidSettings).GetField(name, Any).GetValue(f);
-        }
-
-        private static int Sel(FrmRfidSettings f, string name)
-        {
-            return F<ComboBox>(f, name).SelectedIndex;
-        }
-
-        private static void Sel(FrmRfidSettings f, string name, int index)
-        {
-            F<ComboBox>(f, name).SelectedIndex = index;
-        }
-
-        private static void Run(FrmRfidSettings f, string handler, EventArgs e = null)
-        {
-            typeof(FrmRfidSettings).GetMethod(handler, Any).Invoke(f, new object[] { null, e ?? EventArgs.Empty });
-        }
-
-        private static bool Tip(FrmRfidSettings f, string text)
-        {
-            return f.Controls.OfType<Label>().Any(l => l.Text == text);
-        }
-
         private FrmRfidSettings Open()
         {
             FrmRfidSettings f = new FrmRfidSettings(client);
-            Run(f, "OnRefreshClick");
+            Ui.Click(f, "OnRefreshClick");
             return f;
         }
 
@@ -63,16 +36,16 @@ namespace DrataVel.Reader.Demo.Tests
         {
             using (FrmRfidSettings f = Open())
             {
-                Sel(f, "autoDormancyCombo", 1);
-                F<TextBox>(f, "freeTimeBox").Text = "1500";
-                F<TextBox>(f, "inventoryTimeBox").Text = "200";
-                Run(f, "ApplyAutoDormancy");
+                Ui.Index(f, "autoDormancyCombo", 1);
+                Ui.Text(f, "freeTimeBox", "1500");
+                Ui.Text(f, "inventoryTimeBox", "200");
+                Ui.Click(f, "ApplyAutoDormancy");
             }
             using (FrmRfidSettings f = Open())
             {
-                Assert.Equal(1, Sel(f, "autoDormancyCombo"));
-                Assert.Equal("1500", F<TextBox>(f, "freeTimeBox").Text);
-                Assert.Equal("200", F<TextBox>(f, "inventoryTimeBox").Text);
+                Assert.Equal(1, Ui.Index(f, "autoDormancyCombo"));
+                Assert.Equal("1500", Ui.Text(f, "freeTimeBox"));
+                Assert.Equal("200", Ui.Text(f, "inventoryTimeBox"));
             }
         }
 
@@ -81,19 +54,19 @@ namespace DrataVel.Reader.Demo.Tests
         {
             using (FrmRfidSettings f = Open())
             {
-                Run(f, "LoadCapabilities");
-                Assert.False(F<Control>(f, "antennaPowerCombo5").Enabled);
-                F<CheckBox>(f, "rfidPowerCheckAll").Checked = true;
-                Sel(f, "comboBoxComm", 20);
-                Sel(f, "antennaPowerCombo3", 7);
-                Assert.False(F<CheckBox>(f, "rfidPowerCheckBoxPower5").Checked);
-                Run(f, "SaveAntennaPower");
-                Sel(f, "antennaPowerCombo1", 0);
-                Sel(f, "antennaPowerCombo3", 0);
-                Run(f, "ReadPowerSettings");
-                Assert.Equal(20, Sel(f, "antennaPowerCombo1"));
-                Assert.Equal(7, Sel(f, "antennaPowerCombo3"));
-                Assert.Equal(20, Sel(f, "antennaPowerCombo4"));
+                Ui.Click(f, "LoadCapabilities");
+                Assert.False(Ui.Field<Control>(f, "antennaPowerCombo5").Enabled);
+                Ui.Check(f, "rfidPowerCheckAll", true);
+                Ui.Index(f, "comboBoxComm", 20);
+                Ui.Index(f, "antennaPowerCombo3", 7);
+                Assert.False(Ui.Check(f, "rfidPowerCheckBoxPower5"));
+                Ui.Click(f, "SaveAntennaPower");
+                Ui.Index(f, "antennaPowerCombo1", 0);
+                Ui.Index(f, "antennaPowerCombo3", 0);
+                Ui.Click(f, "ReadPowerSettings");
+                Assert.Equal(20, Ui.Index(f, "antennaPowerCombo1"));
+                Assert.Equal(7, Ui.Index(f, "antennaPowerCombo3"));
+                Assert.Equal(20, Ui.Index(f, "antennaPowerCombo4"));
             }
         }
 
@@ -102,38 +75,38 @@ namespace DrataVel.Reader.Demo.Tests
         {
             using (FrmRfidSettings f = Open())
             {
-                Sel(f, "baseSpeedCombo", 9);
-                Sel(f, "qValueCombo", 5);
-                Sel(f, "inventoryFlagCombo", 1);
-                Sel(f, "millerCombo", 3);
-                Run(f, "ApplyBasebandSettings");
+                Ui.Index(f, "baseSpeedCombo", 9);
+                Ui.Index(f, "qValueCombo", 5);
+                Ui.Index(f, "inventoryFlagCombo", 1);
+                Ui.Index(f, "millerCombo", 3);
+                Ui.Click(f, "ApplyBasebandSettings");
                 foreach (string c in new[] { "rfidComboBox1", "rfidComboBox3", "rfidComboBox4", "rfidComboBoxInvFlag", "rfidComboBoxBit7", "rfidComboBoxBit6", "rfidComboBoxK", "rfidComboBoxInvFlag2" })
                 {
-                    Sel(f, c, 1);
+                    Ui.Index(f, c, 1);
                 }
-                Sel(f, "rfidComboBox2", 2);
-                F<TextBox>(f, "rfidTextBoxCIN").Text = "5";
-                F<TextBox>(f, "rfidTextBoxCCN").Text = "6";
-                Sel(f, "rfidComboBoxSession", 1);
-                Run(f, "SaveGbBaseband");
-                Sel(f, "rfidComboBoxRev", 3);
-                F<TextBox>(f, "rfidTextBoxCIN2").Text = "8";
-                F<TextBox>(f, "rfidTextBoxCCN2").Text = "9";
-                Run(f, "SaveGjbBaseband");
+                Ui.Index(f, "rfidComboBox2", 2);
+                Ui.Text(f, "rfidTextBoxCIN", "5");
+                Ui.Text(f, "rfidTextBoxCCN", "6");
+                Ui.Index(f, "rfidComboBoxSession", 1);
+                Ui.Click(f, "SaveGbBaseband");
+                Ui.Index(f, "rfidComboBoxRev", 3);
+                Ui.Text(f, "rfidTextBoxCIN2", "8");
+                Ui.Text(f, "rfidTextBoxCCN2", "9");
+                Ui.Click(f, "SaveGjbBaseband");
             }
             using (FrmRfidSettings f = Open())
             {
-                Run(f, "LoadGbBaseband");
-                Run(f, "LoadGjbBaseband");
-                Assert.Equal(0x0B, ((ComboBoxItem)F<ComboBox>(f, "baseSpeedCombo").SelectedItem).Tag);
-                Assert.Equal(5, Sel(f, "qValueCombo"));
-                Assert.Equal(1, Sel(f, "inventoryFlagCombo"));
-                Assert.Equal(3, Sel(f, "millerCombo"));
-                Assert.Equal(2, Sel(f, "rfidComboBox2"));
-                Assert.Equal("6", F<TextBox>(f, "rfidTextBoxCCN").Text);
-                Assert.Equal(1, Sel(f, "rfidComboBoxSession"));
-                Assert.Equal(3, Sel(f, "rfidComboBoxRev"));
-                Assert.Equal("8", F<TextBox>(f, "rfidTextBoxCIN2").Text);
+                Ui.Click(f, "LoadGbBaseband");
+                Ui.Click(f, "LoadGjbBaseband");
+                Assert.Equal(0x0B, ((ComboBoxItem)Ui.Field<ComboBox>(f, "baseSpeedCombo").SelectedItem).Tag);
+                Assert.Equal(5, Ui.Index(f, "qValueCombo"));
+                Assert.Equal(1, Ui.Index(f, "inventoryFlagCombo"));
+                Assert.Equal(3, Ui.Index(f, "millerCombo"));
+                Assert.Equal(2, Ui.Index(f, "rfidComboBox2"));
+                Assert.Equal("6", Ui.Text(f, "rfidTextBoxCCN"));
+                Assert.Equal(1, Ui.Index(f, "rfidComboBoxSession"));
+                Assert.Equal(3, Ui.Index(f, "rfidComboBoxRev"));
+                Assert.Equal("8", Ui.Text(f, "rfidTextBoxCIN2"));
             }
         }
 
@@ -142,15 +115,15 @@ namespace DrataVel.Reader.Demo.Tests
         {
             using (FrmRfidSettings f = Open())
             {
-                Sel(f, "baseSpeedCombo", 0);
-                Sel(f, "qValueCombo", 9);
-                Run(f, "ApplyBasebandSettings");
-                Run(f, "OnPresetLinkClick", new MarkupLinkClickEventArgs("fcc"));
-                Sel(f, "qValueCombo", 0);
-                Sel(f, "sessionCombo", 0);
-                Run(f, "ReadBasebandSettings");
-                Assert.Equal(4, Sel(f, "qValueCombo"));
-                Assert.Equal(2, Sel(f, "sessionCombo"));
+                Ui.Index(f, "baseSpeedCombo", 0);
+                Ui.Index(f, "qValueCombo", 9);
+                Ui.Click(f, "ApplyBasebandSettings");
+                Ui.Call(f, "OnPresetLinkClick", null, new MarkupLinkClickEventArgs("fcc"));
+                Ui.Index(f, "qValueCombo", 0);
+                Ui.Index(f, "sessionCombo", 0);
+                Ui.Click(f, "ReadBasebandSettings");
+                Assert.Equal(4, Ui.Index(f, "qValueCombo"));
+                Assert.Equal(2, Ui.Index(f, "sessionCombo"));
             }
         }
 
@@ -159,23 +132,23 @@ namespace DrataVel.Reader.Demo.Tests
         {
             using (FrmRfidSettings f = Open())
             {
-                Sel(f, "freqRangeCombo", 3);
-                Run(f, "ApplyFrequencyRange");
-                ListBox points = F<ListBox>(f, "LstPoint");
+                Ui.Index(f, "freqRangeCombo", 3);
+                Ui.Click(f, "ApplyFrequencyRange");
+                ListBox points = Ui.Field<ListBox>(f, "LstPoint");
                 Assert.Equal("902.750", points.Items[0].ToString());
-                Sel(f, "cmbRfidWorkMode", 0);
-                Run(f, "ClearSelectedPoints");
+                Ui.Index(f, "cmbRfidWorkMode", 0);
+                Ui.Click(f, "ClearSelectedPoints");
                 points.SetSelected(1, true);
                 points.SetSelected(4, true);
-                Run(f, "AddSelectedPoints");
-                Run(f, "SaveFrequency");
-                Run(f, "ClearSelectedPoints");
-                Sel(f, "freqRangeCombo", 0);
-                Run(f, "ReadFrequencyRange");
-                Run(f, "LoadFrequency");
-                Assert.Equal(3, Sel(f, "freqRangeCombo"));
-                Assert.Equal("903.250,904.750", F<Control>(f, "lbSelFreq").Text);
-                Assert.Equal(0, Sel(f, "cmbRfidWorkMode"));
+                Ui.Click(f, "AddSelectedPoints");
+                Ui.Click(f, "SaveFrequency");
+                Ui.Click(f, "ClearSelectedPoints");
+                Ui.Index(f, "freqRangeCombo", 0);
+                Ui.Click(f, "ReadFrequencyRange");
+                Ui.Click(f, "LoadFrequency");
+                Assert.Equal(3, Ui.Index(f, "freqRangeCombo"));
+                Assert.Equal("903.250,904.750", Ui.Text(f, "lbSelFreq"));
+                Assert.Equal(0, Ui.Index(f, "cmbRfidWorkMode"));
             }
         }
 
@@ -184,28 +157,28 @@ namespace DrataVel.Reader.Demo.Tests
         {
             using (FrmRfidSettings f = Open())
             {
-                F<TextBox>(f, "rfidTextBoxUnit").Text = "55";
-                F<TextBox>(f, "rfidTextBoxTime").Text = "12";
-                Run(f, "SaveTagLog");
-                F<CheckBox>(f, "cbAntRTimeCheck2").Checked = true;
-                F<TextBox>(f, "tbAntRTimeValue2").Text = "300";
-                F<CheckBox>(f, "cbAntRTimeCheck16").Checked = true;
-                F<TextBox>(f, "tbAntRTimeValue16").Text = "900";
-                Run(f, "SetResidenceTime");
-                F<CheckBox>(f, "rfidCheckBoxAntSt").Checked = true;
-                F<CheckBox>(f, "rfidCheckBoxWeatTemp").Checked = true;
-                Run(f, "SaveLogOnOff");
+                Ui.Text(f, "rfidTextBoxUnit", "55");
+                Ui.Text(f, "rfidTextBoxTime", "12");
+                Ui.Click(f, "SaveTagLog");
+                Ui.Check(f, "cbAntRTimeCheck2", true);
+                Ui.Text(f, "tbAntRTimeValue2", "300");
+                Ui.Check(f, "cbAntRTimeCheck16", true);
+                Ui.Text(f, "tbAntRTimeValue16", "900");
+                Ui.Click(f, "SetResidenceTime");
+                Ui.Check(f, "rfidCheckBoxAntSt", true);
+                Ui.Check(f, "rfidCheckBoxWeatTemp", true);
+                Ui.Click(f, "SaveLogOnOff");
             }
             using (FrmRfidSettings f = Open())
             {
-                Run(f, "GetResidenceTime");
-                Run(f, "LoadLogOnOff");
-                Assert.Equal("55", F<TextBox>(f, "rfidTextBoxUnit").Text);
-                Assert.Equal("300", F<TextBox>(f, "tbAntRTimeValue2").Text);
-                Assert.Equal("900", F<TextBox>(f, "tbAntRTimeValue16").Text);
-                Assert.False(F<CheckBox>(f, "rfidCheckBoxAntCh").Checked);
-                Assert.True(F<CheckBox>(f, "rfidCheckBoxAntSt").Checked);
-                Assert.True(F<CheckBox>(f, "rfidCheckBoxWeatTemp").Checked);
+                Ui.Click(f, "GetResidenceTime");
+                Ui.Click(f, "LoadLogOnOff");
+                Assert.Equal("55", Ui.Text(f, "rfidTextBoxUnit"));
+                Assert.Equal("300", Ui.Text(f, "tbAntRTimeValue2"));
+                Assert.Equal("900", Ui.Text(f, "tbAntRTimeValue16"));
+                Assert.False(Ui.Check(f, "rfidCheckBoxAntCh"));
+                Assert.True(Ui.Check(f, "rfidCheckBoxAntSt"));
+                Assert.True(Ui.Check(f, "rfidCheckBoxWeatTemp"));
             }
         }
 
@@ -214,8 +187,8 @@ namespace DrataVel.Reader.Demo.Tests
         {
             using (FrmRfidSettings f = Open())
             {
-                Run(f, "SetResidenceTime");
-                Assert.True(Tip(f, FrmBaseDialog.SET_FAILURE));
+                Ui.Click(f, "SetResidenceTime");
+                Assert.True(Ui.Tip(f, FrmBaseDialog.SET_FAILURE));
             }
         }
 
@@ -224,38 +197,34 @@ namespace DrataVel.Reader.Demo.Tests
         {
             using (FrmRfidSettings f = Open())
             {
-                Timer t = new Timer { Interval = 100 };
-                t.Tick += (s, e) =>
+                using (Ui.OnModal<FrmEasCusMatchAdd>(d =>
                 {
-                    t.Stop();
-                    FrmEasCusMatchAdd d = Application.OpenForms.OfType<FrmEasCusMatchAdd>().Single();
-                    Type dt = typeof(FrmEasCusMatchAdd);
-                    ((ComboBox)dt.GetField("cbArea", Any).GetValue(d)).SelectedIndex = 2;
-                    ((TextBox)dt.GetField("tbStart", Any).GetValue(d)).Text = "32";
-                    ((TextBox)dt.GetField("tbLen", Any).GetValue(d)).Text = "16";
-                    ((TextBox)dt.GetField("tbData", Any).GetValue(d)).Text = "ABCD";
-                    dt.GetMethod("btnOk_Click", Any).Invoke(d, new object[] { null, EventArgs.Empty });
-                };
-                t.Start();
-                object menu = F<object>(f, "easMenu");
-                menu.GetType().GetMethod("OnAddMatchClick", Any).Invoke(menu, new object[] { null, EventArgs.Empty });
-                Sel(f, "cbCusSwitch", 1);
-                Sel(f, "cbCusGpo", 2);
-                Sel(f, "cbCusMode", 1);
-                F<TextBox>(f, "tbCusInterTime").Text = "250";
-                Run(f, "SaveEasCusToDevice");
+                    Ui.Index(d, "cbArea", 2);
+                    Ui.Text(d, "tbStart", "32");
+                    Ui.Text(d, "tbLen", "16");
+                    Ui.Text(d, "tbData", "ABCD");
+                    Ui.Click(d, "btnOk_Click");
+                }))
+                {
+                    Ui.Click(Ui.Field<object>(f, "easMenu"), "OnAddMatchClick");
+                }
+                Ui.Index(f, "cbCusSwitch", 1);
+                Ui.Index(f, "cbCusGpo", 2);
+                Ui.Index(f, "cbCusMode", 1);
+                Ui.Text(f, "tbCusInterTime", "250");
+                Ui.Click(f, "SaveEasCusToDevice");
             }
             using (FrmRfidSettings f = Open())
             {
-                Run(f, "LoadEasCusFromDevice");
-                TreeNode root = F<TreeView>(f, "nwRfidSettings").Nodes[0];
+                Ui.Click(f, "LoadEasCusFromDevice");
+                TreeNode root = Ui.Field<TreeView>(f, "nwRfidSettings").Nodes[0];
                 Assert.Equal(1, root.Nodes.Count);
                 ParamEasCusMatch m = f.getParamFromNode(root.Nodes[0]);
                 Assert.Equal(2, m.Area);
                 Assert.Equal(32, m.MatchStart);
                 Assert.Equal("ABCD", m.SMatchData);
-                Assert.Equal(2, Sel(f, "cbCusGpo"));
-                Assert.Equal("250", F<TextBox>(f, "tbCusInterTime").Text);
+                Assert.Equal(2, Ui.Index(f, "cbCusGpo"));
+                Assert.Equal("250", Ui.Text(f, "tbCusInterTime"));
             }
         }
 
@@ -264,11 +233,11 @@ namespace DrataVel.Reader.Demo.Tests
         {
             using (FrmRfidSettings f = Open())
             {
-                Run(f, "SaveEasCusToDevice");
-                Run(f, "SetAntennaHub");
-                Assert.True(Tip(f, "未选择操作参数!"));
-                Assert.True(Tip(f, "请先选择集线器编号"));
-                Assert.False(Tip(f, FrmBaseDialog.SET_SUCCESS));
+                Ui.Click(f, "SaveEasCusToDevice");
+                Ui.Click(f, "SetAntennaHub");
+                Assert.True(Ui.Tip(f, "未选择操作参数!"));
+                Assert.True(Ui.Tip(f, "请先选择集线器编号"));
+                Assert.False(Ui.Tip(f, FrmBaseDialog.SET_SUCCESS));
             }
         }
 
@@ -277,22 +246,22 @@ namespace DrataVel.Reader.Demo.Tests
         {
             using (FrmRfidSettings f = Open())
             {
-                CheckBox all = F<CheckBox>(f, "cbAntAll");
-                Sel(f, "cbAntConnectSerial", 1);
+                CheckBox all = Ui.Field<CheckBox>(f, "cbAntAll");
+                Ui.Index(f, "cbAntConnectSerial", 1);
                 all.Checked = true;
                 all.Checked = false;
-                F<CheckBox>(f, "checkBoxX1").Checked = true;
-                F<CheckBox>(f, "checkBoxX7").Checked = true;
-                F<CheckBox>(f, "checkBoxX12").Checked = true;
-                Run(f, "SetAntennaHub");
+                Ui.Check(f, "checkBoxX1", true);
+                Ui.Check(f, "checkBoxX7", true);
+                Ui.Check(f, "checkBoxX12", true);
+                Ui.Click(f, "SetAntennaHub");
                 all.Checked = true;
                 all.Checked = false;
-                Run(f, "GetAntennaHub");
-                Assert.True(F<CheckBox>(f, "checkBoxX1").Checked);
-                Assert.True(F<CheckBox>(f, "checkBoxX7").Checked);
-                Assert.True(F<CheckBox>(f, "checkBoxX12").Checked);
-                Assert.False(F<CheckBox>(f, "checkBoxX8").Checked);
-                Assert.False(F<CheckBox>(f, "checkBoxX16").Checked);
+                Ui.Click(f, "GetAntennaHub");
+                Assert.True(Ui.Check(f, "checkBoxX1"));
+                Assert.True(Ui.Check(f, "checkBoxX7"));
+                Assert.True(Ui.Check(f, "checkBoxX12"));
+                Assert.False(Ui.Check(f, "checkBoxX8"));
+                Assert.False(Ui.Check(f, "checkBoxX16"));
             }
         }
     }

@@ -1,8 +1,6 @@
 using System;
 using System.Collections.Generic;
-using System.Linq;
 using System.Threading;
-using System.Reflection;
 using System.Windows.Forms;
 using DrataVel.Reader.Api.DAL;
 using DrataVel.Reader.Api.Protocol.Gx;
@@ -23,16 +21,9 @@ namespace DrataVel.Reader.Demo.Tests
             this.sim = sim;
         }
 
-        private const BindingFlags All = BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic;
-
-        private static T Get<T>(object target, string field)
-        {
-            return (T)target.GetType().GetField(field, All).GetValue(target);
-        }
-
         private static DataGridViewRow GridRow(MainFormV4 main, string epc, string tid, string user)
         {
-            DataGridView grid = Get<DataGridView>(main, "dataGrid");
+            DataGridView grid = Ui.Field<DataGridView>(main, "dataGrid");
             grid.Rows.Add();
             DataGridViewRow row = grid.Rows[grid.Rows.Count - 1];
             row.Cells["EPC"].Value = epc;
@@ -47,10 +38,10 @@ namespace DrataVel.Reader.Demo.Tests
             using (MainFormV4 main = new MainFormV4())
             using (FrmEpcOption form = new FrmEpcOption(null, GridRow(main, "E2001111", "E2802222", "3333"), 1))
             {
-                typeof(FrmEpcOption).GetMethod("FrmEpcOption_Shown", All).Invoke(form, new object[] { null, EventArgs.Empty });
-                Assert.Equal("E2001111", Get<TextBox>(form, "txtSelectData").Text);
-                Assert.Equal("E2802222", Get<TextBox>(form, "txtFilterTID").Text);
-                Assert.Equal("3333", Get<TextBox>(form, "txtFilterUserData").Text);
+                Ui.Click(form, "FrmEpcOption_Shown");
+                Assert.Equal("E2001111", Ui.Field<TextBox>(form, "txtSelectData").Text);
+                Assert.Equal("E2802222", Ui.Field<TextBox>(form, "txtFilterTID").Text);
+                Assert.Equal("3333", Ui.Field<TextBox>(form, "txtFilterUserData").Text);
             }
         }
 
@@ -61,24 +52,14 @@ namespace DrataVel.Reader.Demo.Tests
             using (FrmEpcWriteEpc noPassword = new FrmEpcWriteEpc(null, GridRow(main, "E2001111", "", ""), 1))
             using (FrmEpcWriteEpc longFilter = new FrmEpcWriteEpc(null, GridRow(main, new string('A', 64), "", ""), 1))
             {
-                Get<TextBox>(noPassword, "txtPwd").Text = "";
+                Ui.Text(noPassword, "txtPwd", "");
                 foreach (FrmEpcWriteEpc form in new[] { noPassword, longFilter })
                 {
-                    typeof(FrmEpcWriteEpc).GetMethod("btnWrite_Click", All).Invoke(form, new object[] { null, EventArgs.Empty });
+                    Ui.Click(form, "btnWrite_Click");
                 }
-                Assert.Contains(noPassword.Controls.Cast<Control>(), c => c.Text == "txt_param_tips");
-                Assert.Contains(longFilter.Controls.Cast<Control>(), c => c.Text == "过滤数据超过32位");
+                Assert.True(Ui.Tip(noPassword, "txt_param_tips"));
+                Assert.True(Ui.Tip(longFilter, "过滤数据超过32位"));
             }
-        }
-
-        private static void Click(Form form, string handler)
-        {
-            form.GetType().GetMethod(handler, All).Invoke(form, new object[] { null, EventArgs.Empty });
-        }
-
-        private static bool Tip(Form form, string text)
-        {
-            return form.Controls.Cast<Control>().Any(c => c.Text == text);
         }
 
         // EPC -> user data of every tag one EPC inventory round reports.
@@ -105,21 +86,21 @@ namespace DrataVel.Reader.Demo.Tests
             {
                 using (FrmEpcWriteEpc epc = new FrmEpcWriteEpc(client, GridRow(main, "E28011700000020A1B2C0001", "", ""), 0x0F))
                 {
-                    Get<TextBox>(epc, "txtNewEpc").Text = "E2001234";
-                    Click(epc, "btnWrite_Click");
-                    Assert.True(Tip(epc, FrmBaseDialog.OPTION_SUCCESS));
+                    Ui.Text(epc, "txtNewEpc", "E2001234");
+                    Ui.Click(epc, "btnWrite_Click");
+                    Assert.True(Ui.Tip(epc, FrmBaseDialog.OPTION_SUCCESS));
                 }
                 using (FrmEpcWriteUserdata user = new FrmEpcWriteUserdata(client, GridRow(main, "E2001234", "", ""), 0x0F))
                 {
-                    Get<TextBox>(user, "txtData").Text = "BEEF";
-                    Click(user, "btnWrite_Click");
+                    Ui.Text(user, "txtData", "BEEF");
+                    Ui.Click(user, "btnWrite_Click");
                 }
                 using (FrmEpcOption option = new FrmEpcOption(client, GridRow(main, "E28011700000020A1B2C0002", "", ""), 0x0F))
                 {
-                    Click(option, "FrmEpcOption_Shown");
-                    Get<ComboBox>(option, "cboSelectBank").SelectedIndex = 2;
-                    Get<TextBox>(option, "txtKillPass").Text = "12345678";
-                    Click(option, "btnKill_Click");
+                    Ui.Click(option, "FrmEpcOption_Shown");
+                    Ui.Index(option, "cboSelectBank", 2);
+                    Ui.Text(option, "txtKillPass", "12345678");
+                    Ui.Click(option, "btnKill_Click");
                 }
                 Dictionary<string, string> tags = Inventory(client);
                 Assert.StartsWith("BEEF", tags["E2001234"]);
@@ -129,20 +110,20 @@ namespace DrataVel.Reader.Demo.Tests
                 // Lock the user memory of the tag whose access password is 11223344.
                 using (FrmEpcOption option = new FrmEpcOption(client, GridRow(main, "300833B2DDD9014000000003", "", ""), 0x0F))
                 {
-                    Click(option, "FrmEpcOption_Shown");
-                    Get<ComboBox>(option, "cboSelectBank").SelectedIndex = 2;
-                    Get<TextBox>(option, "txtEpcOptionPwd").Text = "11223344";
-                    Get<ComboBox>(option, "cboLockArea").SelectedIndex = 4;
-                    Get<ComboBox>(option, "cboLockMode").SelectedIndex = 1;
-                    Click(option, "btnLock_Click");
-                    Get<ComboBox>(option, "cboEpcOptionArea").SelectedIndex = 3;
-                    Get<TextBox>(option, "txtEpcOptionStart").Text = "0";
-                    Get<TextBox>(option, "txtEpcOptionData").Text = "0102";
-                    Get<TextBox>(option, "txtEpcOptionPwd").Text = "";
-                    Click(option, "btnWriteEpc_Click");
-                    Assert.True(Tip(option, "Memory locked: the access password is needed"));
-                    Get<TextBox>(option, "txtEpcOptionPwd").Text = "11223344";
-                    Click(option, "btnWriteEpc_Click");
+                    Ui.Click(option, "FrmEpcOption_Shown");
+                    Ui.Index(option, "cboSelectBank", 2);
+                    Ui.Text(option, "txtEpcOptionPwd", "11223344");
+                    Ui.Index(option, "cboLockArea", 4);
+                    Ui.Index(option, "cboLockMode", 1);
+                    Ui.Click(option, "btnLock_Click");
+                    Ui.Index(option, "cboEpcOptionArea", 3);
+                    Ui.Text(option, "txtEpcOptionStart", "0");
+                    Ui.Text(option, "txtEpcOptionData", "0102");
+                    Ui.Text(option, "txtEpcOptionPwd", "");
+                    Ui.Click(option, "btnWriteEpc_Click");
+                    Assert.True(Ui.Tip(option, "Memory locked: the access password is needed"));
+                    Ui.Text(option, "txtEpcOptionPwd", "11223344");
+                    Ui.Click(option, "btnWriteEpc_Click");
                 }
                 Assert.StartsWith("0102", Inventory(client)["300833B2DDD9014000000003"]);
             }

@@ -9,45 +9,11 @@ namespace DrataVel.Reader.Demo.Tests
 {
     public class TestWindowTests : IClassFixture<ReaderSimFixture>
     {
-        private const BindingFlags Any = BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public;
         private readonly ReaderSimFixture sim;
 
         public TestWindowTests(ReaderSimFixture sim)
         {
             this.sim = sim;
-        }
-
-        private static T F<T>(FrmTest f, string name)
-        {
-            return (T)typeof(FrmTest).GetField(name, Any).GetValue(f);
-        }
-
-        private static string Text(FrmTest f, string name)
-        {
-            return F<Control>(f, name).Text;
-        }
-
-        private static void Set(FrmTest f, string name, string text)
-        {
-            F<Control>(f, name).Text = text;
-        }
-
-        private static void Sel(FrmTest f, string name, int index)
-        {
-            F<ComboBox>(f, name).SelectedIndex = index;
-        }
-
-        // Runs a handler and gives back the tips (toast labels on the window) it showed.
-        private static string Run(FrmTest f, string handler, params object[] args)
-        {
-            return Tips(f, f, handler, args.Length > 0 ? args : new object[] { null, EventArgs.Empty });
-        }
-
-        private static string Tips(FrmTest f, object target, string method, object[] args)
-        {
-            f.Controls.OfType<Label>().ToList().ForEach(l => l.Dispose());
-            target.GetType().GetMethod(method, Any).Invoke(target, args);
-            return string.Join("|", f.Controls.OfType<Label>().Select(l => l.Text));
         }
 
         private FrmTest Open()
@@ -69,14 +35,14 @@ namespace DrataVel.Reader.Demo.Tests
             FrmTest f = Open();
             try
             {
-                F<RadioButton>(f, "frequencyRadio1").Parent.Controls.OfType<RadioButton>().ElementAt(3).Checked = true;
-                Assert.Equal(8u, F<GroupBox>(f, "antennaGroup").Tag);
-                Assert.Equal(FrmBaseDialog.OPTION_SUCCESS, Run(f, "OnCarrierWaveClick"));
-                Assert.Equal("40", Run(f, "OnRssiDetectionClick"));
-                Run(f, "OnVswrCheckClick");
-                Assert.Equal("120", Text(f, "preValueText"));
-                Assert.Equal("40", Text(f, "sufValueText"));
-                Assert.Equal(FrmBaseDialog.OPTION_SUCCESS, Run(f, "On6cQueryClick"));
+                Ui.Field<RadioButton>(f, "frequencyRadio1").Parent.Controls.OfType<RadioButton>().ElementAt(3).Checked = true;
+                Assert.Equal(8u, Ui.Field<GroupBox>(f, "antennaGroup").Tag);
+                Assert.Equal(FrmBaseDialog.OPTION_SUCCESS, Ui.Act(f, "OnCarrierWaveClick"));
+                Assert.Equal("40", Ui.Act(f, "OnRssiDetectionClick"));
+                Ui.Act(f, "OnVswrCheckClick");
+                Assert.Equal("120", Ui.Text(f, "preValueText"));
+                Assert.Equal("40", Ui.Text(f, "sufValueText"));
+                Assert.Equal(FrmBaseDialog.OPTION_SUCCESS, Ui.Act(f, "On6cQueryClick"));
             }
             finally
             {
@@ -90,34 +56,34 @@ namespace DrataVel.Reader.Demo.Tests
             FrmTest f = Open();
             try
             {
-                Set(f, "dcBiasUpDown", "-5");
-                Assert.Equal(FrmBaseDialog.OPTION_SUCCESS, Run(f, "SetDcBias", null, null));
-                Set(f, "dcBiasUpDown", "0");
-                Run(f, "GetDcBias");
-                Assert.Equal("-5", Text(f, "dcBiasUpDown"));
-                Set(f, "RssiCalibrationBox", "-12");
-                Run(f, "SetRssiCalibration");
-                Set(f, "RssiCalibrationBox", "");
-                Run(f, "GetRssiCalibration");
-                Assert.Equal("-12", Text(f, "RssiCalibrationBox"));
-                Set(f, "GainValueBox", "0102");
-                Run(f, "SetGain");
-                Set(f, "GainValueBox", "");
-                Run(f, "GetGain");
-                Assert.Equal("0102", Text(f, "GainValueBox"));
-                Set(f, "RegisterAddressBox", "0010");
-                Set(f, "RegisterValueBox", "ABCD");
-                Run(f, "WriteRegister");
-                Set(f, "RegisterAddressBox", "0020");
-                Set(f, "RegisterValueBox", "1111");
-                Run(f, "WriteRegister");
-                Set(f, "RegisterAddressBox", "0010");
-                Run(f, "ReadRegister");
-                Assert.Equal("ABCD", Text(f, "RegisterValueBox"));
-                F<CheckBox>(f, "upAdcCheck").Checked = true;
-                Set(f, "powerParamUpDown", "100");
-                Assert.Equal(FrmBaseDialog.OPTION_SUCCESS, Run(f, "SetPowerCalibration", null, null));
-                Assert.Equal("2048", Text(f, "adcValueText"));
+                Ui.Text(f, "dcBiasUpDown", "-5");
+                Assert.Equal(FrmBaseDialog.OPTION_SUCCESS, Ui.Act(f, "SetDcBias", null, null));
+                Ui.Text(f, "dcBiasUpDown", "0");
+                Ui.Act(f, "GetDcBias");
+                Assert.Equal("-5", Ui.Text(f, "dcBiasUpDown"));
+                Ui.Text(f, "RssiCalibrationBox", "-12");
+                Ui.Act(f, "SetRssiCalibration");
+                Ui.Text(f, "RssiCalibrationBox", "");
+                Ui.Act(f, "GetRssiCalibration");
+                Assert.Equal("-12", Ui.Text(f, "RssiCalibrationBox"));
+                Ui.Text(f, "GainValueBox", "0102");
+                Ui.Act(f, "SetGain");
+                Ui.Text(f, "GainValueBox", "");
+                Ui.Act(f, "GetGain");
+                Assert.Equal("0102", Ui.Text(f, "GainValueBox"));
+                Ui.Text(f, "RegisterAddressBox", "0010");
+                Ui.Text(f, "RegisterValueBox", "ABCD");
+                Ui.Act(f, "WriteRegister");
+                Ui.Text(f, "RegisterAddressBox", "0020");
+                Ui.Text(f, "RegisterValueBox", "1111");
+                Ui.Act(f, "WriteRegister");
+                Ui.Text(f, "RegisterAddressBox", "0010");
+                Ui.Act(f, "ReadRegister");
+                Assert.Equal("ABCD", Ui.Text(f, "RegisterValueBox"));
+                Ui.Check(f, "upAdcCheck", true);
+                Ui.Text(f, "powerParamUpDown", "100");
+                Assert.Equal(FrmBaseDialog.OPTION_SUCCESS, Ui.Act(f, "SetPowerCalibration", null, null));
+                Assert.Equal("2048", Ui.Text(f, "adcValueText"));
             }
             finally
             {
@@ -131,13 +97,13 @@ namespace DrataVel.Reader.Demo.Tests
             FrmTest f = Open();
             try
             {
-                Set(f, "RegisterAddressBox", " ");
-                Set(f, "RegisterValueBox", "BEEF");
-                Assert.Equal("lp3zYi4YBW", Run(f, "ReadRegister"));
-                Assert.Equal("lp3zYi4YBW", Run(f, "WriteRegister"));
-                Assert.Equal("BEEF", Text(f, "RegisterValueBox"));
-                Set(f, "GainValueBox", "");
-                Assert.Equal("lp3zYi4YBW", Run(f, "SetGain"));
+                Ui.Text(f, "RegisterAddressBox", " ");
+                Ui.Text(f, "RegisterValueBox", "BEEF");
+                Assert.Equal("lp3zYi4YBW", Ui.Act(f, "ReadRegister"));
+                Assert.Equal("lp3zYi4YBW", Ui.Act(f, "WriteRegister"));
+                Assert.Equal("BEEF", Ui.Text(f, "RegisterValueBox"));
+                Ui.Text(f, "GainValueBox", "");
+                Assert.Equal("lp3zYi4YBW", Ui.Act(f, "SetGain"));
             }
             finally
             {
@@ -151,22 +117,22 @@ namespace DrataVel.Reader.Demo.Tests
             FrmTest f = Open();
             try
             {
-                Set(f, "SerialNoBox", "SN000000000000000042");
-                Set(f, "TuyaPidBox", "pid42");
-                Assert.Equal(FrmBaseDialog.SET_SUCCESS, Run(f, "SetSerialNo"));
-                Set(f, "EthernetMacBox", "02-11-22-33-44-55");
-                Assert.Equal(FrmBaseDialog.SET_SUCCESS, Run(f, "SetEthernetMac"));
-                Set(f, "EpcPasswordBox", "1234");
-                Run(f, "SetEpcEncryptParam");
-                Sel(f, "baudrateCombo", 2);
-                Set(f, "rs485AddressBox", "1");
-                Assert.Equal(FrmBaseDialog.SET_SUCCESS, Run(f, "OnSaveSerialParamClick"));
-                Sel(f, "WorkingModeCombo", 1);
-                Sel(f, "Rs485BaudrateCombo", 3);
-                Sel(f, "Rs485DatabitsCombo", 3);
-                Sel(f, "Rs485ParityCombo", 2);
-                Sel(f, "Rs485StopbitsCombo", 1);
-                Assert.Equal(FrmBaseDialog.SET_SUCCESS, Run(f, "SetWorkingMode"));
+                Ui.Text(f, "SerialNoBox", "SN000000000000000042");
+                Ui.Text(f, "TuyaPidBox", "pid42");
+                Assert.Equal(FrmBaseDialog.SET_SUCCESS, Ui.Act(f, "SetSerialNo"));
+                Ui.Text(f, "EthernetMacBox", "02-11-22-33-44-55");
+                Assert.Equal(FrmBaseDialog.SET_SUCCESS, Ui.Act(f, "SetEthernetMac"));
+                Ui.Text(f, "EpcPasswordBox", "1234");
+                Ui.Act(f, "SetEpcEncryptParam");
+                Ui.Index(f, "baudrateCombo", 2);
+                Ui.Text(f, "rs485AddressBox", "1");
+                Assert.Equal(FrmBaseDialog.SET_SUCCESS, Ui.Act(f, "OnSaveSerialParamClick"));
+                Ui.Index(f, "WorkingModeCombo", 1);
+                Ui.Index(f, "Rs485BaudrateCombo", 3);
+                Ui.Index(f, "Rs485DatabitsCombo", 3);
+                Ui.Index(f, "Rs485ParityCombo", 2);
+                Ui.Index(f, "Rs485StopbitsCombo", 1);
+                Assert.Equal(FrmBaseDialog.SET_SUCCESS, Ui.Act(f, "SetWorkingMode"));
             }
             finally
             {
@@ -175,19 +141,19 @@ namespace DrataVel.Reader.Demo.Tests
             f = Open();
             try
             {
-                Run(f, "GetSerialNo");
-                Assert.Equal("SN000000000000000042", Text(f, "SerialNoBox"));
-                Assert.Equal("pid42", Text(f, "TuyaPidBox"));
-                Run(f, "GetEthernetMac");
-                Assert.Equal("02-11-22-33-44-55", Text(f, "EthernetMacBox"));
-                Run(f, "GetEpcEncryptParam");
-                Assert.Equal("1234", Text(f, "EpcPasswordBox"));
-                Run(f, "OnLoadSerialParamClick");
-                Assert.Equal(2, F<ComboBox>(f, "baudrateCombo").SelectedIndex);
-                Run(f, "GetWorkingMode");
-                Assert.Equal("RS485", Text(f, "WorkingModeCombo"));
+                Ui.Act(f, "GetSerialNo");
+                Assert.Equal("SN000000000000000042", Ui.Text(f, "SerialNoBox"));
+                Assert.Equal("pid42", Ui.Text(f, "TuyaPidBox"));
+                Ui.Act(f, "GetEthernetMac");
+                Assert.Equal("02-11-22-33-44-55", Ui.Text(f, "EthernetMacBox"));
+                Ui.Act(f, "GetEpcEncryptParam");
+                Assert.Equal("1234", Ui.Text(f, "EpcPasswordBox"));
+                Ui.Act(f, "OnLoadSerialParamClick");
+                Assert.Equal(2, Ui.Index(f, "baudrateCombo"));
+                Ui.Act(f, "GetWorkingMode");
+                Assert.Equal("RS485", Ui.Text(f, "WorkingModeCombo"));
                 Assert.Equal(new[] { 3, 3, 2, 1 }, new[] { "Rs485BaudrateCombo", "Rs485DatabitsCombo", "Rs485ParityCombo", "Rs485StopbitsCombo" }
-                    .Select(n => F<ComboBox>(f, n).SelectedIndex));
+                    .Select(n => Ui.Field<ComboBox>(f, n).SelectedIndex));
             }
             finally
             {
@@ -201,23 +167,23 @@ namespace DrataVel.Reader.Demo.Tests
             FrmTest f = Open();
             try
             {
-                Run(f, "GetSerialNo");
-                string sn = Text(f, "SerialNoBox");
-                Run(f, "GetEthernetMac");
-                string mac = Text(f, "EthernetMacBox");
-                Set(f, "SerialNoBox", "1234567890123456789");
-                Assert.Equal("WJ3zWkOWZd", Run(f, "SetSerialNo"));
-                Set(f, "EthernetMacBox", "02-11-22-33-44-5");
-                Assert.Equal("WJ3zWkOWZd", Run(f, "SetEthernetMac"));
-                Set(f, "rs485AddressBox", "");
-                Assert.Equal("请输入完整数据", Run(f, "OnSaveSerialParamClick"));
-                Sel(f, "WorkingModeCombo", 1);
-                Sel(f, "Rs485ParityCombo", -1);
-                Assert.Equal("s6XzsOY8RR", Run(f, "SetWorkingMode"));
-                Run(f, "GetSerialNo");
-                Run(f, "GetEthernetMac");
-                Assert.Equal(sn, Text(f, "SerialNoBox"));
-                Assert.Equal(mac, Text(f, "EthernetMacBox"));
+                Ui.Act(f, "GetSerialNo");
+                string sn = Ui.Text(f, "SerialNoBox");
+                Ui.Act(f, "GetEthernetMac");
+                string mac = Ui.Text(f, "EthernetMacBox");
+                Ui.Text(f, "SerialNoBox", "1234567890123456789");
+                Assert.Equal("WJ3zWkOWZd", Ui.Act(f, "SetSerialNo"));
+                Ui.Text(f, "EthernetMacBox", "02-11-22-33-44-5");
+                Assert.Equal("WJ3zWkOWZd", Ui.Act(f, "SetEthernetMac"));
+                Ui.Text(f, "rs485AddressBox", "");
+                Assert.Equal("请输入完整数据", Ui.Act(f, "OnSaveSerialParamClick"));
+                Ui.Index(f, "WorkingModeCombo", 1);
+                Ui.Index(f, "Rs485ParityCombo", -1);
+                Assert.Equal("s6XzsOY8RR", Ui.Act(f, "SetWorkingMode"));
+                Ui.Act(f, "GetSerialNo");
+                Ui.Act(f, "GetEthernetMac");
+                Assert.Equal(sn, Ui.Text(f, "SerialNoBox"));
+                Assert.Equal(mac, Ui.Text(f, "EthernetMacBox"));
             }
             finally
             {
@@ -231,12 +197,12 @@ namespace DrataVel.Reader.Demo.Tests
             FrmTest f = Open();
             try
             {
-                F<RadioButton>(f, "gen2Radio1").Parent.Controls.OfType<RadioButton>().ElementAt(9).Checked = true;
-                Assert.Equal(512u, F<GroupBox>(f, "antennaGroupBox").Tag);
-                Assert.Equal(FrmBaseDialog.OPTION_SUCCESS, Run(f, "SendGjbNak"));
-                Assert.Equal(FrmBaseDialog.OPTION_SUCCESS, Run(f, "OnReadTestClick"));
-                Set(f, "passwordTextBox", "12345678");
-                Assert.Equal(FrmBaseDialog.OPTION_SUCCESS, Run(f, "OnSetSimPasswordClick"));
+                Ui.Field<RadioButton>(f, "gen2Radio1").Parent.Controls.OfType<RadioButton>().ElementAt(9).Checked = true;
+                Assert.Equal(512u, Ui.Field<GroupBox>(f, "antennaGroupBox").Tag);
+                Assert.Equal(FrmBaseDialog.OPTION_SUCCESS, Ui.Act(f, "SendGjbNak"));
+                Assert.Equal(FrmBaseDialog.OPTION_SUCCESS, Ui.Act(f, "OnReadTestClick"));
+                Ui.Text(f, "passwordTextBox", "12345678");
+                Assert.Equal(FrmBaseDialog.OPTION_SUCCESS, Ui.Act(f, "OnSetSimPasswordClick"));
             }
             finally
             {
@@ -251,14 +217,14 @@ namespace DrataVel.Reader.Demo.Tests
             try
             {
                 string failed = ResourceStrings.Lookup.B31xGN2Rb4x(0x12536);
-                Assert.Equal(failed, Run(f, "OnSetSimPasswordClick"));
-                Set(f, "passwordTextBox", "1234");
-                Assert.Equal(failed, Run(f, "OnChangeSimPasswordClick"));
-                Set(f, "tidTextBox", "E200");
-                Assert.Equal(failed, Run(f, "OnEncryptClick"));
-                Assert.Equal(failed, Run(f, "OnDecryptClick"));
-                Set(f, "tidTextBox", "");
-                Assert.Equal(failed, Run(f, "OnMakeTagPasswordClick"));
+                Assert.Equal(failed, Ui.Act(f, "OnSetSimPasswordClick"));
+                Ui.Text(f, "passwordTextBox", "1234");
+                Assert.Equal(failed, Ui.Act(f, "OnChangeSimPasswordClick"));
+                Ui.Text(f, "tidTextBox", "E200");
+                Assert.Equal(failed, Ui.Act(f, "OnEncryptClick"));
+                Assert.Equal(failed, Ui.Act(f, "OnDecryptClick"));
+                Ui.Text(f, "tidTextBox", "");
+                Assert.Equal(failed, Ui.Act(f, "OnMakeTagPasswordClick"));
             }
             finally
             {
@@ -272,10 +238,10 @@ namespace DrataVel.Reader.Demo.Tests
             FrmTest f = Open();
             try
             {
-                Assert.Equal("1.0.0.0", Run(f, "OnGetVersionClick"));
-                ComboBox port = F<ComboBox>(f, "portComboBox");
+                Assert.Equal("1.0.0.0", Ui.Act(f, "OnGetVersionClick"));
+                ComboBox port = Ui.Field<ComboBox>(f, "portComboBox");
                 port.SelectedIndex = port.Items.Count - 1;
-                Assert.Equal(FrmBaseDialog.SET_SUCCESS, Run(f, "OnHubPortChangeClick"));
+                Assert.Equal(FrmBaseDialog.SET_SUCCESS, Ui.Act(f, "OnHubPortChangeClick"));
             }
             finally
             {
@@ -289,10 +255,10 @@ namespace DrataVel.Reader.Demo.Tests
             FrmTest f = Open();
             try
             {
-                Run(f, "RunChipTest", new object[] { null });
-                Assert.True(F<bool>(f, "vqwxtEdFIBS"));
-                Assert.Contains(GReader.g.CurLangMsg.ChipTestResultSucceeded, Text(f, "debugTextBox"));
-                Assert.True(F<Button>(f, "startButton").Enabled);
+                Ui.Act(f, "RunChipTest", new object[] { null });
+                Assert.True(Ui.Field<bool>(f, "vqwxtEdFIBS"));
+                Assert.Contains(GReader.g.CurLangMsg.ChipTestResultSucceeded, Ui.Text(f, "debugTextBox"));
+                Assert.True(Ui.Field<Button>(f, "startButton").Enabled);
             }
             finally
             {
@@ -306,14 +272,14 @@ namespace DrataVel.Reader.Demo.Tests
             FrmTest f = Open();
             try
             {
-                Assert.Equal(GReader.g.CurLangMsg.ChipTestTest_SetDefaultSucceed, Run(f, "ApplyReaderSettings", new object[] { null }));
-                Assert.True(F<Button>(f, "actionButton").Enabled);
+                Assert.Equal(GReader.g.CurLangMsg.ChipTestTest_SetDefaultSucceed, Ui.Act(f, "ApplyReaderSettings", new object[] { null }));
+                Assert.True(Ui.Field<Button>(f, "actionButton").Enabled);
                 Type jobType = typeof(FrmTest).GetNestedType("ButtonJob", BindingFlags.NonPublic);
                 object job = Activator.CreateInstance(jobType);
                 Button other = new Button { Name = "btnOther", Enabled = false };
                 jobType.GetField("owner").SetValue(job, f);
                 jobType.GetField("srcBtn").SetValue(job, other);
-                Assert.Equal("参数错误!!", Tips(f, job, "HandleClick", new object[] { null }));
+                Assert.Equal("参数错误!!", Ui.Tips(f, () => Ui.Call(job, "HandleClick", new object[] { null })));
                 Assert.True(other.Enabled);
             }
             finally
@@ -328,28 +294,28 @@ namespace DrataVel.Reader.Demo.Tests
             FrmTest f = Open();
             try
             {
-                Sel(f, "onOffCombo", 1);
-                Set(f, "remoteIpBox", "10.0.0.7");
-                Set(f, "gen8TextBox", "9000");
-                Set(f, "channelBox", "3");
-                Set(f, "serialNoBox", "S42");
-                F<CheckBox>(f, "rebootCheckBox").Checked = true;
-                Sel(f, "hourCombo", 4);
-                Sel(f, "minuteCombo", 5);
-                Assert.Equal(FrmBaseDialog.SET_SUCCESS, Run(f, "OnWriteOnOffClick"));
-                Set(f, "gen8TextBox", "70000");
-                Assert.StartsWith("设置失败：", Run(f, "OnWriteOnOffClick"));
-                Set(f, "remoteIpBox", "");
-                F<CheckBox>(f, "rebootCheckBox").Checked = false;
-                Sel(f, "hourCombo", 0);
-                Run(f, "OnReadOnOffClick");
-                Assert.Equal("10.0.0.7", Text(f, "remoteIpBox"));
-                Assert.Equal("9000", Text(f, "gen8TextBox"));
-                Assert.True(F<CheckBox>(f, "rebootCheckBox").Checked);
-                Assert.Equal(4, F<ComboBox>(f, "hourCombo").SelectedIndex);
-                Assert.Equal(5, F<ComboBox>(f, "minuteCombo").SelectedIndex);
-                Run(f, "OnSetOutTypeClick");
-                Assert.StartsWith("进出类型：1", Run(f, "OnReadGuardClick"));
+                Ui.Index(f, "onOffCombo", 1);
+                Ui.Text(f, "remoteIpBox", "10.0.0.7");
+                Ui.Text(f, "gen8TextBox", "9000");
+                Ui.Text(f, "channelBox", "3");
+                Ui.Text(f, "serialNoBox", "S42");
+                Ui.Check(f, "rebootCheckBox", true);
+                Ui.Index(f, "hourCombo", 4);
+                Ui.Index(f, "minuteCombo", 5);
+                Assert.Equal(FrmBaseDialog.SET_SUCCESS, Ui.Act(f, "OnWriteOnOffClick"));
+                Ui.Text(f, "gen8TextBox", "70000");
+                Assert.StartsWith("设置失败：", Ui.Act(f, "OnWriteOnOffClick"));
+                Ui.Text(f, "remoteIpBox", "");
+                Ui.Check(f, "rebootCheckBox", false);
+                Ui.Index(f, "hourCombo", 0);
+                Ui.Act(f, "OnReadOnOffClick");
+                Assert.Equal("10.0.0.7", Ui.Text(f, "remoteIpBox"));
+                Assert.Equal("9000", Ui.Text(f, "gen8TextBox"));
+                Assert.True(Ui.Check(f, "rebootCheckBox"));
+                Assert.Equal(4, Ui.Index(f, "hourCombo"));
+                Assert.Equal(5, Ui.Index(f, "minuteCombo"));
+                Ui.Act(f, "OnSetOutTypeClick");
+                Assert.StartsWith("进出类型：1", Ui.Act(f, "OnReadGuardClick"));
             }
             finally
             {
