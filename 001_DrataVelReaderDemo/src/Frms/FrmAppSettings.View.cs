@@ -108,8 +108,7 @@ namespace DrataVel.Reader.Demo.Frms
             FlowLayoutPanel p = Page(tab, page, "WiFi");
             FlowLayoutPanel f = Grp(p, "WiFi开关", 950, 55);
             wifiOnOffCombo = Put(f, "WiFi", OnOff(), 80);
-            Btn(f, "读取", GetWifiOnOff);
-            Btn(f, "设置", SetWifiOnOff);
+            GetSet(f, GetWifiOnOff, SetWifiOnOff);
             f = Grp(p, "WiFi热点", 950, 270);
             Btn(f, "搜索", OnWifiSearchClick);
             Br(Btn(f, "连接", OnHotspotConnectClick));
@@ -139,8 +138,7 @@ namespace DrataVel.Reader.Demo.Frms
             txtBoxGateway = Put(f, "网关", new TextBoxX(), 110);
             txtBoxDns1 = Put(f, "DNS1", new TextBoxX(), 110);
             txtBoxDns2 = Put(f, "DNS2", new TextBoxX(), 110);
-            Btn(f, "读取", LoadWifiIpSettings);
-            Btn(f, "设置", SaveWifiIpSettings);
+            GetSet(f, LoadWifiIpSettings, SaveWifiIpSettings);
             return tab;
         }
 
@@ -220,8 +218,7 @@ namespace DrataVel.Reader.Demo.Frms
             ckGpiShakeTimeSet = Put(f, null, new CheckBoxX(), 80);
             ckGpiShakeTimeSet.Text = "去抖时间";
             txbGpiShakeTimeSend = Put(f, null, new TextBoxX(), 60);
-            Btn(f, "读取", OnGetGpiTriggerClick);
-            Btn(f, "设置", OnSetGpiTriggerClick);
+            GetSet(f, OnGetGpiTriggerClick, OnSetGpiTriggerClick);
             return tab;
         }
 
@@ -234,8 +231,7 @@ namespace DrataVel.Reader.Demo.Frms
             cmbWiganContent = Put(f, "内容", Cb("EPC", "TID", "用户区"), 80);
             tetPulseWidth = Put(f, "脉宽", new TextBoxX(), 60);
             tetSymbolPeriod = Put(f, "周期", new TextBoxX(), 60);
-            Btn(f, "读取", OnGetWiegandClick);
-            Btn(f, "设置", ApplyWiegandSettings);
+            GetSet(f, OnGetWiegandClick, ApplyWiegandSettings);
             f = Grp(p, "蜂鸣器", 950, 60);
             cmbOsdOnOff = Put(f, "开关", OnOff(), 60);
             cmbOsdType = Put(f, "类型", Cb("0", "1", "2"), 60);
@@ -253,8 +249,7 @@ namespace DrataVel.Reader.Demo.Frms
             suffixPresetCombo = Put(f, "后缀", Cb(presets), 80);
             suffixPresetCombo.SelectedIndexChanged += new EventHandler(this.SuffixPresetChanged);
             suffixBox = Put(f, null, new TextBox(), 150);
-            Btn(f, "读取", GetUsbKeyboard);
-            Btn(f, "设置", SetUsbKeyboard);
+            GetSet(f, GetUsbKeyboard, SetUsbKeyboard);
             return tab;
         }
 
@@ -289,13 +284,11 @@ namespace DrataVel.Reader.Demo.Frms
                 Put(secondGroupPanel, null, ub[i], 75);
             }
             firstGroupPanel.Height = secondGroupPanel.Height = 30;
-            Btn(f, "读取", LoadEasSettings);
-            Btn(f, "设置", SaveEasSettings);
+            GetSet(f, LoadEasSettings, SaveEasSettings);
             f = Grp(p, "报警输出", 950, 60);
             alarmGpoCombo = Put(f, "GPO", Cb("GPO1", "GPO2", "GPO3", "GPO4"), 70);
             alarmKeepTimeBox = Put(f, "保持时间", new TextBoxX(), 60);
-            Btn(f, "读取", LoadAlarmPerform);
-            Btn(f, "设置", SaveAlarmPerform);
+            GetSet(f, LoadAlarmPerform, SaveAlarmPerform);
             return tab;
         }
 
@@ -307,25 +300,21 @@ namespace DrataVel.Reader.Demo.Frms
             udpIpBox = Put(f, "IP", new TextBoxX(), 120);
             udpPortBox = Put(f, "端口", new TextBoxX(), 60);
             udpCycleBox = Put(f, "周期", new TextBoxX(), 60);
-            Btn(f, "读取", LoadUdpReport);
-            Btn(f, "设置", SaveUdpReport);
+            GetSet(f, LoadUdpReport, SaveUdpReport);
             f = Grp(p, "HTTP上报", 950, 60);
             httpOnOffCombo = Put(f, "开关", OnOff(), 60);
             httpUrlBox = Put(f, "URL", new TextBoxX(), 300);
             httpCycleBox = Put(f, "周期", new TextBoxX(), 60);
             httpTimeoutBox = Put(f, "超时", new TextBoxX(), 60);
-            Btn(f, "读取", LoadHttpReport);
-            Btn(f, "设置", SaveHttpReport);
+            GetSet(f, LoadHttpReport, SaveHttpReport);
             f = Grp(p, "断点续传", 470, 60);
             resumeOnOffCombo = Put(f, "开关", OnOff(), 60);
-            Btn(f, "读取", LoadResumeSetting);
-            Btn(f, "设置", SaveResumeSetting);
+            GetSet(f, LoadResumeSetting, SaveResumeSetting);
             f = Grp(p, "分组上报", 470, 60);
             groupOnOffCombo = Put(f, "开关", OnOff(), 60);
             groupTypeCombo = Put(f, "类型", Cb("0", "1", "2"), 50);
             cycleTimeBox = Put(f, "周期", new TextBoxX(), 60);
-            Btn(f, "读取", GetGroupReport);
-            Btn(f, "设置", SetGroupReport);
+            GetSet(f, GetGroupReport, SetGroupReport);
             f = Grp(p, "中间件", 950, 90);
             middlewareOnOffCombo = Put(f, "开关", OnOff(), 60);
             middlewareTypeCombo = Put(f, "类型", Cb("0", "1", "2"), 50);
@@ -334,8 +323,7 @@ namespace DrataVel.Reader.Demo.Frms
             middlewareUsernameBox = Put(f, "用户名", new TextBoxX(), 120);
             middlewarePasswordBox = Put(f, "密码", new TextBoxX(), 120);
             middlewareCustomIdBox = Put(f, "客户ID", new TextBoxX(), 120);
-            Btn(f, "读取", LoadMiddlewareSettings);
-            Btn(f, "设置", SetMiddlewareConfig);
+            GetSet(f, LoadMiddlewareSettings, SetMiddlewareConfig);
             f = Grp(p, "HTTP升级", 950, 60);
             httpUpgradeUrlBox = Put(f, "URL", new TextBoxX(), 400);
             Btn(f, "升级", SaveHttpUpgrade);
@@ -347,8 +335,7 @@ namespace DrataVel.Reader.Demo.Frms
             FlowLayoutPanel p = Page(tab, page, "网络/设备");
             FlowLayoutPanel f = Grp(p, "4G", 950, 60);
             net4GCombo = Put(f, "开关", OnOff(), 60);
-            Btn(f, "读取", GetNet4G);
-            Btn(f, "设置", SetNet4G);
+            GetSet(f, GetNet4G, SetNet4G);
             Btn(f, "4G IP", GetNet4GIp);
             Btn(f, "ICCID", GetNet4GIccid);
             Btn(f, "网络状态", GetInternetState);
@@ -368,18 +355,15 @@ namespace DrataVel.Reader.Demo.Frms
             gatewayBox = Put(f, "网关", new TextBoxX(), 150);
             dns1Box = Put(f, "DNS1", new TextBoxX(), 100);
             dns2Box = Put(f, "DNS2", new TextBoxX(), 100);
-            Btn(f, "读取", GetEthernetIPv6);
-            Btn(f, "设置", SetEthernetIPv6);
+            GetSet(f, GetEthernetIPv6, SetEthernetIPv6);
             f = Grp(p, "看门狗", 470, 60);
             watchDogCombo = Put(f, "开关", OnOff(), 60);
-            Btn(f, "读取", GetWatchDog);
-            Btn(f, "设置", SetWatchDog);
+            GetSet(f, GetWatchDog, SetWatchDog);
             f = Grp(p, "IO按键", 470, 60);
             Btn(f, "读取按键状态", GetIoKeyState);
             f = Grp(p, "GPS", 950, 60);
             gpsCombo = Put(f, "开关", OnOff(), 60);
-            Btn(f, "读取", GetGps);
-            Btn(f, "设置", SetGps);
+            GetSet(f, GetGps, SetGps);
             gpsItemCombo = Put(f, "查询项", Cb("0", "1", "2", "3"), 50);
             Btn(f, "查询", GetGpsItem);
             f = Grp(p, "温度控制", 950, 60);
@@ -387,8 +371,7 @@ namespace DrataVel.Reader.Demo.Frms
             thresholdBox = Put(f, "阈值(℃)", new TextBoxX(), 60);
             actionCombo = Put(f, "动作", Cb("0", "1", "2"), 50);
             temperatureLabel = Put(f, "当前温度", new LabelX(), 80);
-            Btn(f, "读取", GetTemperatureControl);
-            Btn(f, "设置", SetTemperatureControl);
+            GetSet(f, GetTemperatureControl, SetTemperatureControl);
             return tab;
         }
 
@@ -405,8 +388,7 @@ namespace DrataVel.Reader.Demo.Frms
             deviceImeiBox = Put(f, "IMEI", new TextBoxX(), 120);
             devicePwdBox = Put(f, "设备密码", new TextBoxX(), 120);
             mqttServerLinkBox = Put(f, "MQTT", new TextBoxX(), 250);
-            Btn(f, "读取", LoadSfFork);
-            Btn(f, "设置", SaveSfFork);
+            GetSet(f, LoadSfFork, SaveSfFork);
             f = Grp(p, "DW通道防盗", 950, 90);
             guardOnOffCombo = Put(f, "开关", OnOff(), 60);
             guardCycleBox = Put(f, "周期", new TextBoxX(), 60);
@@ -417,21 +399,17 @@ namespace DrataVel.Reader.Demo.Frms
             guardOutGpiCombo = Put(f, "出GPI", Cb("GPI1", "GPI2", "GPI3", "GPI4"), 70);
             guardInOutTimeoutBox = Put(f, "进出超时", new TextBoxX(), 60);
             guardChannelNoBox = Put(f, "通道号", new TextBoxX(), 80);
-            Btn(f, "读取", LoadDwChannelGuard);
-            Btn(f, "设置", SaveDwChannelGuard);
+            GetSet(f, LoadDwChannelGuard, SaveDwChannelGuard);
             f = Grp(p, "Cykeo PLC", 470, 60);
             cykeoOnOffCombo = Put(f, "开关", OnOff(), 60);
             cykeoReadTimeoutBox = Put(f, "读超时", new TextBoxX(), 60);
-            Btn(f, "读取", LoadCykeoTcpPlc);
-            Btn(f, "设置", SaveCykeoTcpPlc);
+            GetSet(f, LoadCykeoTcpPlc, SaveCykeoTcpPlc);
             f = Grp(p, "天线点灯", 470, 60);
             antennaLedCombo = Put(f, "开关", OnOff(), 60);
-            Btn(f, "读取", LoadAntennaLed);
-            Btn(f, "设置", SaveAntennaLed);
+            GetSet(f, LoadAntennaLed, SaveAntennaLed);
             f = Grp(p, "CCB通道防盗", 470, 60);
             ccbGuardOnOffCombo = Put(f, "开关", OnOff(), 60);
-            Btn(f, "读取", LoadCcbGuardOnOff);
-            Btn(f, "设置", SaveCcbGuardOnOff);
+            GetSet(f, LoadCcbGuardOnOff, SaveCcbGuardOnOff);
             f = Grp(p, "JSZY", 950, 90);
             jszyOnOffCombo = Put(f, "开关", OnOff(), 60);
             jszyStartTimeBox = Put(f, "开始", new TextBoxX(), 60);
@@ -441,8 +419,7 @@ namespace DrataVel.Reader.Demo.Frms
             jszyHttpTimeoutBox = Put(f, "HTTP超时", new TextBoxX(), 60);
             Br(jszyHttpTimeoutBox);
             jszyLsUrlBox = Put(f, "URL", new TextBoxX(), 300);
-            Btn(f, "读取", LoadJszy);
-            Btn(f, "设置", SaveJszy);
+            GetSet(f, LoadJszy, SaveJszy);
             return tab;
         }
 
@@ -479,8 +456,7 @@ namespace DrataVel.Reader.Demo.Frms
             rebootHourCombo = Put(f, null, Cb(), 50);
             rebootMinuteCombo = Put(f, ":", Cb(), 50);
             rebootSecondCombo = Put(f, ":", Cb(), 50);
-            Btn(f, "读取", LoadSzszOnOff);
-            Btn(f, "设置", ApplySzszOnOff);
+            GetSet(f, LoadSzszOnOff, ApplySzszOnOff);
             f = Grp(p, "设备管理", 950, 90);
             deviceOnOffCombo = Put(f, "模式", OnOff(), 60);
             deviceCipherBox = Put(f, "密钥", new TextBoxX(), 120);
@@ -488,8 +464,7 @@ namespace DrataVel.Reader.Demo.Frms
             Br(mainServerUrlBox);
             backServerUrl1Box = Put(f, "备用1", new TextBoxX(), 250);
             backServerUrl2Box = Put(f, "备用2", new TextBoxX(), 250);
-            Btn(f, "读取", LoadDeviceManager);
-            Btn(f, "设置", ApplyDeviceManager);
+            GetSet(f, LoadDeviceManager, ApplyDeviceManager);
             f = Grp(p, "分拣", 950, 120);
             sorterOnOffCombo = Put(f, "模式", OnOff(), 60);
             serverIpBox = Put(f, "服务器IP", new TextBoxX(), 120);
@@ -554,6 +529,12 @@ namespace DrataVel.Reader.Demo.Frms
             b.Text = text;
             b.Click += h;
             return Put(parent, null, b, 80);
+        }
+
+        private void GetSet(Control parent, EventHandler get, EventHandler set)
+        {
+            Btn(parent, "读取", get);
+            Btn(parent, "设置", set);
         }
 
         private void Br(Control c)
