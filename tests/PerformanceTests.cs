@@ -47,10 +47,8 @@ namespace DrataVel.Reader.Demo.Tests
                 AppConfigControl.Instance.TcpClientParam = "127.0.0.1:" + sim.Port;
                 SplashScreenForm splash = new SplashScreenForm();
                 _ = splash.Handle;
-                Ui.Call(splash, "ThreadWorker");
-                Ui.Click(splash, "timerBlueStrip_Tick");
-                FrmPerformance form = Application.OpenForms.OfType<FrmPerformance>().Single(f => f.Visible);
-                Assert.False(Ui.Field<Button>(form, "btnTag").Enabled);
+                FrmPerformance form;
+                // The connect dialog's OK is clicked; a repeat-run question (another copy running) is answered OK.
                 using (Ui.OnModal<Form>(f =>
                 {
                     if (f is FrmCreateClient)
@@ -63,6 +61,10 @@ namespace DrataVel.Reader.Demo.Tests
                     }
                 }))
                 {
+                    Ui.Call(splash, "ThreadWorker");
+                    Ui.Click(splash, "timerBlueStrip_Tick");
+                    form = Application.OpenForms.OfType<FrmPerformance>().Single(f => f.Visible);
+                    Assert.False(Ui.Field<Button>(form, "btnTag").Enabled);
                     Ui.Click(form, "btnConnect_Click");
                 }
                 Assert.True(Ui.Field<Button>(form, "btnTag").Enabled);
