@@ -199,21 +199,33 @@ namespace DrataVel.Reader.Demo.Tests
         }
 
         [Fact]
-        public void UdpSearchReachesTheReadersMulticastGroup()
+        public void UdpSearchReachesTheReadersMulticastGroupAndListsTheReaderThatAnswers()
         {
             using (UdpClient group = new UdpClient())
             using (MainFormV4 form = Ui.NewMain())
             {
                 group.Client.SetSocketOption(SocketOptionLevel.Socket, SocketOptionName.ReuseAddress, true);
                 group.Client.Bind(new IPEndPoint(IPAddress.Any, 9090));
-                group.JoinMulticastGroup(IPAddress.Parse("239.255.10.10"));
+                group.JoinMulticastGroup(IPAddress.Parse("239.255.10.10"), IPAddress.Loopback);
                 var received = group.ReceiveAsync();
-                using (Ui.OnModal<FrmUdpMulticast>(f => { Ui.Pump(() => received.IsCompleted, 3000); f.Close(); }))
+                DataGridViewRow[] rows = null;
+                string count = null;
+                using (Ui.OnModal<FrmUdpMulticast>(f =>
+                {
+                    DataGridView grid = Ui.Field<DataGridView>(f, "dgvDevice");
+                    Ui.Pump(() => received.IsCompleted && grid.Rows.Cast<DataGridViewRow>().Any(r => sim.Port.Equals(r.Cells[2].Value)), 3000);
+                    rows = grid.Rows.Cast<DataGridViewRow>().ToArray();
+                    count = Ui.Field<Label>(f, "lblCount").Text;
+                    f.Close();
+                }))
                 {
                     form.tsbUdpMulticast_Click(null, EventArgs.Empty);
                 }
                 Assert.True(received.IsCompleted);
                 Assert.Equal("Search", System.Text.Encoding.UTF8.GetString(received.Result.Buffer));
+                DataGridViewRow me = rows.Single(r => sim.Port.Equals(r.Cells[2].Value));
+                Assert.Equal(new object[] { "SN20240001", "127.0.0.1", sim.Port, "02-00-00-00-81-60" }, me.Cells.Cast<DataGridViewCell>().Select(c => c.Value));
+                Assert.EndsWith(" " + rows.Length, count);
             }
         }
 

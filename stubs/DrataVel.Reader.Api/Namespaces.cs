@@ -1,9 +1,13 @@
 // Stands in for SDK namespaces the app imports: GMulticast, plus one marker type where nothing else is used.
 namespace DrataVel.Reader.Api.Entity
 {
-    /// <summary>A reader found by multicast discovery.</summary>
+    /// <summary>A reader found by multicast discovery: its name, address, port and MAC.</summary>
     public class GMulticast
     {
+        public string Name { get; set; }
+        public string Ip { get; set; }
+        public int Port { get; set; }
+        public string Mac { get; set; }
     }
 }
 

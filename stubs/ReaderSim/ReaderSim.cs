@@ -64,6 +64,14 @@ namespace ReaderSim
             TcpListener l = new TcpListener(IPAddress.Loopback, port);
             l.Start();
             Console.WriteLine("ReaderSim listening on 127.0.0.1:" + port);
+            try
+            {
+                reader.AnswerSearch(port);
+            }
+            catch (SocketException e)
+            {
+                Console.WriteLine("No multicast search answers: " + e.Message);
+            }
             while (true)
             {
                 TcpClient tcp = l.AcceptTcpClient();
@@ -178,7 +186,7 @@ namespace ReaderSim
     internal partial class Reader
     {
         private static readonly string[] Skip = { "RtCode", "RtMsg", "IsPersistence", "RwType" };
-        private static readonly string[] Keys = { "GpiPort", "ItemType", "NetworkId", "Start" };
+        private static readonly string[] Keys = { "GpiPort", "ItemType", "NetworkId", "Start", "ChildFreqRange", "Power" };
         // Set property -> Get property of another name.
         private static readonly Dictionary<string, string> Renames = new Dictionary<string, string>
         {
@@ -205,6 +213,7 @@ namespace ReaderSim
             this.settingsFile = settingsFile;
             state = JObject.Parse(File.ReadAllText(settingsFile));
             LoadTags(tagsFile);
+            new Thread(ReportTemperature) { IsBackground = true }.Start();
         }
 
         private int Held(string key, string name, int dflt)
@@ -311,6 +320,17 @@ namespace ReaderSim
                     filters.Clear();
                     upgrade.Clear();
                     return new JObject();
+                case "MsgAppNTransport":
+                    // The reader passes the data to the device on the channel and pushes back its answer; the
+                    // device here is a loopback, which echoes it.
+                    after = () => s.Event("OnEncapedNTransport", new JObject { ["logAppNTransport"] = new JObject { ["Index"] = b["Index"], ["TransportData"] = b["TransportData"] } });
+                    return new JObject();
+                case "MsgTestPowerCalibration":
+                    // The value is kept per child range and power for MsgTestPowerCalibrationGet.
+                    Store("MsgTestPowerCalibrationGet", b);
+                    return Fetch(type, b);
+                case "MsgBaseEncryptSimGJB":
+                    return Sim(b);
                 case "MsgTestDeviceAuth":
                     return Fail(5, "Device authorisation refused");
                 case "MsgAppClearCache":
@@ -384,8 +404,7 @@ namespace ReaderSim
 
         private string Key(string key, JObject b)
         {
-            string k = Keys.FirstOrDefault(x => b[x] != null);
-            return k == null ? key : key + "#" + b[k];
+            return key + string.Concat(Keys.Where(x => b[x] != null).Select(x => "#" + b[x]));
         }
 
         private JObject Store(string key, JObject b)

@@ -15,8 +15,10 @@ namespace ReaderSim
     {
         public string Proto;
         public byte[][] Bank = new byte[4][];
-        public int Ant, Rssi;
+        public int Ant, Rssi, Port;
         public bool Dead;
+        /// <summary>6B: the byte addresses locked for good.</summary>
+        public HashSet<int> Locked6b = new HashSet<int>();
         /// <summary>Kill password, access password, EPC, TID, user: 0 open, 1 locked, 2 open for good, 3 locked for good.</summary>
         public int[] Lock = { 0, 0, 0, 3, 0 };
         public ushort Qt;
@@ -58,13 +60,13 @@ namespace ReaderSim
 
         private static byte[] Hex(string s) => string.IsNullOrWhiteSpace(s) || s.Trim() == "-" ? new byte[0] : Util.ConvertHexStringToByteArray(s);
 
-        /// <summary>One tag a line: protocol EPC TID user reserved antenna RSSI ("-" for an empty memory).</summary>
+        /// <summary>One tag a line: protocol EPC TID user reserved antenna RSSI [hub port] ("-" for an empty memory).</summary>
         private void LoadTags(string file)
         {
             foreach (string line in File.ReadAllLines(file).Select(l => l.Trim()).Where(l => l.Length > 0 && !l.StartsWith("#")))
             {
                 string[] f = Regex.Split(line, @"\s+");
-                Tag t = new Tag { Proto = Protocols.First(p => p.Equals(f[0], StringComparison.OrdinalIgnoreCase)), Ant = int.Parse(f[5]), Rssi = int.Parse(f[6]) };
+                Tag t = new Tag { Proto = Protocols.First(p => p.Equals(f[0], StringComparison.OrdinalIgnoreCase)), Ant = int.Parse(f[5]), Rssi = int.Parse(f[6]), Port = f.Length > 7 ? int.Parse(f[7]) : 0 };
                 t.Bank[0] = Hex(f[4]);
                 Array.Resize(ref t.Bank[0], Math.Max(8, t.Bank[0].Length));
                 t.Bank[1] = new byte[4].Concat(Hex(f[1])).ToArray();
@@ -78,7 +80,15 @@ namespace ReaderSim
         private bool Connected(int ant)
         {
             JArray bs = state["MsgTestAntConnectCheck"]?["BitState"] as JArray;
-            return bs == null || ant > bs.Count || (bool)bs[ant - 1];
+            return bs == null || ant > bs.Count || (bool)bs[bs.Count - ant];
+        }
+
+        /// <summary>The hub port a tag answers on: 0 when its antenna has no hub (MsgBaseSetAntennaHub) or the tag
+        /// no port, -1 when the hub has its port off.</summary>
+        private int HubPort(Tag t)
+        {
+            int hub = (int?)state["MsgBaseGetAntennaHub"]?["DicHub"]?[t.Ant.ToString()] ?? 0;
+            return hub == 0 || t.Port == 0 ? 0 : (hub >> (t.Port - 1) & 1) != 0 ? t.Port : -1;
         }
 
         private static bool Enabled(JObject b, int ant) => ant >= 1 && ant <= 32 && (((uint?)b["AntennaEnable"] ?? 0) >> (ant - 1) & 1) != 0;
@@ -141,7 +151,7 @@ namespace ReaderSim
                     {
                         int rssiTv = Held("MsgBaseGetTagLog", "RssiTV", 0);
                         bool multi = (int?)b["EnableMutiFilter"] > 0 && filters.Count > 0;
-                        reports = tags.Where(t => t.Ant == a && !t.Dead && protos.Contains(t.Proto) && Connected(a) && t.Rssi >= rssiTv
+                        reports = tags.Where(t => t.Ant == a && !t.Dead && protos.Contains(t.Proto) && Connected(a) && t.Rssi >= rssiTv && HubPort(t) >= 0
                             && Match(t, b["Filter"]) && (!multi || filters.Any(f => Match(t, f)))).Select(t => Report(t, b)).ToList();
                     }
                     reports.ForEach(r => s.Event((string)r["event"], r["body"]));
@@ -161,7 +171,7 @@ namespace ReaderSim
             JArray cursors = state["MsgBaseGetFrequency"]?["ListFreqCursor"] as JArray;
             JObject r = new JObject
             {
-                ["Result"] = 0, ["Epc"] = Util.BytesToHexString(t.Epc), ["BEpc"] = t.Epc, ["AntId"] = t.Ant, ["Rssi"] = rssi, ["RssiDBm"] = rssi - 129,
+                ["Result"] = 0, ["Epc"] = Util.BytesToHexString(t.Epc), ["BEpc"] = t.Epc, ["AntId"] = t.Ant, ["ChildAntId"] = HubPort(t), ["Rssi"] = rssi, ["RssiDBm"] = rssi - 129,
                 ["EpcCrc"] = t.Bank[1][0] << 8 | t.Bank[1][1], ["Phase"] = rnd.Next(128), ["StrUtc"] = DateTime.Now.ToString("yyyy-MM-dd HH:mm:ss.fff"),
                 ["FrequencyPoint"] = 920625 + 250 * (cursors?.Count > 0 ? (int)cursors[rnd.Next(cursors.Count)] : 0),
                 ["msgData"] = t.Bank[1].Skip(2).Concat(new[] { (byte)t.Ant, (byte)rssi }).ToArray()
@@ -192,10 +202,12 @@ namespace ReaderSim
         }
 
         /// <summary>Write, Lock, Destory (kill), Erase, SuperRW, MonzaQT, NXPChangeEAS on the first tag of the protocol
-        /// on an enabled antenna that matches the filter.</summary>
+        /// on an enabled antenna that matches the filter (6B: whose UID is HexTid).</summary>
         private JObject Access(string op, string proto, JObject b)
         {
-            Tag t = tags.FirstOrDefault(x => x.Proto.Equals(proto, StringComparison.OrdinalIgnoreCase) && !x.Dead && Enabled(b, x.Ant) && Connected(x.Ant) && Match(x, b["Filter"]));
+            byte[] uid = b["HexTid"] == null ? null : Hex((string)b["HexTid"]);
+            Tag t = tags.FirstOrDefault(x => x.Proto.Equals(proto, StringComparison.OrdinalIgnoreCase) && !x.Dead && Enabled(b, x.Ant) && Connected(x.Ant) && Match(x, b["Filter"])
+                && (uid == null || x.Bank[2].SequenceEqual(uid)));
             if (t == null)
             {
                 return Fail(4, "No tag answered on the enabled antennas" + (b["Filter"] != null ? " matching the filter" : ""));
@@ -224,6 +236,17 @@ namespace ReaderSim
             JObject r = new JObject();
             switch (op)
             {
+                case "Write" when proto == "6b":
+                    err = Write6b(t, (int)b["Start"], b["BwriteData"]?.ToObject<byte[]>() ?? Hex((string)b["HexWriteData"]));
+                    break;
+                case "Lock" when proto == "6b":
+                    int at = (int)b["LockIndex"];
+                    err = at < 8 || at >= 8 + t.Bank[3].Length ? "No user memory byte " + at : null;
+                    if (err == null)
+                    {
+                        t.Locked6b.Add(at);
+                    }
+                    break;
                 case "Write":
                     err = Write(t, (int)b["Area"], (int)b["Start"], b["BwriteData"]?.ToObject<byte[]>() ?? Hex((string)b["HexWriteData"]), secured);
                     break;
@@ -260,6 +283,21 @@ namespace ReaderSim
                     break;
             }
             return err == null ? r : Fail(5, err);
+        }
+
+        /// <summary>6B memory: bytes 0-7 the UID (read only), the user memory from byte 8; a locked byte refuses writes.</summary>
+        private static string Write6b(Tag t, int start, byte[] data)
+        {
+            if (data.Length == 0 || start < 8 || start - 8 + data.Length > t.Bank[3].Length)
+            {
+                return "Write outside the user memory (bytes 8.." + (7 + t.Bank[3].Length) + ")";
+            }
+            if (Enumerable.Range(start, data.Length).Any(t.Locked6b.Contains))
+            {
+                return "Byte locked";
+            }
+            Buffer.BlockCopy(data, 0, t.Bank[3], start - 8, data.Length);
+            return null;
         }
 
         /// <summary>Writes words from word start of a bank, unless a lock forbids it; the EPC bank may grow.</summary>

@@ -7,9 +7,8 @@ using DrataVel.Reader.Api.Entity;
 namespace DrataVel.Reader.Demo.Frms
 {
     /// <summary>
-    /// UDP组播搜索: sends a search to the readers' multicast group; AddSingleDevice lists each
-    /// reader that answers (one row per reader). The SDK stand-in's GUdpMulticast only sends yet,
-    /// so no answer reaches the list.
+    /// UDP组播搜索: sends a search to the readers' multicast group and lists each reader that
+    /// answers, once per address and port.
     /// </summary>
     public class FrmUdpMulticast : FrmBaseDialog
     {
@@ -26,8 +25,23 @@ namespace DrataVel.Reader.Demo.Frms
 
         private void FrmUdpMulticast_Shown(object sender, EventArgs e)
         {
-            udpMulticast = new GUdpMulticast();
+            try
+            {
+                udpMulticast = new GUdpMulticast();
+                udpMulticast.OnGMulticast += OnGMulticast;
+            }
+            catch
+            {
+            }
             btnSearch_Click(null, null);
+        }
+
+        private void OnGMulticast(GMulticast model)
+        {
+            DataGridViewRow dgvr = new DataGridViewRow();
+            dgvr.CreateCells(dgvDevice, model.Name, model.Ip, model.Port, model.Mac);
+            dgvr.Tag = model;
+            AddSingleDevice(model, dgvr);
         }
 
         public void AddSingleDevice(GMulticast model, DataGridViewRow dgvr)
@@ -36,6 +50,15 @@ namespace DrataVel.Reader.Demo.Frms
             {
                 dgvDevice.BeginInvoke(new AddDevice(AddSingleDevice), model, dgvr);
                 return;
+            }
+            foreach (DataGridViewRow row in dgvDevice.Rows)
+            {
+                GMulticast m = (GMulticast)row.Tag;
+                if (m.Ip == model.Ip && m.Port == model.Port)
+                {
+                    dgvDevice.Rows.Remove(row);
+                    break;
+                }
             }
             dgvDevice.Rows.Add(dgvr);
             UpdateDeviceCount();
@@ -69,6 +92,15 @@ namespace DrataVel.Reader.Demo.Frms
             UpdateDeviceCount();
         }
 
+        private void FrmUdpMulticast_FormClosed(object sender, FormClosedEventArgs e)
+        {
+            if (udpMulticast != null)
+            {
+                udpMulticast.OnGMulticast -= OnGMulticast;
+                udpMulticast.Close();
+            }
+        }
+
         private void InitializeComponent()
         {
             btnSearch = new Button { Text = "搜索", Location = new Point(12, 10), Size = new Size(80, 28) };
@@ -83,6 +115,7 @@ namespace DrataVel.Reader.Demo.Frms
             btnSearch.Click += new EventHandler(btnSearch_Click);
             btnClear.Click += new EventHandler(btnClear_Click);
             Shown += new EventHandler(FrmUdpMulticast_Shown);
+            FormClosed += new FormClosedEventHandler(FrmUdpMulticast_FormClosed);
             Controls.AddRange(new Control[] { btnSearch, btnClear, lblCount, dgvDevice });
             ClientSize = new Size(585, 360);
             StartPosition = FormStartPosition.CenterParent;

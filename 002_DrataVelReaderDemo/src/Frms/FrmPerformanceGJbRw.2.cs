@@ -27,10 +27,11 @@ namespace DrataVel.Reader.Demo.Frms
         private readonly bool epc;
         private readonly uint antenna;
         private readonly ParamEpcFilter filter;
-        // The inventory test's round, the read (with the user data wanted) and the timeout test's inventory.
-        private Message TQa0o12rmW;
-        private MsgBaseInventoryEpc DyH0HZcVjk;
-        private dynamic YcMWnLe8F0;
+        // The inventory test's round, the read (with the user data wanted; sent as an EPC inventory on EPC tags),
+        // the timeout test's inventory and its timeout.
+        private Message TQa0o12rmW, YcMWnLe8F0;
+        private MsgBaseInventoryGJb DyH0HZcVjk;
+        private uint toTimeout;
         // Inventory, read/write and timeout tests go on; inventory and timeout threads live; log each round's tags.
         private volatile bool Kov0DVP8qc, eadWbKrr20, Fc4WL7nvAF, QLg0rgY9gc, MgIW5VhiEh, UyV00HHOpC;
         // The round's tags and the most any round read.
@@ -64,8 +65,7 @@ namespace DrataVel.Reader.Demo.Frms
                 filter = new ParamEpcFilter { Area = 1, BitStart = 32, HexData = txtEpc.Text, BData = Util.ConvertHexStringToByteArray(txtEpc.Text) };
                 filter.BitLength = (byte)(filter.BData.Length * 8);
             }
-            // The read is an EPC inventory (the one with ReadUserdata), which no GJB EPC filter matches.
-            DyH0HZcVjk = new MsgBaseInventoryEpc { AntennaEnable = antenna, Filter = epc ? filter : null };
+            DyH0HZcVjk = new MsgBaseInventoryGJb { AntennaEnable = antenna };
             jmI02Nh5at.OnEncapedTagEpcLog += OnEpcLog;
             jmI02Nh5at.OnEncapedTagGJbLog += OnGJbLog;
             jmI02Nh5at.OnEncapedTagEpcOver += OnEpcOver;
@@ -136,7 +136,7 @@ namespace DrataVel.Reader.Demo.Frms
             try
             {
                 yWYWRpWWka = int.Parse(txtToCount.Text);
-                YcMWnLe8F0 = Inventory(1, uint.Parse(txtToTimeout.Text));
+                YcMWnLe8F0 = Inventory(1, toTimeout = uint.Parse(txtToTimeout.Text));
                 wIsWN1VBVb = int.Parse(txtToMargin.Text);
                 kcpW3p0ibl = int.Parse(txtToPause.Text);
             }
@@ -310,9 +310,9 @@ namespace DrataVel.Reader.Demo.Frms
             lock (yC90To3Xxm)
             {
                 wKn0fdi38l = null;
-                jmI02Nh5at.SendUnsynMsg(DyH0HZcVjk);
+                jmI02Nh5at.SendUnsynMsg(epc ? new MsgBaseInventoryEpc { AntennaEnable = antenna, Filter = filter, ReadUserdata = DyH0HZcVjk.ReadUserdata } : (Message)DyH0HZcVjk);
                 Monitor.Wait(yC90To3Xxm, 3000);
-                string userdata = (wKn0fdi38l as EncapedLogBaseEpcInfo)?.logBaseEpcInfo.Userdata;
+                string userdata = (wKn0fdi38l as EncapedLogBaseEpcInfo)?.logBaseEpcInfo.Userdata ?? (wKn0fdi38l as EncapedLogBaseGJbInfo)?.logBaseGJbInfo.Userdata;
                 errorMsg = wKn0fdi38l == null ? "未读到标签" : DyH0HZcVjk.ReadUserdata != null && string.IsNullOrEmpty(userdata) ? "未读到用户区" : "";
                 return errorMsg.Length == 0;
             }

@@ -316,7 +316,7 @@ namespace DrataVel.Reader.Demo.Frms
 						Monitor.Enter(lockObj, ref lockTaken);
 						// The wait allows the message's own timeout plus the wIsWN1VBVb margin.
 						// For example, 1000 + 500 gives 1500 ms.
-						signaled = Monitor.Wait(xXrWhBJUon, (int)((long)YcMWnLe8F0.Timeout + wIsWN1VBVb));
+						signaled = Monitor.Wait(xXrWhBJUon, (int)((long)toTimeout + wIsWN1VBVb));
 					}
 					finally
                     {
@@ -327,7 +327,7 @@ namespace DrataVel.Reader.Demo.Frms
 					}
 					if (!signaled)
 					{
-						TbaWqEYN6R = YcMWnLe8F0.Timeout;
+						TbaWqEYN6R = toTimeout;
 						stopwatch.Reset();
 						WriteTimeoutDebugMsg(Messages.BmDbNlrLi89(79058));
 					}

@@ -1,9 +1,11 @@
-// Stands in for the reader SDK's TCP server (GServer, readers dial in) and its UDP multicast sender (GUdpMulticast).
+// Stands in for the reader SDK's TCP server (GServer, readers dial in) and its UDP multicast search (GUdpMulticast).
 using System;
 using System.Net;
 using System.Net.Sockets;
 using System.Text;
 using System.Threading;
+using DrataVel.Reader.Api.Entity;
+using Newtonsoft.Json;
 
 namespace DrataVel.Reader.Api.DAL
 {
@@ -66,17 +68,61 @@ namespace DrataVel.Reader.Api.DAL
         }
     }
 
-    /// <summary>Sends text datagrams to the readers' multicast group 239.255.10.10, port 9090.</summary>
+    public delegate void delegateGMulticast(GMulticast model);
+
+    /// <summary>The readers' multicast group 239.255.10.10, port 9090, joined on the loopback interface, where the
+    /// reader stand-in answers (no datagram leaves the machine): sends text to the group and raises OnGMulticast
+    /// for each reader's answer (its GMulticast as JSON).</summary>
     public class GUdpMulticast
     {
         private static readonly IPEndPoint Group = new IPEndPoint(IPAddress.Parse("239.255.10.10"), 9090);
+        private readonly UdpClient udp = new UdpClient();
+
+        public event delegateGMulticast OnGMulticast;
+
+        public GUdpMulticast()
+        {
+            udp.Client.SetSocketOption(SocketOptionLevel.Socket, SocketOptionName.ReuseAddress, true);
+            udp.Client.Bind(new IPEndPoint(IPAddress.Any, Group.Port));
+            udp.JoinMulticastGroup(Group.Address, IPAddress.Loopback);
+            udp.Client.SetSocketOption(SocketOptionLevel.IP, SocketOptionName.MulticastInterface, IPAddress.Loopback.GetAddressBytes());
+            new Thread(ReceiveLoop) { IsBackground = true, Name = "GUdpMulticast" }.Start();
+        }
 
         public void Send(string text)
         {
-            using (UdpClient u = new UdpClient())
+            byte[] b = Encoding.UTF8.GetBytes(text);
+            udp.Send(b, b.Length, Group);
+        }
+
+        public void Close()
+        {
+            udp.Close();
+        }
+
+        private void ReceiveLoop()
+        {
+            try
             {
-                byte[] b = Encoding.UTF8.GetBytes(text);
-                u.Send(b, b.Length, Group);
+                while (true)
+                {
+                    IPEndPoint from = null;
+                    string text = Encoding.UTF8.GetString(udp.Receive(ref from));
+                    try
+                    {
+                        GMulticast m = text.StartsWith("{") ? JsonConvert.DeserializeObject<GMulticast>(text) : null;
+                        if (m?.Mac != null)
+                        {
+                            OnGMulticast?.Invoke(m);
+                        }
+                    }
+                    catch (Exception)
+                    {
+                    }
+                }
+            }
+            catch (Exception)
+            {
             }
         }
     }
