@@ -1,6 +1,6 @@
 #!/usr/bin/env bash
 # Builds and starts the program with the reader stand-in running in the background on
-# 127.0.0.1:8160 and bridged to the serial device /dev/ttyS9 (socat), on the current DISPLAY
+# 127.0.0.1:8160 and bridged to the serial device /dev/ttyS9 (socat, kept up), on the current DISPLAY
 # or under xvfb-run when there is none. The stand-in stops when the program ends.
 set -euo pipefail
 cd "$(dirname "$0")"
@@ -12,7 +12,11 @@ if [ -f stubs/ReaderSim/ReaderSim.csproj ]; then
     mono stubs/ReaderSim/bin/Release/net48/ReaderSim.exe 8160 & pids+=($!)
     for _ in $(seq 50); do (exec 3<>/dev/tcp/127.0.0.1/8160) 2>/dev/null && break; sleep 0.2; done
     if command -v socat >/dev/null; then
-        socat pty,raw,echo=0,link=/dev/ttyS9 tcp:127.0.0.1:8160 & pids+=($!)
+        # The bridge ends when a side of it closes: it is started again until this script exits.
+        (
+            trap 'kill ${s:-} 2>/dev/null; exit' TERM
+            while :; do socat pty,raw,echo=0,link=/dev/ttyS9 tcp:127.0.0.1:8160 & s=$!; wait $s || true; sleep 0.3; done
+        ) & pids+=($!)
     fi
 fi
 trap 'for p in "${pids[@]}"; do kill "$p" 2>/dev/null || true; done' EXIT
