@@ -198,6 +198,18 @@ namespace DrataVel.Reader.Demo
             this.dataGrid.CellFormatting += new DataGridViewCellFormattingEventHandler(this.FormatCellImage);
             this.dataGrid.CellMouseDown += new DataGridViewCellMouseEventHandler(this.SelectCellOnRightClick);
             this.dataGrid.ColumnHeaderMouseDoubleClick += new DataGridViewCellMouseEventHandler(this.ShowAntennaHubDetail);
+            // Mono's grid raises no ColumnHeaderMouseDoubleClick: there a double click on a header cell stands for it.
+            if (Type.GetType("Mono.Runtime") != null)
+            {
+                this.dataGrid.MouseDoubleClick += (s, e) =>
+                {
+                    DataGridView.HitTestInfo hit = this.dataGrid.HitTest(e.X, e.Y);
+                    if (hit.Type == DataGridViewHitTestType.ColumnHeader)
+                    {
+                        this.ShowAntennaHubDetail(s, new DataGridViewCellMouseEventArgs(hit.ColumnIndex, -1, e.X, e.Y, e));
+                    }
+                };
+            }
             this.dataGrid.RowPostPaint += new DataGridViewRowPostPaintEventHandler(this.DrawRowNumber);
             this.dataGrid.MouseDown += new MouseEventHandler(this.ClearCurrentCell);
             this.gridContextMenu = new ContextMenuStrip(this.components);
