@@ -201,8 +201,8 @@ namespace DrataVel.Reader.Demo.Tests
             Type jobType = typeof(FrmTest).GetNestedType("ButtonJob", BindingFlags.NonPublic);
             object job = Activator.CreateInstance(jobType);
             Button other = new Button { Name = "btnOther", Enabled = false };
-            jobType.GetField("owner").SetValue(job, f);
-            jobType.GetField("srcBtn").SetValue(job, other);
+            Ui.SetField(job, "owner", f);
+            Ui.SetField(job, "srcBtn", other);
             Assert.Equal("参数错误!!", Ui.Tips(f, () => Ui.Call(job, "HandleClick", new object[] { null })));
             Assert.True(other.Enabled);
         }
