@@ -297,8 +297,13 @@ namespace DrataVel.Reader.Demo.Frms
                 return false;
             }
             byte[] data = Util.ConvertHexStringToByteArray(hex);
-            Message msg = epc ? new MsgBaseWriteEpc { AntennaEnable = antenna, Area = area, Start = start, HexWriteData = hex, BwriteData = data, Filter = filter }
-                : (Message)new MsgBaseWriteGJb { AntennaEnable = antenna, Area = area, Start = start, HexWriteData = hex, BwriteData = data, Filter = filter };
+            MsgBaseWriteEpc msg = epc ? new MsgBaseWriteEpc() : new MsgBaseWriteGJb();
+            msg.AntennaEnable = antenna;
+            msg.Area = area;
+            msg.Start = start;
+            msg.HexWriteData = hex;
+            msg.BwriteData = data;
+            msg.Filter = filter;
             jmI02Nh5at.SendSynMsgRetry(msg, 3000, tries);
             errorMsg = msg.RtMsg;
             return msg.RtCode == 0;
