@@ -101,6 +101,17 @@ namespace DevComponents.DotNetBar
 
     public static class ToastNotification
     {
+        // Paints its own text: Mono's Label left the text out when shown over the main window.
+        private class ToastLabel : Label
+        {
+            protected override void OnPaint(PaintEventArgs e)
+            {
+                e.Graphics.Clear(Color.FromArgb(60, 60, 60));
+                TextRenderer.DrawText(e.Graphics, Text, Font, new Rectangle(12, 8, Width - 24, Height - 16), Color.White, TextFormatFlags.WordBreak);
+                ControlPaint.DrawBorder(e.Graphics, ClientRectangle, Color.Black, ButtonBorderStyle.Solid);
+            }
+        }
+
         // Shows the message on the parent's window without blocking and removes it after the timeout (ms).
         public static void Show(Control parent, string message, Image image, int timeoutInterval, eToastGlowColor glowColor, eToastPosition toastPosition)
         {
@@ -114,18 +125,10 @@ namespace DevComponents.DotNetBar
                 host.BeginInvoke(new MethodInvoker(() => Show(host, message, image, timeoutInterval, glowColor, toastPosition)));
                 return;
             }
-            var label = new Label
-            {
-                AutoSize = true,
-                MaximumSize = new Size(Math.Max(120, host.ClientSize.Width - 40), 0),
-                Text = message,
-                BackColor = Color.FromArgb(60, 60, 60),
-                ForeColor = Color.White,
-                BorderStyle = BorderStyle.FixedSingle,
-                Padding = new Padding(12, 8, 12, 8)
-            };
+            var label = new ToastLabel { Text = message, Font = host.Font };
+            Size text = TextRenderer.MeasureText(message ?? "", label.Font, new Size(Math.Max(120, host.ClientSize.Width - 64), 0), TextFormatFlags.WordBreak);
+            label.Size = new Size(text.Width + 24, text.Height + 16);
             host.Controls.Add(label);
-            label.Size = label.PreferredSize;
             int pos = (int)toastPosition;
             label.Location = new Point(Math.Max(0, (host.ClientSize.Width - label.Width) * (pos % 3) / 2),
                 Math.Max(0, (host.ClientSize.Height - label.Height) * (pos / 3) / 2));
