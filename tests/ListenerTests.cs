@@ -4,14 +4,17 @@ using System.Linq;
 using System.Net;
 using System.Reflection;
 using System.Windows.Forms;
+using DevComponents.DotNetBar.Metro;
+using DrataVel.Reader.Api.Protocol.Gx;
 using DrataVel.Reader.Demo.Config;
 using DrataVel.Reader.Demo.Frms;
+using DrataVel.Reader.Language;
 using Xunit;
 
 namespace DrataVel.Reader.Demo.Tests
 {
     /// <summary>
-    /// Issue 16: HTTP report listener and app-upgrade push, inventory filter behind the licence.
+    /// Issue 16: HTTP report listener and app-upgrade push, inventory filter behind the licence, language, closing.
     /// </summary>
     public class ListenerTests
     {
@@ -77,6 +80,55 @@ namespace DrataVel.Reader.Demo.Tests
                     Ui.Click(filter, "btnAddTip_Click");
                     DataGridViewRow added = Ui.Field<DataGridView>(filter, "dgvwFilter").Rows.Cast<DataGridViewRow>().Single();
                     Assert.Equal(new object[] { "EPC", (ushort)32, (byte)48, "E20000001111" }, added.Cells.Cast<DataGridViewCell>().Select(c => c.Value));
+                }
+            }
+        }
+
+        // The toggle writes these culture names and restarts (not run here: the restart would start the runner again).
+        [Theory]
+        [InlineData("en-US")]
+        [InlineData("zh-CN")]
+        public void LoadAppliesEnglishLabelsOnlyForTheCultureTheLanguageToggleWrites(string lang)
+        {
+            string saved = AppConfigControl.Instance.Language;
+            MainFormV4 main = Ui.NewMain();
+            try
+            {
+                AppConfigControl.Instance.Language = lang;
+                Ui.Click(main, "OnFormLoad");
+                Assert.Equal(lang == "en-US", main.Text.StartsWith("GClient "));
+                Assert.Equal(lang == "en-US", Ui.Field<MetroShell>(main, "metroShell").SettingsButtonText == "English");
+            }
+            finally
+            {
+                AppConfigControl.Instance.Language = saved;
+                Ui.Release(main);
+            }
+        }
+
+        [Fact]
+        public void ClosingWhileReadingAsksToStopTheReaderAndClosesTheLinkEitherWay()
+        {
+            using (ReaderSimFixture sim = new ReaderSimFixture())
+            using (MainFormV4 main = Ui.NewMain())
+            {
+                foreach (DialogResult answer in new[] { DialogResult.Cancel, DialogResult.OK })
+                {
+                    Ui.Open(main, sim);
+                    Ui.Click(main, "SendInventory");
+                    bool asked = false;
+                    string tips;
+                    using (Ui.OnModal<Form>(f => { asked = true; f.DialogResult = answer; }, f => !(f is MainFormV4)))
+                    {
+                        // As when the program exits: the handler then leaves out its own Application.Exit.
+                        tips = Ui.Act(main, "OnFormClosing", null, new FormClosingEventArgs(CloseReason.ApplicationExitCall, false));
+                    }
+                    Assert.True(asked);
+                    Assert.Equal(answer == DialogResult.OK ? RCL.Val("INV_LANG_004") : null, tips);
+                    Assert.Equal(eReaderState.Connected, Ui.Field<eReaderState>(main, "readerState"));
+                    MsgAppHeartbeat heartbeat = new MsgAppHeartbeat();
+                    main.clientConn.SendSynMsg(heartbeat);
+                    Assert.NotEqual(0, heartbeat.RtCode);
                 }
             }
         }

@@ -1,10 +1,12 @@
 using System;
 using System.Collections.Generic;
+using System.Linq;
 using System.Threading;
 using System.Windows.Forms;
 using DrataVel.Reader.Api.DAL;
 using DrataVel.Reader.Api.Protocol.Gx;
 using DrataVel.Reader.Demo.Frms;
+using DrataVel.Reader.Language;
 using Xunit;
 
 namespace DrataVel.Reader.Demo.Tests
@@ -78,39 +80,55 @@ namespace DrataVel.Reader.Demo.Tests
             return tags;
         }
 
+        private MainFormV4 Connected()
+        {
+            MainFormV4 main = Ui.NewMain();
+            Ui.Open(main, sim);
+            return main;
+        }
+
+        private static void Select(MainFormV4 main, string epc)
+        {
+            DataGridViewRow row = GridRow(main, epc, "", "");
+            row.DataGridView.CurrentCell = row.Cells["EPC"];
+        }
+
         [Fact]
         public void WritesKillAndLockOnSelectedTagsShowInTheNextInventory()
         {
-            GClient client = sim.Open();
-            using (MainFormV4 main = new MainFormV4())
+            using (MainFormV4 main = Connected())
             {
-                using (FrmEpcWriteEpc epc = new FrmEpcWriteEpc(client, GridRow(main, "E28011700000020A1B2C0001", "", ""), 0x0F))
+                Select(main, "E28011700000020A1B2C0001");
+                GClient client = main.clientConn;
+                Ui.Dialog<FrmEpcWriteEpc>(main, "OnWriteEpcClick", epc =>
                 {
                     Ui.Text(epc, "txtNewEpc", "E2001234");
                     Ui.Click(epc, "btnWrite_Click");
                     Assert.True(Ui.Tip(epc, FrmBaseDialog.OPTION_SUCCESS));
-                }
-                using (FrmEpcWriteUserdata user = new FrmEpcWriteUserdata(client, GridRow(main, "E2001234", "", ""), 0x0F))
+                });
+                Select(main, "E2001234");
+                Ui.Dialog<FrmEpcWriteUserdata>(main, "btnWriteUserdata_Click", user =>
                 {
                     Ui.Text(user, "txtData", "BEEF");
                     Ui.Click(user, "btnWrite_Click");
-                }
-                using (FrmEpcOption option = new FrmEpcOption(client, GridRow(main, "E28011700000020A1B2C0002", "", ""), 0x0F))
+                });
+                Select(main, "E28011700000020A1B2C0002");
+                Ui.Dialog<FrmEpcOption>(main, "OnOptionClick", option =>
                 {
-                    Ui.Click(option, "FrmEpcOption_Shown");
                     Ui.Index(option, "cboSelectBank", 2);
                     Ui.Text(option, "txtKillPass", "12345678");
                     Ui.Click(option, "btnKill_Click");
-                }
+                });
                 Dictionary<string, string> tags = Inventory(client);
                 Assert.StartsWith("BEEF", tags["E2001234"]);
                 Assert.DoesNotContain("E28011700000020A1B2C0001", tags.Keys);
                 Assert.DoesNotContain("E28011700000020A1B2C0002", tags.Keys);
 
-                // Lock the user memory of the tag whose access password is 11223344.
-                using (FrmEpcOption option = new FrmEpcOption(client, GridRow(main, "300833B2DDD9014000000003", "", ""), 0x0F))
+                // Lock the user memory of the tag whose access password is 11223344 (antenna 2).
+                Ui.Antenna(main, 2).Checked = true;
+                Select(main, "300833B2DDD9014000000003");
+                Ui.Dialog<FrmEpcOption>(main, "OnOptionClick", option =>
                 {
-                    Ui.Click(option, "FrmEpcOption_Shown");
                     Ui.Index(option, "cboSelectBank", 2);
                     Ui.Text(option, "txtEpcOptionPwd", "11223344");
                     Ui.Index(option, "cboLockArea", 4);
@@ -124,10 +142,78 @@ namespace DrataVel.Reader.Demo.Tests
                     Assert.True(Ui.Tip(option, "Memory locked: the access password is needed"));
                     Ui.Text(option, "txtEpcOptionPwd", "11223344");
                     Ui.Click(option, "btnWriteEpc_Click");
-                }
+                });
                 Assert.StartsWith("0102", Inventory(client)["300833B2DDD9014000000003"]);
+                main.CloseConn();
             }
-            client.Close();
+        }
+
+        [Fact]
+        public void OptionDialogErasesSetsMonzaQtAndChangesNxpEas()
+        {
+            using (MainFormV4 main = Connected())
+            {
+                Select(main, "E20000172211014418900004");
+                Ui.Antenna(main, 3).Checked = true;
+                Ui.Dialog<FrmEpcOption>(main, "OnOptionClick", option =>
+                {
+                    Ui.Index(option, "cboSelectBank", 2);
+                    Ui.Index(option, "cboEraseArea", 3);
+                    Ui.Text(option, "txtEraseStart", "0");
+                    Ui.Text(option, "txtEraseLength", "2");
+                    Ui.Click(option, "btnErase_Click");
+                    Ui.Index(option, "cboConsumer", 1);
+                    Ui.Index(option, "cboPrivacy", 1);
+                    Ui.Click(option, "btnQTSet_Click");
+                    Ui.Index(option, "cboConsumer", 0);
+                    Ui.Index(option, "cboPrivacy", 0);
+                    Ui.Click(option, "btnQTGet_Click");
+                    Assert.Equal(new[] { 1, 1 }, new[] { Ui.Index(option, "cboConsumer"), Ui.Index(option, "cboPrivacy") });
+                    // EAS on with a wrong access password shows the reader's refusal, with the right one success.
+                    Ui.Text(option, "txtEpcOptionPwd", "99999999");
+                    Assert.Equal("Wrong access password", Ui.Act(option, "btnNXP002_0_Click"));
+                    Ui.Text(option, "txtEpcOptionPwd", "00000000");
+                    Assert.Equal(FrmBaseDialog.OPTION_SUCCESS, Ui.Act(option, "btnNXP002_0_Click"));
+                });
+                Assert.StartsWith("00000000", Inventory(main.clientConn)["E20000172211014418900004"]);
+                main.CloseConn();
+            }
+        }
+
+        [Fact]
+        public void SuperRwWritesAWordThatReadsBackAndEmptyFieldsShowTheTip()
+        {
+            using (MainFormV4 main = Connected())
+            {
+                Ui.Dialog<FrmSuperRw>(main, "OnSuperRwClick", rw =>
+                {
+                    Assert.Equal("txt_param_tips", Ui.Act(rw, "btnTagWrite_Click"));
+                    Ui.Text(rw, "txtStart", "1");
+                    Ui.Text(rw, "txtPassword", "0000");
+                    Ui.Text(rw, "txtData", "C0DE");
+                    Ui.Click(rw, "btnTagWrite_Click");
+                    Ui.Text(rw, "txtData", "");
+                    Assert.Equal(FrmBaseDialog.OPTION_SUCCESS, Ui.Act(rw, "btnRead_Click"));
+                    Assert.Equal("C0DE", Ui.Text(rw, "txtData"));
+                });
+                main.CloseConn();
+            }
+        }
+
+        [Fact]
+        public void WritesNeedASelectedRowAnd6bHasNoWriteDialogs()
+        {
+            using (MainFormV4 main = Connected())
+            {
+                string none = RCL.Val("请先选择需要操作的标签！");
+                Assert.Equal(none, Ui.Act(main, "OnWriteEpcClick"));
+                Assert.Equal(none, Ui.Act(main, "btnWriteUserdata_Click"));
+                Select(main, "E2001111");
+                Ui.Field<GroupBox>(main, "inventoryModeControl").Controls.OfType<RadioButton>().Single(r => r.Text == "6B").Checked = true;
+                Assert.Equal(MainFormV4.NO_SUPPORT, Ui.Act(main, "OnWriteEpcClick"));
+                Assert.Equal(MainFormV4.NO_SUPPORT, Ui.Act(main, "btnWriteUserdata_Click"));
+                main.CloseConn();
+            }
         }
     }
 }

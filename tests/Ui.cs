@@ -46,7 +46,8 @@ namespace DrataVel.Reader.Demo.Tests
         {
             try
             {
-                return Member(o, name, t => t.GetMethod(name, Any)).Invoke(o, args);
+                // By name and number of arguments (a handler may share its name with the base's On... method).
+                return Member(o, name, t => t.GetMethods(Any).FirstOrDefault(m => m.Name == name && m.GetParameters().Length == args.Length)).Invoke(o, args);
             }
             catch (TargetInvocationException e)
             {
@@ -125,12 +126,45 @@ namespace DrataVel.Reader.Demo.Tests
             return timer;
         }
 
+        /// <summary>Runs a handler of the window and does the job in the modal dialog T it opens, then closes the dialog;
+        /// what the job throws (a failed assert) is thrown here.</summary>
+        public static void Dialog<T>(Form form, string handler, Action<T> job) where T : Form
+        {
+            Exception error = null;
+            bool shown = false;
+            using (OnModal<T>(f =>
+            {
+                shown = true;
+                try
+                {
+                    job(f);
+                }
+                catch (Exception e)
+                {
+                    error = e;
+                }
+                f.Close();
+            }))
+            {
+                Click(form, handler);
+            }
+            if (error != null)
+            {
+                System.Runtime.ExceptionServices.ExceptionDispatchInfo.Capture(error).Throw();
+            }
+            Xunit.Assert.True(shown, typeof(T).Name + " not shown");
+        }
+
         public static MainFormV4 NewMain()
         {
             MainFormV4 form = new MainFormV4();
             _ = form.Handle;
             // A test that ends early still leaves no reader events for the disposed window.
-            form.Disposed += (s, e) => form.CloseConn();
+            form.Disposed += (s, e) =>
+            {
+                form.CloseConn();
+                EndWaitLoop(form);
+            };
             return form;
         }
 
@@ -145,7 +179,25 @@ namespace DrataVel.Reader.Demo.Tests
             }
             log.SetValue(null, all);
             form.CloseConn();
-            Pump(() => false, 300);
+            EndWaitLoop(form);
+        }
+
+        /// <summary>Ends the read-stop wait loop a read starts: it waits without limit, and Mono's domain unload hangs on it.</summary>
+        private static void EndWaitLoop(MainFormV4 form)
+        {
+            SetField(form, "waitLoopRunning", false);
+            Pump(() =>
+            {
+                foreach (string signal in new[] { "stopSignal", "stopTimeoutSignal" })
+                {
+                    object o = Field<object>(form, signal);
+                    lock (o)
+                    {
+                        Monitor.PulseAll(o);
+                    }
+                }
+                return false;
+            }, 500);
         }
 
         public static void Open(MainFormV4 form, ReaderSimFixture sim)
