@@ -21,8 +21,10 @@ if [ -f stubs/ReaderSim/ReaderSim.csproj ]; then
 fi
 trap 'for p in "${pids[@]}"; do kill "$p" 2>/dev/null || true; done' EXIT
 cd "$app"
+# The language switch restarts the program (Application.Restart runs it again by its full path): wait for that one too.
+run="mono DrataVel.Reader.Demo.exe; while pgrep -f '^[^ ]*mono $PWD/DrataVel\.Reader\.Demo\.exe' >/dev/null; do sleep 1; done"
 if [ -n "${DISPLAY:-}" ]; then
-    MONO_IOMAP=all mono DrataVel.Reader.Demo.exe
+    MONO_IOMAP=all bash -c "$run"
 else
-    MONO_IOMAP=all xvfb-run -a -s "-screen 0 1280x900x24" mono DrataVel.Reader.Demo.exe
+    MONO_IOMAP=all xvfb-run -a -s "-screen 0 1280x900x24" bash -c "$run"
 fi
