@@ -200,6 +200,84 @@ namespace DrataVel.Reader.Demo.Tests
             }
         }
 
+        private static void Protocol(MainFormV4 main, string protocol)
+        {
+            Ui.Field<GroupBox>(main, "inventoryModeControl").Controls.OfType<RadioButton>().Single(r => r.Text == protocol).Checked = true;
+        }
+
+        [Theory]
+        [InlineData("GB", "6A0000000000000000000101", typeof(FrmGbWriteEpc), typeof(FrmGbWriteUserdata), typeof(FrmGbOpion))]
+        [InlineData("GJB", "7B0000000000000000000201", typeof(FrmGJbWriteEpc), typeof(FrmGJbWriteUserdata), typeof(FrmGJbOpion))]
+        public void GbAndGjbDialogsWriteTheCodeShownByTheNextInventoryAndAPermanentLockRefusesAWrite(string protocol, string epc, Type writeEpc, Type writeUser, Type option)
+        {
+            string newEpc = epc.Substring(0, 20) + "ABCD";
+            using (MainFormV4 main = Connected())
+            {
+                Protocol(main, protocol);
+                Select(main, epc);
+                Ui.Dialog<FrmEpcWriteEpc>(main, "OnWriteEpcClick", f =>
+                {
+                    Assert.Equal(writeEpc, f.GetType());
+                    Ui.Text(f, "txtNewEpc", newEpc);
+                    Assert.Equal(FrmBaseDialog.OPTION_SUCCESS, Ui.Act(f, "btnWrite_Click"));
+                });
+                Select(main, newEpc);
+                Ui.Dialog<FrmEpcWriteUserdata>(main, "btnWriteUserdata_Click", f =>
+                {
+                    Assert.Equal(writeUser, f.GetType());
+                    Ui.Text(f, "txtData", "BEEF");
+                    Assert.Equal(FrmBaseDialog.OPTION_SUCCESS, Ui.Act(f, "btnWrite_Click"));
+                });
+                Ui.Dialog<FrmGbOpion>(main, "OnOptionClick", f =>
+                {
+                    Assert.Equal(option, f.GetType());
+                    Ui.Index(f, "cboLockArea", 4);
+                    Ui.Index(f, "cboMode", 3);
+                    Assert.Equal(FrmBaseDialog.OPTION_SUCCESS, Ui.Act(f, "btnLock_Click"));
+                    Ui.Index(f, "cboArea", 3);
+                    Ui.Text(f, "txtData", "0000");
+                    Assert.Equal("Memory locked: permanently", Ui.Act(f, "btnWrite_Click"));
+                });
+                Ui.Click(main, "ResetInventoryData");
+                Ui.Click(main, "SendInventory");
+                DataGridView grid = Ui.Field<DataGridView>(main, "dataGrid");
+                Func<string[]> epcs = () => grid.Rows.Cast<DataGridViewRow>().Select(r => Convert.ToString(r.Cells["EPC"].Value)).ToArray();
+                Assert.True(Ui.Pump(() => epcs().Contains(newEpc), 3000));
+                Ui.Click(main, "StopInventory");
+                Assert.DoesNotContain(epc, epcs());
+                main.CloseConn();
+            }
+        }
+
+        [Fact]
+        public void SixBOptionWritesUserBytesAndALockedByteRefusesTheNextWrite()
+        {
+            using (MainFormV4 main = Connected())
+            {
+                Protocol(main, "6B");
+                DataGridViewRow row = GridRow(main, "", "E00401000000A001", "");
+                row.DataGridView.CurrentCell = row.Cells["TID"];
+                Ui.Dialog<Frm6bOption>(main, "OnOptionClick", f =>
+                {
+                    Ui.Text(f, "txtStart", "8");
+                    Ui.Text(f, "txtData", "AABB");
+                    Assert.Equal(FrmBaseDialog.OPTION_SUCCESS, Ui.Act(f, "btnWrite_Click"));
+                    Ui.Text(f, "txtLockIndex", "9");
+                    Assert.Equal(FrmBaseDialog.OPTION_SUCCESS, Ui.Act(f, "btnLock_Click"));
+                    Ui.Text(f, "txtData", "CCDD");
+                    Assert.Equal("Byte locked", Ui.Act(f, "btnWrite_Click"));
+                });
+                string user = null;
+                ManualResetEventSlim over = new ManualResetEventSlim();
+                main.clientConn.OnEncapedTag6bLog += m => user = m.logBase6bInfo.Tid == "E00401000000A001" ? m.logBase6bInfo.Userdata : user;
+                main.clientConn.OnEncapedTag6bOver += m => over.Set();
+                main.clientConn.SendSynMsg(new MsgBaseInventory6b { AntennaEnable = 0x0F, Area = 1 });
+                Assert.True(over.Wait(3000));
+                Assert.StartsWith("AABB0304", user);
+                main.CloseConn();
+            }
+        }
+
         [Fact]
         public void WritesNeedASelectedRowAnd6bHasNoWriteDialogs()
         {
