@@ -92,8 +92,8 @@ namespace DrataVel.Reader.Demo
 				}
 				case eReaderState.ReadHumidity:
 				{
-					// The humidity read only turns Temperature on. It leaves read_count, Protocol
-					// and ext_data as the previous state set them.
+					// The humidity read only turns Humidity on. It leaves CtesiusLTU27, CtesiusLTU31
+					// and Nvm2d as the previous state set them.
 					readerState = eReaderState.Read;
 					optionButton1.Enabled = false;
 					optionButton2.Enabled = false;
