@@ -115,7 +115,7 @@ namespace DevComponents.Instrumentation
         {
             item.Owner = owner;
             base.InsertItem(index, item);
-            (owner as GaugeControl ?? (owner as GaugeItem)?.Gauge)?.Repaint();
+            item.Gauge?.Repaint();
         }
 
         protected override void SetItem(int index, T item)

@@ -7,6 +7,7 @@ using System.Net.Sockets;
 using System.Security.Cryptography;
 using System.Text;
 using System.Threading;
+using DrataVel.Reader.Api.DAL;
 using DrataVel.Reader.Api.Entity;
 using DrataVel.Reader.Api.Utils;
 using Newtonsoft.Json;
@@ -63,12 +64,7 @@ namespace ReaderSim
         /// there with this reader's GMulticast (listening port, serial number, MAC) as JSON.</summary>
         public void AnswerSearch(int port)
         {
-            IPEndPoint group = new IPEndPoint(IPAddress.Parse("239.255.10.10"), 9090);
-            UdpClient u = new UdpClient();
-            u.Client.SetSocketOption(SocketOptionLevel.Socket, SocketOptionName.ReuseAddress, true);
-            u.Client.Bind(new IPEndPoint(IPAddress.Any, group.Port));
-            u.JoinMulticastGroup(group.Address, IPAddress.Loopback);
-            u.Client.SetSocketOption(SocketOptionLevel.IP, SocketOptionName.MulticastInterface, IPAddress.Loopback.GetAddressBytes());
+            UdpClient u = GUdpMulticast.JoinGroup();
             new Thread(() =>
             {
                 while (true)
@@ -82,7 +78,7 @@ namespace ReaderSim
                             me = new GMulticast { Name = (string)state["MsgAppGetReaderInfo"]?["Imei"], Ip = "127.0.0.1", Port = port, Mac = (string)state["MsgAppGetEthernetMac"]?["EthernetMac"] };
                         }
                         byte[] d = Encoding.UTF8.GetBytes(JsonConvert.SerializeObject(me));
-                        u.Send(d, d.Length, group);
+                        u.Send(d, d.Length, GUdpMulticast.Group);
                     }
                 }
             }) { IsBackground = true }.Start();

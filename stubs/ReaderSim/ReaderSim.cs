@@ -256,7 +256,7 @@ namespace ReaderSim
             reply["RtMsg"] = reply["RtMsg"] ?? "OK";
             if (o["id"] != null)
             {
-                s.Send(new JObject { ["id"] = o["id"], ["type"] = type, ["body"] = reply }.ToString(Formatting.None));
+                s.Send(Wire.Envelope(o["id"], type, reply).ToString(Formatting.None));
             }
             after?.Invoke();
         }

@@ -312,13 +312,12 @@ namespace DrataVel.Reader.Api.DAL
 
         private bool Send(long id, Message msg)
         {
-            string line = Wire.Frame(id, msg);
+            JObject o = Wire.Envelope(id, msg);
             if (address >= 0)
             {
-                JObject o = Wire.Parse(line);
                 o["addr"] = address;
-                line = o.ToString(Newtonsoft.Json.Formatting.None);
             }
+            string line = o.ToString(Newtonsoft.Json.Formatting.None);
             byte[] b = Encoding.UTF8.GetBytes(line + "\n");
             try
             {

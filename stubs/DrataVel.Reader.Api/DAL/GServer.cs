@@ -75,17 +75,24 @@ namespace DrataVel.Reader.Api.DAL
     /// for each reader's answer (its GMulticast as JSON).</summary>
     public class GUdpMulticast
     {
-        private static readonly IPEndPoint Group = new IPEndPoint(IPAddress.Parse("239.255.10.10"), 9090);
-        private readonly UdpClient udp = new UdpClient();
+        public static readonly IPEndPoint Group = new IPEndPoint(IPAddress.Parse("239.255.10.10"), 9090);
+        private readonly UdpClient udp = JoinGroup();
 
         public event delegateGMulticast OnGMulticast;
 
+        /// <summary>A socket on the group's port that has joined the group on the loopback interface and sends there.</summary>
+        public static UdpClient JoinGroup()
+        {
+            UdpClient u = new UdpClient();
+            u.Client.SetSocketOption(SocketOptionLevel.Socket, SocketOptionName.ReuseAddress, true);
+            u.Client.Bind(new IPEndPoint(IPAddress.Any, Group.Port));
+            u.JoinMulticastGroup(Group.Address, IPAddress.Loopback);
+            u.Client.SetSocketOption(SocketOptionLevel.IP, SocketOptionName.MulticastInterface, IPAddress.Loopback.GetAddressBytes());
+            return u;
+        }
+
         public GUdpMulticast()
         {
-            udp.Client.SetSocketOption(SocketOptionLevel.Socket, SocketOptionName.ReuseAddress, true);
-            udp.Client.Bind(new IPEndPoint(IPAddress.Any, Group.Port));
-            udp.JoinMulticastGroup(Group.Address, IPAddress.Loopback);
-            udp.Client.SetSocketOption(SocketOptionLevel.IP, SocketOptionName.MulticastInterface, IPAddress.Loopback.GetAddressBytes());
             new Thread(ReceiveLoop) { IsBackground = true, Name = "GUdpMulticast" }.Start();
         }
 

@@ -18,7 +18,17 @@ namespace DrataVel.Reader.Api.DAL
         /// <summary>A request or a reply: {"id":N,"type":"MsgXxx","body":{...}} (no line end).</summary>
         public static string Frame(long id, Message msg)
         {
-            return new JObject { ["id"] = id, ["type"] = msg.GetType().Name, ["body"] = JObject.FromObject(msg, Serializer) }.ToString(Formatting.None);
+            return Envelope(id, msg).ToString(Formatting.None);
+        }
+
+        public static JObject Envelope(long id, Message msg)
+        {
+            return Envelope(id, msg.GetType().Name, JObject.FromObject(msg, Serializer));
+        }
+
+        public static JObject Envelope(JToken id, string type, JToken body)
+        {
+            return new JObject { ["id"] = id, ["type"] = type, ["body"] = body };
         }
 
         /// <summary>A pushed report: {"event":"OnEncapedTagEpcLog","body":{...}}; body is left out when payload is null.</summary>
