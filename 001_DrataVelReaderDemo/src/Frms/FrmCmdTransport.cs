@@ -3,7 +3,6 @@ using System.Windows.Forms;
 using DrataVel.Reader.Api.DAL;
 using DrataVel.Reader.Api.Protocol.Gx;
 using DrataVel.Reader.Api.Utils;
-using DrataVel.Reader.Language;
 
 namespace DrataVel.Reader.Demo.Frms
 {
@@ -17,7 +16,6 @@ namespace DrataVel.Reader.Demo.Frms
         private TextBox txtIndex;
         private TextBox txtData;
         private TextBox txtAnswer;
-        private delegateEncapedNTransport onTransport;
 
         public FrmCmdTransport(MainFormV4 mainForm)
             : base(mainForm.clientConn, null, 0)
@@ -27,14 +25,13 @@ namespace DrataVel.Reader.Demo.Frms
             txtData = AddBox("数据(HEX)", "");
             AddButton("发送", btnSend_Click);
             txtAnswer = AddRow("应答(HEX)", new TextBox { Multiline = true, ReadOnly = true, Height = 90 });
-            onTransport = OnEncapedNTransport;
-            client.OnEncapedNTransport += onTransport;
-            this.FormClosed += (s, e) => client.OnEncapedNTransport -= onTransport;
+            client.OnEncapedNTransport += OnEncapedNTransport;
+            this.FormClosed += (s, e) => client.OnEncapedNTransport -= OnEncapedNTransport;
         }
 
         private void btnSend_Click(object sender, EventArgs e)
         {
-            try
+            Try(() =>
             {
                 if (CheckInput(txtData.Text.Trim(), txtIndex.Text.Trim(), null))
                 {
@@ -43,11 +40,7 @@ namespace DrataVel.Reader.Demo.Frms
                     msg.TransportData = Util.ConvertHexStringToByteArray(txtData.Text.Trim());
                     Send(msg);
                 }
-            }
-            catch
-            {
-                ShowTip(RCL.Val("txt_param_tips"), 2000);
-            }
+            });
         }
 
         private void OnEncapedNTransport(EncapedLogNTransport msg)

@@ -3,7 +3,6 @@ using System.Text;
 using System.Windows.Forms;
 using DrataVel.Reader.Api.DAL;
 using DrataVel.Reader.Api.Utils;
-using DrataVel.Reader.Language;
 using Newtonsoft.Json.Linq;
 using Message = DrataVel.Reader.Api.Protocol.Gx.Message;
 
@@ -30,7 +29,7 @@ namespace DrataVel.Reader.Demo.Frms
 
         private void btnSend_Click(object sender, EventArgs e)
         {
-            try
+            Try(() =>
             {
                 JObject frame = Wire.Parse(Encoding.UTF8.GetString(Util.ConvertHexStringToByteArray(txtCommand.Text.Trim())));
                 Message msg = Wire.NewMessage((string)frame["type"]);
@@ -38,11 +37,7 @@ namespace DrataVel.Reader.Demo.Frms
                 Send(msg);
                 msg.pack();
                 txtAnswer.Text = Util.ConvertByteArrayToHexString(msg.toBytes());
-            }
-            catch
-            {
-                ShowTip(RCL.Val("txt_param_tips"), 2000);
-            }
+            });
         }
     }
 }

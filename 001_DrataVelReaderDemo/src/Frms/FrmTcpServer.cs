@@ -31,7 +31,7 @@ namespace DrataVel.Reader.Demo.Frms
                 txtPort.Text = listenPort.ToString();
             }
             ShowState();
-            server.OnGClientConnected = (delegateGClientConnected)Delegate.Combine(server.OnGClientConnected, new delegateGClientConnected(OnClientConnected));
+            server.OnGClientConnected += OnClientConnected;
         }
 
         private void OnClientConnected(GClient client)
@@ -73,7 +73,7 @@ namespace DrataVel.Reader.Demo.Frms
 
         private void FrmTcpServer_FormClosed(object sender, FormClosedEventArgs e)
         {
-            server.OnGClientConnected = (delegateGClientConnected)Delegate.Remove(server.OnGClientConnected, new delegateGClientConnected(OnClientConnected));
+            server.OnGClientConnected -= OnClientConnected;
         }
 
         private void InitializeComponent()
