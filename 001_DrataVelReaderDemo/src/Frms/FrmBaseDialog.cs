@@ -14,6 +14,20 @@ namespace DrataVel.Reader.Demo.Frms
     /// </summary>
     public class FrmBaseDialog : BaseForm
     {        
+        /// <summary>
+        /// Places a control of a coded view on the parent (text left as it is when null).
+        /// </summary>
+        protected static T Put<T>(Control parent, T control, string text, int x, int y, int width) where T : Control
+        {
+            if (text != null)
+            {
+                control.Text = text;
+            }
+            control.Location = new System.Drawing.Point(x, y);
+            control.Width = width;
+            parent.Controls.Add(control);
+            return control;
+        }
         public static string GET_SUCCESS = RCL.Val("GET_SUCCESS");
         public static string GET_FAILURE = RCL.Val("GET_FAILURE");
         public static string SET_SUCCESS = RCL.Val("SET_SUCCESS");

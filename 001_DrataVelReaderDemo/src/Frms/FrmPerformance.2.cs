@@ -50,7 +50,6 @@ namespace DrataVel.Reader.Demo.Frms
             : this()
         {
             alone = false;
-            btnConnect.Enabled = false;
             Attach(clientConn);
         }
 

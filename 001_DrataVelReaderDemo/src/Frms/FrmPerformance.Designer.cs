@@ -27,31 +27,31 @@ namespace DrataVel.Reader.Demo.Frms
             this.Name = "FrmPerformance";
             this.Text = "性能测试";
             this.StartPosition = FormStartPosition.CenterScreen;
-            btnConnect = Put(new Button(), "连接", 10, 10, 80);
+            btnConnect = Put(this, new Button(), "连接", 10, 10, 80);
             btnConnect.Click += btnConnect_Click;
-            lblLink = Put(new Label(), "未连接", 100, 14, 400);
-            Put(new Label(), "标签类型", 10, 50, 60);
-            cmbTagType = Put(new ComboBox { DropDownStyle = ComboBoxStyle.DropDownList }, null, 75, 46, 70);
+            lblLink = Put(this, new Label(), "未连接", 100, 14, 400);
+            Put(this, new Label(), "标签类型", 10, 50, 60);
+            cmbTagType = Put(this, new ComboBox { DropDownStyle = ComboBoxStyle.DropDownList }, null, 75, 46, 70);
             cmbTagType.Items.AddRange(new object[] { "EPC", "6B", "GB" });
             cmbTagType.SelectedIndex = 0;
-            Put(new Label(), "标签高度(m)", 160, 50, 80);
-            txtHeight = Put(new TextBox(), "0", 245, 46, 50);
-            Put(new Label(), "距离(m)", 310, 50, 55);
-            txtDistance = Put(new TextBox(), "1", 370, 46, 50);
-            Put(new Label(), "发射天线", 435, 50, 60);
-            cmbAntenna = Put(new ComboBox { DropDownStyle = ComboBoxStyle.DropDownList }, null, 500, 46, 50);
-            Put(new Label(), "RSSI天线", 565, 50, 65);
-            cmbRssiAntenna = Put(new ComboBox { DropDownStyle = ComboBoxStyle.DropDownList }, null, 635, 46, 50);
-            btnTag = Put(new Button(), "标签性能测试", 10, 80, 110);
+            Put(this, new Label(), "标签高度(m)", 160, 50, 80);
+            txtHeight = Put(this, new TextBox(), "0", 245, 46, 50);
+            Put(this, new Label(), "距离(m)", 310, 50, 55);
+            txtDistance = Put(this, new TextBox(), "1", 370, 46, 50);
+            Put(this, new Label(), "发射天线", 435, 50, 60);
+            cmbAntenna = Put(this, new ComboBox { DropDownStyle = ComboBoxStyle.DropDownList }, null, 500, 46, 50);
+            Put(this, new Label(), "RSSI天线", 565, 50, 65);
+            cmbRssiAntenna = Put(this, new ComboBox { DropDownStyle = ComboBoxStyle.DropDownList }, null, 635, 46, 50);
+            btnTag = Put(this, new Button(), "标签性能测试", 10, 80, 110);
             btnTag.Click += btnTag_Click;
-            btnAnt = Put(new Button(), "天线性能测试", 130, 80, 110);
+            btnAnt = Put(this, new Button(), "天线性能测试", 130, 80, 110);
             btnAnt.Click += btnAnt_Click;
-            btnRssi = Put(new Button(), "RSSI性能测试", 250, 80, 110);
+            btnRssi = Put(this, new Button(), "RSSI性能测试", 250, 80, 110);
             btnRssi.Click += btnRssi_Click;
-            btnStop = Put(new Button(), "停止", 370, 80, 80);
+            btnStop = Put(this, new Button(), "停止", 370, 80, 80);
             btnStop.Click += btnStop_Click;
-            progressBar = Put(new ProgressBar(), null, 460, 82, 430);
-            resultGrid = Put(new DataGridView { AllowUserToAddRows = false, ReadOnly = true, RowHeadersVisible = false, Height = 380 }, null, 10, 115, 880);
+            progressBar = Put(this, new ProgressBar(), null, 460, 82, 430);
+            resultGrid = Put(this, new DataGridView { AllowUserToAddRows = false, ReadOnly = true, RowHeadersVisible = false, Height = 380 }, null, 10, 115, 880);
             resultGrid.Columns.Add("Frequency", "频率(MHz)");
             resultGrid.Columns.Add("TagPerformancePointMinPower", "标签灵敏度");
             resultGrid.Columns.Add("TagPerformancePointRSSI", "标签RSSI");
@@ -59,21 +59,9 @@ namespace DrataVel.Reader.Demo.Frms
             resultGrid.Columns.Add("AntPerformanceSuffPoint", "反射功率");
             resultGrid.Columns.Add("AntPerformanceStandingWare", "功率差");
             resultGrid.Columns.Add("RssiPerformancePoint", "RSSI检测");
-            logList = Put(new ListBox { Height = 130 }, null, 10, 500, 880);
+            logList = Put(this, new ListBox { Height = 130 }, null, 10, 500, 880);
             this.FormClosed += FrmPerformance_FormClosed;
             this.ResumeLayout(false);
-        }
-
-        private T Put<T>(T control, string text, int x, int y, int width) where T : Control
-        {
-            if (text != null)
-            {
-                control.Text = text;
-            }
-            control.Location = new Point(x, y);
-            control.Width = width;
-            Controls.Add(control);
-            return control;
         }
     }
 }

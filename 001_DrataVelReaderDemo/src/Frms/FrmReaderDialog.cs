@@ -73,7 +73,7 @@ namespace DrataVel.Reader.Demo.Frms
         /// <summary>
         /// Filter on the given area from the given bit; null when there is nothing to match.
         /// </summary>
-        protected static ParamEpcFilter Filter(byte area, ushort bitStart, string hex)
+        internal static ParamEpcFilter Filter(byte area, ushort bitStart, string hex)
         {
             if (string.IsNullOrEmpty(hex))
             {

@@ -60,11 +60,7 @@ namespace DrataVel.Reader.Demo.Frms
             this.antenna = antenna;
             this.epc = epc;
             txtEpc.Text = row == null ? "" : Convert.ToString(row.Cells[GlobalParam.PC].Value);
-            if (txtEpc.Text.Length > 0)
-            {
-                filter = new ParamEpcFilter { Area = 1, BitStart = 32, HexData = txtEpc.Text, BData = Util.ConvertHexStringToByteArray(txtEpc.Text) };
-                filter.BitLength = (byte)(filter.BData.Length * 8);
-            }
+            filter = FrmReaderDialog.Filter(1, 32, txtEpc.Text);
             DyH0HZcVjk = new MsgBaseInventoryGJb { AntennaEnable = antenna };
             jmI02Nh5at.OnEncapedTagEpcLog += OnEpcLog;
             jmI02Nh5at.OnEncapedTagGJbLog += OnGJbLog;

@@ -22,8 +22,8 @@ namespace DrataVel.Reader.Demo.Frms
             this.Name = "FrmPerformanceGJbRw";
             this.StartPosition = FormStartPosition.CenterParent;
             Controls.Add(new Label { Text = "标签EPC", Location = new Point(12, 15), Width = 60 });
-            txtEpc = Add(this, new TextBox { ReadOnly = true }, null, 75, 12, 400);
-            TabControl tabs = Add(this, new TabControl { Height = 510 }, null, 10, 42, 760);
+            txtEpc = Put(this, new TextBox { ReadOnly = true }, null, 75, 12, 400);
+            TabControl tabs = Put(this, new TabControl { Height = 510 }, null, 10, 42, 760);
             TabPage inv = new TabPage("盘存测试"), rw = new TabPage("读写测试"), to = new TabPage("超时测试");
             tabs.TabPages.AddRange(new[] { inv, rw, to });
 
@@ -32,22 +32,22 @@ namespace DrataVel.Reader.Demo.Frms
             txtInvIdle = Box(inv, "空闲间隔(ms)", "0", 370, 10);
             txtInvTarget = Box(inv, "目标标签数", "0", 10, 40);
             txtInvPause = Box(inv, "轮间隔(ms)", "100", 190, 40);
-            of5WfId4nY = Add(inv, new CheckBoxX(), "统计达标轮数", 10, 70, 120);
-            P55r2Z3lCu = Add(inv, new CheckBoxX(), "记录漏读标签", 140, 70, 120);
-            chkInvTags = Add(inv, new CheckBoxX(), "显示每轮标签", 270, 70, 120);
+            of5WfId4nY = Put(inv, new CheckBoxX(), "统计达标轮数", 10, 70, 120);
+            P55r2Z3lCu = Put(inv, new CheckBoxX(), "记录漏读标签", 140, 70, 120);
+            chkInvTags = Put(inv, new CheckBoxX(), "显示每轮标签", 270, 70, 120);
             btnInvStart = Buttons(inv, out lblInvState, out txtInvLog);
             btnInvStart.Click += btnInvStart_Click;
 
             txtRwCount = Box(rw, "次数", "100", 10, 10);
             rw.Controls.Add(new Label { Text = "区域", Location = new Point(190, 13), Width = 85 });
-            s62Wp8WqHg = Add(rw, new ComboBoxEx { DropDownStyle = ComboBoxStyle.DropDownList }, null, 280, 10, 70);
+            s62Wp8WqHg = Put(rw, new ComboBoxEx { DropDownStyle = ComboBoxStyle.DropDownList }, null, 280, 10, 70);
             s62Wp8WqHg.Items.AddRange(new object[] { "EPC区", "用户区" });
             s62Wp8WqHg.SelectedIndex = 0;
             txtRwStart = Box(rw, "起始地址(字)", "0", 370, 10);
             txtRwLen = Box(rw, "长度(字)", "2", 10, 40);
             txtRwRetry = Box(rw, "重试次数", "0", 190, 40);
-            c4aWiFsi7q = Add(rw, new CheckBoxX { Checked = true }, "写", 10, 70, 60);
-            EDxWx7nq4S = Add(rw, new CheckBoxX { Checked = true }, "读", 80, 70, 60);
+            c4aWiFsi7q = Put(rw, new CheckBoxX { Checked = true }, "写", 10, 70, 60);
+            EDxWx7nq4S = Put(rw, new CheckBoxX { Checked = true }, "读", 80, 70, 60);
             btnRwStart = Buttons(rw, out lblRwState, out txtRwLog);
             btnRwStart.Click += btnRwStart_Click;
 
@@ -64,29 +64,17 @@ namespace DrataVel.Reader.Demo.Frms
         private TextBox Box(Control page, string caption, string text, int x, int y)
         {
             page.Controls.Add(new Label { Text = caption, Location = new Point(x, y + 3), Width = 85 });
-            return Add(page, new TextBox(), text, x + 90, y, 70);
+            return Put(page, new TextBox(), text, x + 90, y, 70);
         }
 
         /// <summary>A page's start and stop buttons, state line and log.</summary>
         private Button Buttons(Control page, out Label state, out TextBox log)
         {
-            Button start = Add(page, new Button(), "开始", 10, 100, 80);
-            Add(page, new Button(), "停止", 100, 100, 80).Click += btnStop_Click;
-            state = Add(page, new Label(), "", 190, 105, 550);
-            log = Add(page, new TextBox { Multiline = true, ReadOnly = true, ScrollBars = ScrollBars.Vertical, Height = 340 }, null, 10, 135, 730);
+            Button start = Put(page, new Button(), "开始", 10, 100, 80);
+            Put(page, new Button(), "停止", 100, 100, 80).Click += btnStop_Click;
+            state = Put(page, new Label(), "", 190, 105, 550);
+            log = Put(page, new TextBox { Multiline = true, ReadOnly = true, ScrollBars = ScrollBars.Vertical, Height = 340 }, null, 10, 135, 730);
             return start;
-        }
-
-        private T Add<T>(Control parent, T control, string text, int x, int y, int width) where T : Control
-        {
-            if (text != null)
-            {
-                control.Text = text;
-            }
-            control.Location = new Point(x, y);
-            control.Width = width;
-            parent.Controls.Add(control);
-            return control;
         }
     }
 }
