@@ -25,16 +25,10 @@ namespace DrataVel.Reader.Demo.Tests
         // A connected main window with antennas 1 and 2 on and the given protocol chosen.
         private MainFormV4 Open(string protocol)
         {
-            MainFormV4 form = Ui.NewMain();
-            Ui.Open(form, sim);
+            MainFormV4 form = Ui.Connected(sim);
             Ui.Antenna(form, 2).Checked = true;
-            Protocol(form, protocol);
+            Ui.Protocol(form, protocol);
             return form;
-        }
-
-        private static void Protocol(MainFormV4 form, string name)
-        {
-            Ui.Field<GroupBox>(form, "inventoryModeControl").Controls.OfType<RadioButton>().Single(r => r.Text == name).Checked = true;
         }
 
         private static DataGridView Grid(MainFormV4 form)
@@ -72,7 +66,7 @@ namespace DrataVel.Reader.Demo.Tests
             {
                 foreach (var p in expected)
                 {
-                    Protocol(form, p.Item1);
+                    Ui.Protocol(form, p.Item1);
                     Assert.True(Read(form, p.Item1 == "6B" ? "SendInventoryWithTid" : "SendInventory", p.Item3.Length), p.Item1);
                     Assert.Equal(p.Item3.OrderBy(x => x), Cells(form, p.Item2).OrderBy(x => x));
                     // Per-antenna and total counts, read count and the gauge's tag count.
@@ -94,7 +88,7 @@ namespace DrataVel.Reader.Demo.Tests
                 Assert.True(Read(form, "SendInventoryWithTid", 3));
                 Assert.Equal("E2801170200020A1B2C00001", Grid(form).Rows.Cast<DataGridViewRow>().Single(r => (string)r.Cells["EPC"].Value == Epc1).Cells["TID"].Value);
                 Assert.DoesNotContain("", Cells(form, "TID"));
-                Protocol(form, "GB");
+                Ui.Protocol(form, "GB");
                 Assert.True(Read(form, "SendInventoryWithTid", 1));
                 Assert.Equal(new[] { "C1D2000000000101" }, Cells(form, "TID"));
                 form.CloseConn();
@@ -158,12 +152,12 @@ namespace DrataVel.Reader.Demo.Tests
                 Assert.True(Ui.Tip(form, Ui.Msg(256)));
                 Ui.Open(form, sim);
                 // 6B has no EPC-only read; a timeout that is not a number builds no message.
-                Protocol(form, "6B");
+                Ui.Protocol(form, "6B");
                 Ui.Click(form, "SendInventory");
                 Assert.True(Ui.Tip(form, RCL.Val("id_3263")));
                 Ui.Click(form, "ReadUserdataBank");
                 Assert.True(Ui.Tip(form, RCL.Val("INV_LANG_002")));
-                Protocol(form, "EPC");
+                Ui.Protocol(form, "EPC");
                 Ui.ClearTips(form);
                 Ui.Check(form, "gbCycleInventory", true);
                 Ui.Text(form, "numericTextBox", "5s");
@@ -185,7 +179,7 @@ namespace DrataVel.Reader.Demo.Tests
                 }
                 Assert.Contains("E2801170200020A1B2C00001", Cells(form, "TID"));
 
-                Protocol(form, "6B");
+                Ui.Protocol(form, "6B");
                 Ui.Click(form, "ResetInventoryData");
                 using (Ui.OnModal<Frm6bCustomRead>(f => { Ui.Index(f, "cmbArea", 1); Ui.Click(f, "btnConfirm_Click"); }))
                 {
@@ -197,7 +191,7 @@ namespace DrataVel.Reader.Demo.Tests
 
                 foreach (string p in new[] { "GB", "GJB" })
                 {
-                    Protocol(form, p);
+                    Ui.Protocol(form, p);
                     Ui.Click(form, "ResetInventoryData");
                     using (Ui.OnModal<Form>(f => { Ui.Check(f, "chkReadTid", true); Ui.Click(f, "btnConfirm_Click"); },
                         f => f is FrmGbCustomRead || f is FrmGJbCustomRead))
@@ -207,7 +201,7 @@ namespace DrataVel.Reader.Demo.Tests
                     Assert.DoesNotContain("", Cells(form, "TID"));
                 }
 
-                Protocol(form, "TL");
+                Ui.Protocol(form, "TL");
                 Ui.Click(form, "ResetInventoryData");
                 using (Ui.OnModal<FrmTlCustomRead>(f => { Ui.Field<RadioButton>(f, "radioButton2").Checked = true; Ui.Click(f, "btnRead_Click"); }))
                 {

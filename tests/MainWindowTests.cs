@@ -1,7 +1,6 @@
 using System;
 using System.Linq;
 using System.Windows.Forms;
-using DevComponents.DotNetBar.Controls;
 using DrataVel.Reader.Demo.Config;
 using DrataVel.Reader.Demo.Frms;
 using Xunit;
@@ -64,20 +63,17 @@ namespace DrataVel.Reader.Demo.Tests
                 string[] names = { "EPC", "6B", "GB", "GJB", "TL", "6D" };
                 for (int i = 5; i >= 0; i--)
                 {
-                    protocols.Controls.OfType<RadioButton>().Single(r => r.Text == names[i]).Checked = true;
+                    Ui.Protocol(form, names[i]);
                     Assert.Equal(i.ToString(), protocols.Tag);
                 }
                 GroupBox modes = Ui.Field<GroupBox>(form, "inventoryModeHolder");
                 modes.Controls.OfType<RadioButton>().Single(r => (string)r.Tag == "0").Checked = true;
                 Assert.Equal("0", modes.Tag);
 
-                GroupBox antennas = Ui.Field<GroupBox>(form, "antennaControl");
-                CheckBoxX[] boxes = antennas.Controls.OfType<Control>().SelectMany(p => p.Controls.OfType<Control>())
-                    .SelectMany(p => p.Controls.OfType<CheckBoxX>()).ToArray();
-                Assert.Equal(32, boxes.Length);
-                boxes.Single(b => b.Text == "天线3").Checked = true;
-                boxes.Single(b => b.Text == "天线32").Checked = true;
-                Assert.Equal((1u | 4u | 0x80000000u).ToString(), antennas.Tag);
+                Assert.Equal(32, Ui.Antennas(form).Count());
+                Ui.Antenna(form, 3).Checked = true;
+                Ui.Antenna(form, 32).Checked = true;
+                Assert.Equal((1u | 4u | 0x80000000u).ToString(), Ui.Field<GroupBox>(form, "antennaControl").Tag);
             }
         }
     }

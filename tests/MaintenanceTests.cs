@@ -27,13 +27,6 @@ namespace DrataVel.Reader.Demo.Tests
             this.sim = sim;
         }
 
-        private MainFormV4 Connected()
-        {
-            MainFormV4 main = Ui.NewMain();
-            Ui.Open(main, sim);
-            return main;
-        }
-
         private static byte Power(GClient client)
         {
             MsgBaseGetPower get = new MsgBaseGetPower();
@@ -44,7 +37,7 @@ namespace DrataVel.Reader.Demo.Tests
         [Fact]
         public void ResetStopsTheReaderAndConfirmedRestoreBringsBackItsSettingsFile()
         {
-            using (MainFormV4 main = Connected())
+            using (MainFormV4 main = Ui.Connected(sim))
             {
                 GClient client = main.clientConn;
                 ManualResetEventSlim over = new ManualResetEventSlim();
@@ -69,7 +62,7 @@ namespace DrataVel.Reader.Demo.Tests
         [Fact]
         public void GetCacheReplaysTheReadersCachedTagsUntilTheCacheIsCleared()
         {
-            using (MainFormV4 main = Connected())
+            using (MainFormV4 main = Ui.Connected(sim))
             {
                 Queue<string> log = Ui.Field<Queue<string>>(main, "pendingMessages");
                 Func<bool> cacheOver = () => { lock (log) { return log.Any(l => l.Contains("Cache Tag over")); } };
@@ -95,7 +88,7 @@ namespace DrataVel.Reader.Demo.Tests
         [Fact]
         public void CustomCommandShowsTheAnswerAndPassThroughListsTheEchoedData()
         {
-            using (MainFormV4 main = Connected())
+            using (MainFormV4 main = Ui.Connected(sim))
             {
                 Ui.Dialog<FrmCustomCommand>(main, "CustomCommandClick", f =>
                 {
@@ -127,7 +120,7 @@ namespace DrataVel.Reader.Demo.Tests
             AppConfigControl.Instance.UpBuffSize = "100";
             try
             {
-                using (MainFormV4 main = Connected())
+                using (MainFormV4 main = Ui.Connected(sim))
                 {
                     Ui.Click(main, "UpgradeWindowClick");
                     FrmUpgrade upgrade = Application.OpenForms.OfType<FrmUpgrade>().Single();
@@ -154,7 +147,7 @@ namespace DrataVel.Reader.Demo.Tests
         [Fact]
         public void InfoShowsTheReadersCapabilities()
         {
-            using (MainFormV4 main = Connected())
+            using (MainFormV4 main = Ui.Connected(sim))
             {
                 Ui.Dialog<FrmInfo>(main, "InfoClick", f =>
                 {
@@ -168,7 +161,7 @@ namespace DrataVel.Reader.Demo.Tests
         [Fact]
         public void TypicalAppPresetIsTheBasebandReadBackAndWaitsForTheReadToStop()
         {
-            using (MainFormV4 main = Connected())
+            using (MainFormV4 main = Ui.Connected(sim))
             {
                 Ui.Click(main, "SendInventory");
                 Assert.Equal(RCL.Val("读取中，请先停止"), Ui.Act(main, "OpenTypicalApp"));

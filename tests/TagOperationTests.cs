@@ -80,13 +80,6 @@ namespace DrataVel.Reader.Demo.Tests
             return tags;
         }
 
-        private MainFormV4 Connected()
-        {
-            MainFormV4 main = Ui.NewMain();
-            Ui.Open(main, sim);
-            return main;
-        }
-
         private static void Select(MainFormV4 main, string epc)
         {
             DataGridViewRow row = GridRow(main, epc, "", "");
@@ -96,7 +89,7 @@ namespace DrataVel.Reader.Demo.Tests
         [Fact]
         public void WritesKillAndLockOnSelectedTagsShowInTheNextInventory()
         {
-            using (MainFormV4 main = Connected())
+            using (MainFormV4 main = Ui.Connected(sim))
             {
                 Select(main, "E28011700000020A1B2C0001");
                 GClient client = main.clientConn;
@@ -151,7 +144,7 @@ namespace DrataVel.Reader.Demo.Tests
         [Fact]
         public void OptionDialogErasesSetsMonzaQtAndChangesNxpEas()
         {
-            using (MainFormV4 main = Connected())
+            using (MainFormV4 main = Ui.Connected(sim))
             {
                 Select(main, "E20000172211014418900004");
                 Ui.Antenna(main, 3).Checked = true;
@@ -183,7 +176,7 @@ namespace DrataVel.Reader.Demo.Tests
         [Fact]
         public void SuperRwWritesAWordThatReadsBackAndEmptyFieldsShowTheTip()
         {
-            using (MainFormV4 main = Connected())
+            using (MainFormV4 main = Ui.Connected(sim))
             {
                 Ui.Dialog<FrmSuperRw>(main, "OnSuperRwClick", rw =>
                 {
@@ -200,20 +193,15 @@ namespace DrataVel.Reader.Demo.Tests
             }
         }
 
-        private static void Protocol(MainFormV4 main, string protocol)
-        {
-            Ui.Field<GroupBox>(main, "inventoryModeControl").Controls.OfType<RadioButton>().Single(r => r.Text == protocol).Checked = true;
-        }
-
         [Theory]
         [InlineData("GB", "6A0000000000000000000101", typeof(FrmGbWriteEpc), typeof(FrmGbWriteUserdata), typeof(FrmGbOpion))]
         [InlineData("GJB", "7B0000000000000000000201", typeof(FrmGJbWriteEpc), typeof(FrmGJbWriteUserdata), typeof(FrmGJbOpion))]
         public void GbAndGjbDialogsWriteTheCodeShownByTheNextInventoryAndAPermanentLockRefusesAWrite(string protocol, string epc, Type writeEpc, Type writeUser, Type option)
         {
             string newEpc = epc.Substring(0, 20) + "ABCD";
-            using (MainFormV4 main = Connected())
+            using (MainFormV4 main = Ui.Connected(sim))
             {
-                Protocol(main, protocol);
+                Ui.Protocol(main, protocol);
                 Select(main, epc);
                 Ui.Dialog<FrmEpcWriteEpc>(main, "OnWriteEpcClick", f =>
                 {
@@ -252,9 +240,9 @@ namespace DrataVel.Reader.Demo.Tests
         [Fact]
         public void SixBOptionWritesUserBytesAndALockedByteRefusesTheNextWrite()
         {
-            using (MainFormV4 main = Connected())
+            using (MainFormV4 main = Ui.Connected(sim))
             {
-                Protocol(main, "6B");
+                Ui.Protocol(main, "6B");
                 DataGridViewRow row = GridRow(main, "", "E00401000000A001", "");
                 row.DataGridView.CurrentCell = row.Cells["TID"];
                 Ui.Dialog<Frm6bOption>(main, "OnOptionClick", f =>
@@ -281,13 +269,13 @@ namespace DrataVel.Reader.Demo.Tests
         [Fact]
         public void WritesNeedASelectedRowAnd6bHasNoWriteDialogs()
         {
-            using (MainFormV4 main = Connected())
+            using (MainFormV4 main = Ui.Connected(sim))
             {
                 string none = RCL.Val("请先选择需要操作的标签！");
                 Assert.Equal(none, Ui.Act(main, "OnWriteEpcClick"));
                 Assert.Equal(none, Ui.Act(main, "btnWriteUserdata_Click"));
                 Select(main, "E2001111");
-                Ui.Field<GroupBox>(main, "inventoryModeControl").Controls.OfType<RadioButton>().Single(r => r.Text == "6B").Checked = true;
+                Ui.Protocol(main, "6B");
                 Assert.Equal(MainFormV4.NO_SUPPORT, Ui.Act(main, "OnWriteEpcClick"));
                 Assert.Equal(MainFormV4.NO_SUPPORT, Ui.Act(main, "btnWriteUserdata_Click"));
                 main.CloseConn();

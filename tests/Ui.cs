@@ -200,6 +200,14 @@ namespace DrataVel.Reader.Demo.Tests
             }, 500);
         }
 
+        /// <summary>A new main window on a link to the reader stand-in.</summary>
+        public static MainFormV4 Connected(ReaderSimFixture sim)
+        {
+            MainFormV4 form = NewMain();
+            Open(form, sim);
+            return form;
+        }
+
         public static void Open(MainFormV4 form, ReaderSimFixture sim)
         {
             form.clientConn = sim.Open();
@@ -256,10 +264,22 @@ namespace DrataVel.Reader.Demo.Tests
             ((Button)dialog.AcceptButton).PerformClick();
         }
 
-        public static DevComponents.DotNetBar.Controls.CheckBoxX Antenna(MainFormV4 form, int n)
+        /// <summary>The antenna boxes of the window's antenna pages.</summary>
+        public static System.Collections.Generic.IEnumerable<DevComponents.DotNetBar.Controls.CheckBoxX> Antennas(MainFormV4 form)
         {
             return Field<GroupBox>(form, "antennaControl").Controls.OfType<Control>().SelectMany(p => p.Controls.OfType<Control>())
-                .SelectMany(p => p.Controls.OfType<DevComponents.DotNetBar.Controls.CheckBoxX>()).Single(b => b.Text == "天线" + n);
+                .SelectMany(p => p.Controls.OfType<DevComponents.DotNetBar.Controls.CheckBoxX>());
+        }
+
+        public static DevComponents.DotNetBar.Controls.CheckBoxX Antenna(MainFormV4 form, int n)
+        {
+            return Antennas(form).Single(b => b.Text == "天线" + n);
+        }
+
+        /// <summary>Chooses the protocol by the text of its button.</summary>
+        public static void Protocol(MainFormV4 form, string name)
+        {
+            Field<GroupBox>(form, "inventoryModeControl").Controls.OfType<RadioButton>().Single(r => r.Text == name).Checked = true;
         }
 
         public static int FreePort()
