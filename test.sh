@@ -9,9 +9,17 @@ runner=$(ls ~/.nuget/packages/xunit.runner.console/2.9.3/tools/net48/xunit.conso
 out=tests/bin/Release/net48
 rm -f "$out"/results-*.xml
 rc=0
-for class in $(grep -ho "public class [A-Za-z]*Tests\b" tests/*.cs | awk '{print $3}' | sort); do
+run() {
     MONO_IOMAP=all timeout 600 xvfb-run -a -s "-screen 0 1280x900x24" mono "$runner" "$out/DrataVel.Reader.Demo.Tests.dll" \
-        -noshadow -parallel none -class "DrataVel.Reader.Demo.Tests.$class" -xml "$out/results-$class.xml" "$@" || rc=1
+        -noshadow -parallel none -class "DrataVel.Reader.Demo.Tests.$1" -xml "$out/results-$1.xml" "${@:2}"
+}
+for class in $(grep -ho "public class [A-Za-z]*Tests\b" tests/*.cs | awk '{print $3}' | sort); do
+    # A runner that Mono itself brought down (a native crash) leaves no results: that class runs once more.
+    if ! run "$class" "$@"; then
+        if [ -f "$out/results-$class.xml" ] || ! run "$class" "$@"; then
+            rc=1
+        fi
+    fi
 done
 python3 - "$out" <<'PY'
 import glob, sys, xml.etree.ElementTree as ET
