@@ -266,6 +266,14 @@ namespace DrataVel.Reader.Demo.Tests
         }
 
         [Fact]
+        public void InternetPriorityChosenGoesOutWithTheSet()
+        {
+            Ui.Index(f, "internetTopCombo", 2);
+            string sent = Ui.Sent(() => Assert.Equal(SET, Ui.Act(f, "SetInternetTop")));
+            Assert.Contains("\"type\":\"MsgAppInternetTop\",\"body\":{\"Priority\":2", sent);
+        }
+
+        [Fact]
         public void MiddlewareAndGroupReportAreReadBackAndUpgradeUrlIsSent()
         {
             Ui.Index(f, "middlewareOnOffCombo", 1);
@@ -402,14 +410,16 @@ namespace DrataVel.Reader.Demo.Tests
         }
 
         [Fact]
-        public void LockIsOpenedAndLockStatesShown()
+        public void LockOpenedReadsBackOpenAndTheOthersClosed()
         {
-            Ui.Index(f, "lockCabinetCombo", 0);
-            Ui.Index(f, "lockNoCombo", 1);
+            Ui.Index(f, "lockCabinetCombo", 1);
+            Ui.Index(f, "lockNoCombo", 2);
             Ui.Text(f, "lockDelayBox", "3");
             Assert.Equal(SET, Ui.Act(f, "SaveReadiotLock"));
             Ui.Act(f, "LoadReadiotLock");
-            Assert.True(Ui.Field<GroupBox>(f, "lockCheckGroup").Controls.OfType<CheckBoxX>().All(c => c.Checked));
+            // A ticked box is a closed lock.
+            Assert.Equal(new[] { true, true, false, true, true, true, true, true },
+                Ui.Field<GroupBox>(f, "lockCheckGroup").Controls.OfType<CheckBoxX>().Select(c => c.Checked));
         }
     }
 }

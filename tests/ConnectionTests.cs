@@ -99,6 +99,51 @@ namespace DrataVel.Reader.Demo.Tests
         }
 
         [Fact]
+        public void PortSearchFindsTheBridgeAgainAfterItsLinkIsClosed()
+        {
+            using (MainFormV4 form = Ui.NewMain())
+            {
+                File.Delete("/dev/ttyS8");
+                Process socat = Process.Start(new ProcessStartInfo("socat", "pty,raw,echo=0,link=/dev/ttyS8 tcp:127.0.0.1:" + sim.Port) { UseShellExecute = false });
+                try
+                {
+                    Assert.True(Ui.Pump(() => File.Exists("/dev/ttyS8"), 5000));
+                    // Connect, 断开, then search twice: a closed link reads nothing more, so the next link gets the reader's answer.
+                    foreach (string way in new[] { "ok", "two", "two" })
+                    {
+                        using (Ui.OnModal<FrmCreateClient>(d =>
+                        {
+                            Ui.Field<ComboBox>(d, "cbbCOMPORT").SelectedItem = "/dev/ttyS8";
+                            if (way == "ok")
+                            {
+                                Ui.Click(d, "btnOk_Click");
+                            }
+                            else
+                            {
+                                Ui.Call(d, "tooltipSend1_MarkupLinkClick", null, new DevComponents.DotNetBar.MarkupLinkClickEventArgs(way));
+                            }
+                            if (d.DialogResult != DialogResult.OK)
+                            {
+                                d.DialogResult = DialogResult.Cancel;
+                            }
+                        }))
+                        {
+                            form.GetClient(eConnectType.Serial);
+                        }
+                        Assert.Equal("/dev/ttyS8", form.clientConn?.Name);
+                        Ui.Click(form, "OnFormClosed");
+                    }
+                }
+                finally
+                {
+                    socat.Kill();
+                    socat.WaitForExit();
+                    File.Delete("/dev/ttyS8");
+                }
+            }
+        }
+
+        [Fact]
         public void SerialPortListAutomaticBaudAndPortSearchAndTheSavedPortReachTheBridgedReader()
         {
             string saved = AppConfigControl.Instance.Rs232Param;

@@ -263,11 +263,13 @@ namespace DrataVel.Reader.Demo.Tests
         [Fact]
         public void SensorReadsRunUntilStoppedAndShowTheirColumn()
         {
+            // The sensor tag (tags.txt: 25.34 °C) fills the column; LTU27 shows the raw word, Quanray the user word.
             var reads = new[]
             {
-                Tuple.Create("ReadReservedBank", "Humidity"), Tuple.Create("ReadCtesiusMode1", "CtesiusLTU27"), Tuple.Create("ReadCtesiusMode2", "CtesiusLTU31"),
-                Tuple.Create("ReadMagnusS3", "CtesiusLTU31"), Tuple.Create("ReadUserAndReservedBanks", "Nvm2d"), Tuple.Create("ReadUserdataBank", "Nvm2d"),
-                Tuple.Create("ReadQuanrayMode", "EPC")
+                Tuple.Create("ReadReservedBank", "Humidity", (string)null), Tuple.Create("ReadCtesiusMode1", "CtesiusLTU27", "09E6"),
+                Tuple.Create("ReadCtesiusMode2", "CtesiusLTU31", "25.34"), Tuple.Create("ReadMagnusS3", "CtesiusLTU31", "25.34"),
+                Tuple.Create("ReadUserAndReservedBanks", "Nvm2d", (string)null), Tuple.Create("ReadUserdataBank", "Nvm2d", (string)null),
+                Tuple.Create("ReadQuanrayMode", "Userdata", "09E6")
             };
             using (MainFormV4 form = Open("EPC"))
             {
@@ -277,9 +279,36 @@ namespace DrataVel.Reader.Demo.Tests
                     Assert.Equal(eReaderState.Read, Ui.Field<eReaderState>(form, "readerState"));
                     Assert.True(Grid(form).Columns[r.Item2].Visible, r.Item1);
                     Assert.True(Ui.Pump(() => Grid(form).Rows.Count == 3, 5000), r.Item1);
+                    if (r.Item3 != null)
+                    {
+                        Assert.Equal(new[] { "", "", r.Item3 }, Cells(form, r.Item2).OrderBy(c => c));
+                    }
                     Ui.Click(form, "StopInventory");
                 }
                 form.CloseConn();
+            }
+        }
+
+        [Fact]
+        public void NxpEasAlarmAndJdChannelReportsAreLogged()
+        {
+            MainFormV4 form = Open("EPC");
+            try
+            {
+                Ui.Call(form, "Init");
+                TextBox log = Ui.Field<TextBox>(form, "logControl");
+                form.clientConn.SendSynMsg(new Api.Protocol.Gx.MsgBaseNXPChangeEAS { AntennaEnable = 2, ChangeEas = 1 });
+                form.clientConn.SendSynMsg(new Api.Protocol.Gx.MsgAppJDSorter { RwType = 1, OnOff = 1, GkNo = 5 });
+                form.clientConn.SendSynMsg(new Api.Protocol.Gx.MsgBaseInventoryEpc { AntennaEnable = 3, NxpEasAlarm = 1 });
+                // The alarm carries the tag's PC and EPC; the channel report is logged as its JSON.
+                Assert.True(Ui.Pump(() => log.Lines.Any(l => l.Contains("3000300833B2DDD9014000000003") && !l.Contains("recv:")), 3000));
+                Assert.True(Ui.Pump(() => log.Lines.Contains("{\"GkNo\":5,\"AntId\":1,\"Epc\":\"E28011700000020A1B2C0001\"}"), 3000));
+            }
+            finally
+            {
+                form.clientConn.SendSynMsg(new Api.Protocol.Gx.MsgAppJDSorter { RwType = 1, OnOff = 0 });
+                Ui.Release(form);
+                form.Dispose();
             }
         }
 

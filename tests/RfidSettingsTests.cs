@@ -183,6 +183,30 @@ namespace DrataVel.Reader.Demo.Tests
         }
 
         [Fact]
+        public void AntennaAndPointDwellSetByTheirButtonsReadBack()
+        {
+            using (FrmRfidSettings f = Open())
+            {
+                Ui.Text(f, "rfidTextBoxAntTime", "40");
+                Ui.Text(f, "rfidTextBoxFreqTime", "70");
+                Ui.Call(Button(f, "rfidTextBoxAntTime", "设置"), "OnClick", EventArgs.Empty);
+                Assert.True(Ui.Tip(f, FrmBaseDialog.SET_SUCCESS));
+            }
+            using (FrmRfidSettings f = Open())
+            {
+                Ui.Call(Button(f, "rfidTextBoxAntTime", "读取"), "OnClick", EventArgs.Empty);
+                Assert.Equal("40", Ui.Text(f, "rfidTextBoxAntTime"));
+                Assert.Equal("70", Ui.Text(f, "rfidTextBoxFreqTime"));
+            }
+        }
+
+        /// <summary>The button with the text beside the named control.</summary>
+        private static Button Button(Form f, string control, string text)
+        {
+            return Ui.Field<Control>(f, control).Parent.Controls.OfType<Button>().Single(b => b.Text == text);
+        }
+
+        [Fact]
         public void DwellTimeWithNoAntennaTickedSendsNothingAndTellsFailure()
         {
             using (FrmRfidSettings f = Open())
@@ -225,6 +249,37 @@ namespace DrataVel.Reader.Demo.Tests
                 Assert.Equal("ABCD", m.SMatchData);
                 Assert.Equal(2, Ui.Index(f, "cbCusGpo"));
                 Assert.Equal("250", Ui.Text(f, "tbCusInterTime"));
+            }
+        }
+
+        [Fact]
+        public void EasEditAndRemoveAreOfferedOnARuleOnlyAndRemoveTakesTheRule()
+        {
+            using (FrmRfidSettings f = Open())
+            {
+                f.Show();
+                TreeView tree = Ui.Field<TreeView>(f, "nwRfidSettings");
+                Button edit = Button(f, "nwRfidSettings", "编辑规则"), remove = Button(f, "nwRfidSettings", "删除规则");
+                tree.SelectedNode = tree.Nodes[0];
+                Assert.False(edit.Enabled || remove.Enabled);
+                using (Ui.OnModal<FrmEasCusMatchAdd>(d =>
+                {
+                    Ui.Index(d, "cbArea", 1);
+                    Ui.Text(d, "tbStart", "0");
+                    Ui.Text(d, "tbLen", "8");
+                    Ui.Text(d, "tbData", "30");
+                    Ui.Click(d, "btnOk_Click");
+                }))
+                {
+                    Ui.Call(Button(f, "nwRfidSettings", "添加规则"), "OnClick", EventArgs.Empty);
+                }
+                tree.SelectedNode = tree.Nodes[0].Nodes[0];
+                Assert.True(edit.Enabled && remove.Enabled);
+                using (Ui.OnModal<Form>(d => d.DialogResult = DialogResult.OK, d => d != f))
+                {
+                    Ui.Call(remove, "OnClick", EventArgs.Empty);
+                }
+                Assert.Empty(tree.Nodes[0].Nodes);
             }
         }
 

@@ -1,4 +1,6 @@
 using System;
+using System.Diagnostics;
+using System.IO;
 using System.Linq;
 using System.Reflection;
 using System.Windows.Forms;
@@ -191,6 +193,55 @@ namespace DrataVel.Reader.Demo.Tests
             Assert.True(Ui.Field<bool>(f, "vqwxtEdFIBS"));
             Assert.Contains(GReader.g.CurLangMsg.ChipTestResultSucceeded, Ui.Text(f, "debugTextBox"));
             Assert.True(Ui.Field<Button>(f, "startButton").Enabled);
+        }
+
+        [Fact]
+        public void PowerCalibrationRunsTheCarrierOnTheChildRangesOwnFrequency()
+        {
+            Ui.Field<RadioButton>(f, "frequencyRadio1").Checked = true;
+            Ui.Act(f, "OnFreqRangeLoad");
+            Ui.Index(f, "childRangeCombo", 2);
+            Assert.Equal("922.125(82)", Ui.Text(f, "childRangeCombo"));
+            string sent = Ui.Sent(() => Ui.Act(f, "OnSavePowerClick"));
+            Assert.Equal("922.125", Ui.Text(f, "frequencyCombo"));
+            Assert.Contains("\"FreqCursor\":6", sent);
+        }
+
+        [Fact]
+        public void ChipTestPassesOnTheLinkTheWindowsSerialConnectOpened()
+        {
+            using (MainFormV4 main = Ui.Connected(sim))
+            {
+                File.Delete("/dev/ttyS7");
+                Process socat = Process.Start(new ProcessStartInfo("socat", "pty,raw,echo=0,link=/dev/ttyS7 tcp:127.0.0.1:" + sim.Port) { UseShellExecute = false });
+                FrmTest t = new FrmTest(main, main.clientConn);
+                try
+                {
+                    Assert.True(Ui.Pump(() => File.Exists("/dev/ttyS7"), 5000));
+                    t.Show();
+                    using (Ui.OnModal<FrmCreateClient>(d =>
+                    {
+                        Ui.Field<ComboBox>(d, "cbbCOMPORT").SelectedItem = "/dev/ttyS7";
+                        Ui.Field<ComboBox>(d, "cbbBaudrate").SelectedIndex = 1;
+                        Ui.Click(d, "btnOk_Click");
+                    }))
+                    {
+                        Ui.Click(t, "OnConnectClick");
+                    }
+                    Assert.Equal("/dev/ttyS7", main.clientConn.Name);
+                    Ui.Act(t, "RunChipTest", new object[] { null });
+                    Assert.True(Ui.Field<bool>(t, "vqwxtEdFIBS"));
+                }
+                finally
+                {
+                    t.Close();
+                    t.Dispose();
+                    main.CloseConn();
+                    socat.Kill();
+                    socat.WaitForExit();
+                    File.Delete("/dev/ttyS7");
+                }
+            }
         }
 
         [Fact]

@@ -248,6 +248,29 @@ namespace DrataVel.Reader.Demo.Tests
             return Tips(form, () => Call(form, handler, args.Length > 0 ? args : new object[] { null, EventArgs.Empty }));
         }
 
+        /// <summary>The lines the reader SDK sent while the job ran (the "send:" lines of its API log).</summary>
+        public static string Sent(Action job)
+        {
+            System.Collections.Concurrent.ConcurrentQueue<string> lines = new System.Collections.Concurrent.ConcurrentQueue<string>();
+            DrataVel.Reader.Api.Utils.delegateApiLog log = m =>
+            {
+                if (m.Contains(" send: "))
+                {
+                    lines.Enqueue(m);
+                }
+            };
+            DrataVel.Reader.Api.Utils.Log.OnApiLog += log;
+            try
+            {
+                job();
+            }
+            finally
+            {
+                DrataVel.Reader.Api.Utils.Log.OnApiLog -= log;
+            }
+            return string.Join("\n", lines);
+        }
+
         /// <summary>Answers a save-file dialog: the file name typed and saved, or cancelled when file is null.</summary>
         public static void SaveAs(Form dialog, string file)
         {

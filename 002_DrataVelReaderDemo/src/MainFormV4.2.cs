@@ -181,6 +181,7 @@ namespace DrataVel.Reader.Demo
             clientConn.OnEncapedAntChange += new delegateEncapedAntChange(delegateEncapedAntChange);
             clientConn.OnEncapedAntStatus += new delegateEncapedAntStatus(delegateEncapedAntStatus);
             clientConn.OnEncapedMcuTemperature += new delegateEncapedMcuTemperature(delegateEncapedMcuTemperature);
+            clientConn.OnEncapedNxpEasAlarm += new delegateEncapedNxpEasAlarm(delegateEncapedNxpEasAlarm);
             clientConn.OnEncapedTag6bLog += new delegateEncapedTag6bLog(OnEncapedTag6bLog);
             clientConn.OnEncapedTag6bOver += new delegateEncapedTag6bOver(delegateEncapedTag6bOver);
             clientConn.OnEncapedTagGbLog += new delegateEncapedTagGbLog(OnEncapedTagGbLog);
@@ -202,6 +203,7 @@ namespace DrataVel.Reader.Demo
             clientConn.OnEncapedCacheOver += new delegateEncapedCacheOver(OnEncapedCacheOver);
             clientConn.OnEncapedIoKey += new delegateEncapedIoKey(OnEncapedIoKey);
             clientConn.OnEncapedNTransport += new delegateEncapedNTransport(OnEncapedNTransport);
+            clientConn.OnEncapedJdChannel += new delegateEncapedJdChannel(OnEncapedJdChannel);
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
@@ -213,6 +215,7 @@ namespace DrataVel.Reader.Demo
             clientConn.OnEncapedAntChange -= new delegateEncapedAntChange(delegateEncapedAntChange);
             clientConn.OnEncapedAntStatus -= new delegateEncapedAntStatus(delegateEncapedAntStatus);
             clientConn.OnEncapedMcuTemperature -= new delegateEncapedMcuTemperature(delegateEncapedMcuTemperature);
+            clientConn.OnEncapedNxpEasAlarm -= new delegateEncapedNxpEasAlarm(delegateEncapedNxpEasAlarm);
             clientConn.OnEncapedTag6bLog -= new delegateEncapedTag6bLog(OnEncapedTag6bLog);
             clientConn.OnEncapedTag6bOver -= new delegateEncapedTag6bOver(delegateEncapedTag6bOver);
             clientConn.OnEncapedTagGbLog -= new delegateEncapedTagGbLog(OnEncapedTagGbLog);
@@ -232,6 +235,7 @@ namespace DrataVel.Reader.Demo
             clientConn.OnEncapedCacheOver -= new delegateEncapedCacheOver(OnEncapedCacheOver);
             clientConn.OnEncapedIoKey -= new delegateEncapedIoKey(OnEncapedIoKey);
             clientConn.OnEncapedNTransport -= new delegateEncapedNTransport(OnEncapedNTransport);
+            clientConn.OnEncapedJdChannel -= new delegateEncapedJdChannel(OnEncapedJdChannel);
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]

@@ -624,6 +624,23 @@ tag.TemperatureCelsius,
             }
         }
 
+        public void delegateEncapedNxpEasAlarm(EncapedLogBaseNxpEasAlarm msg)
+        {
+            if (msg != null)
+            {
+                OnApiLogMsg(DateTimeUtils.Now + ResourceStrings.Lookup.B31xGN2Rb4x(1810) + Util.ConvertByteArrayToHexString(msg.logBaseNxpEasAlarm.msgData) + ResourceStrings.Lookup.B31xGN2Rb4x(1816) + msg.logBaseNxpEasAlarm.EasRT + ResourceStrings.Lookup.B31xGN2Rb4x(1860));
+            }
+        }
+
+        public void OnEncapedJdChannel(EncapedLogJdChannel msg)
+        {
+            // The channel report is logged as the JSON Newtonsoft.Json writes of it.
+            if (msg != null)
+            {
+                Echo(new InvokeData(eDisplayType.ApiLog, Newtonsoft.Json.JsonConvert.SerializeObject(msg.logAppJdChannel)));
+            }
+        }
+
         #region 按钮事件
 
         private void OnWriteEpcClick(object sender, EventArgs e)

@@ -325,6 +325,9 @@ namespace ReaderSim
                     // device here is a loopback, which echoes it.
                     after = () => s.Event("OnEncapedNTransport", new JObject { ["logAppNTransport"] = new JObject { ["Index"] = b["Index"], ["TransportData"] = b["TransportData"] } });
                     return new JObject();
+                case "MsgAppSetReadiotLock":
+                    // The lock opened reads back as open (1) in the lock states.
+                    return Store("MsgAppGetReadiotLock", new JObject { ["DicLockState"] = new JObject { [(string)b["LockNo"]] = 1 } });
                 case "MsgTestPowerCalibration":
                     // The value is kept per child range and power for MsgTestPowerCalibrationGet.
                     Store("MsgTestPowerCalibrationGet", b);

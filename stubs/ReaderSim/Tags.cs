@@ -2,6 +2,7 @@
 using System;
 using System.Collections.Generic;
 using System.Diagnostics;
+using System.Globalization;
 using System.IO;
 using System.Linq;
 using System.Text.RegularExpressions;
@@ -23,6 +24,8 @@ namespace ReaderSim
         public int[] Lock = { 0, 0, 0, 3, 0 };
         public ushort Qt;
         public byte Eas;
+        /// <summary>A sensor tag's temperature in hundredths of a degree; null for a tag without a sensor.</summary>
+        public int? Sensor;
 
         public byte[] Epc => Bank[1].Skip(4).ToArray();
 
@@ -60,13 +63,14 @@ namespace ReaderSim
 
         private static byte[] Hex(string s) => string.IsNullOrWhiteSpace(s) || s.Trim() == "-" ? new byte[0] : Util.ConvertHexStringToByteArray(s);
 
-        /// <summary>One tag a line: protocol EPC TID user reserved antenna RSSI [hub port] ("-" for an empty memory).</summary>
+        /// <summary>One tag a line: protocol EPC TID user reserved antenna RSSI [hub port [sensor °C]] ("-" for an empty memory).</summary>
         private void LoadTags(string file)
         {
             foreach (string line in File.ReadAllLines(file).Select(l => l.Trim()).Where(l => l.Length > 0 && !l.StartsWith("#")))
             {
                 string[] f = Regex.Split(line, @"\s+");
                 Tag t = new Tag { Proto = Protocols.First(p => p.Equals(f[0], StringComparison.OrdinalIgnoreCase)), Ant = int.Parse(f[5]), Rssi = int.Parse(f[6]), Port = f.Length > 7 ? int.Parse(f[7]) : 0 };
+                t.Sensor = f.Length > 8 ? (int)Math.Round(100 * double.Parse(f[8], CultureInfo.InvariantCulture)) : (int?)null;
                 t.Bank[0] = Hex(f[4]);
                 Array.Resize(ref t.Bank[0], Math.Max(8, t.Bank[0].Length));
                 t.Bank[1] = new byte[4].Concat(Hex(f[1])).ToArray();
@@ -155,6 +159,7 @@ namespace ReaderSim
                             && Match(t, b["Filter"]) && (!multi || filters.Any(f => Match(t, f)))).Select(t => Report(t, b)).ToList();
                     }
                     reports.ForEach(r => s.Event((string)r["event"], r["body"]));
+                    Notices(s, a, b);
                 }
             }
             while (((int?)b["InventoryMode"] > 0 || timeout > 0) && (timeout == 0 || sw.ElapsedMilliseconds < timeout) && !s.Wait(150));
@@ -181,9 +186,48 @@ namespace ReaderSim
             Part(r, "Reserved", "BRes", t.Bank[0], b["ReadReserved"]);
             Part(r, "EpcBlock", "BEpcBlock", t.Bank[1], b["EpcBlock"]);
             Part(r, "ViewData", null, t.Bank[3], t.Proto == "Tl" ? new JObject() : null);
+            if (t.Sensor is int c)
+            {
+                // The sensor reads: LTU27 gives the raw word, LTU31 and Magnus S3 the value, Quanray the word in the user field.
+                if ((int?)b["CtesiusMode"] == 1)
+                {
+                    r["CtesiusLTU27"] = (ushort)c;
+                }
+                if ((int?)b["CtesiusMode"] == 2 || (int?)b["MagnusS3"] == 1)
+                {
+                    r["CtesiusLTU31"] = c;
+                }
+                if ((int?)b["QuanrayMode"] == 1)
+                {
+                    Part(r, "Userdata", "BUser", new[] { (byte)(c >> 8), (byte)c }, new JObject());
+                }
+            }
             JObject rep = new JObject { ["event"] = "OnEncapedTag" + t.Proto + "Log", ["body"] = new JObject { ["logBase" + t.Proto + "Info"] = r } };
             cache[tags.IndexOf(t)] = rep;
             return rep;
+        }
+
+        /// <summary>The antenna's reports beside its tags: the NXP EAS alarm of each tag whose EAS bit is set, when the
+        /// inventory asks for it, and a JD channel report of each EPC tag while the JD sorter is on.</summary>
+        private void Notices(Session s, int ant, JObject b)
+        {
+            List<JObject> events = new List<JObject>();
+            lock (gate)
+            {
+                bool sorter = Held("MsgAppJDSorter", "OnOff", 0) == 1;
+                foreach (Tag t in tags.Where(t => t.Ant == ant && !t.Dead && t.Proto == "Epc" && Connected(ant) && Match(t, b["Filter"])))
+                {
+                    if ((int?)b["NxpEasAlarm"] == 1 && t.Eas == 1)
+                    {
+                        events.Add(new JObject { ["event"] = "OnEncapedNxpEasAlarm", ["body"] = new JObject { ["logBaseNxpEasAlarm"] = new JObject { ["msgData"] = t.Bank[1].Skip(2).ToArray(), ["EasRT"] = 0 } } });
+                    }
+                    if (sorter)
+                    {
+                        events.Add(new JObject { ["event"] = "OnEncapedJdChannel", ["body"] = new JObject { ["logAppJdChannel"] = new JObject { ["GkNo"] = Held("MsgAppJDSorter", "GkNo", 0), ["AntId"] = ant, ["Epc"] = Util.BytesToHexString(t.Epc) } } });
+                    }
+                }
+            }
+            events.ForEach(e => s.Event((string)e["event"], e["body"]));
         }
 
         /// <summary>Len words (0 = to the end) from word Start of a bank, as hex text and bytes, when p asks for them.</summary>

@@ -382,8 +382,7 @@ namespace DrataVel.Reader.Demo.Frms
             { }
         }
         /// <summary>
-        /// A selection in internetTopCombo is required, yet its value is never copied into the
-        /// message; only a default MsgAppInternetTop is sent.
+        /// A selection in internetTopCombo is required; its index goes out as the priority.
         /// </summary>
         [MethodImpl(MethodImplOptions.NoInlining)] private void SetInternetTop(object sender, EventArgs e)
         {
@@ -392,6 +391,7 @@ namespace DrataVel.Reader.Demo.Frms
                 if (clientConn != null && internetTopCombo.SelectedIndex >= 0)
                 {
                     MsgAppInternetTop cmd = new MsgAppInternetTop();
+                    cmd.Priority = (byte)internetTopCombo.SelectedIndex;
                     clientConn.SendSynMsg(cmd);
                     if (cmd.RtCode == 0)
                         ShowTip(FrmBaseDialog.SET_SUCCESS, 2000);

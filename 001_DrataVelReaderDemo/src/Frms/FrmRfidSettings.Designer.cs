@@ -133,9 +133,11 @@ namespace DrataVel.Reader.Demo.Frms
             Lbl(g, 10, 56, "RSSI阈值"); this.rfidTextBoxUnit = Txt(g, 120, 54);
             Btn(g, 10, 96, "读取", this.LoadTagLog);
             Btn(g, 110, 96, "设置", this.SaveTagLog);
-            g = Grp(p, 8, 160, 260, 110, "驻留时间");
+            g = Grp(p, 8, 160, 260, 140, "驻留时间");
             Lbl(g, 10, 24, "天线驻留"); this.rfidTextBoxAntTime = Txt(g, 120, 22);
             Lbl(g, 10, 56, "频点驻留"); this.rfidTextBoxFreqTime = Txt(g, 120, 54);
+            Btn(g, 10, 96, "读取", this.LoadResidenceTime);
+            Btn(g, 110, 96, "设置", this.SaveResidenceTime);
             g = Grp(p, 280, 8, 560, 330, "天线驻留时间");
             CheckBoxX[] rc = new CheckBoxX[16];
             TextBoxX[] rt = new TextBoxX[16];
@@ -187,10 +189,17 @@ namespace DrataVel.Reader.Demo.Frms
             this.easMenu = new ContextMenuState();
             this.easMenu.Owner = this;
             this.easMenu.MatchNode = root;
-            this.nwRfidSettings.AfterSelect += (s, e) => this.easMenu.MatchNode = e.Node;
+            this.nwRfidSettings.NodeMouseClick += this.OnNodeMouseClick;
             Btn(p, 700, 10, "添加规则", this.easMenu.OnAddMatchClick);
-            Btn(p, 700, 46, "编辑规则", this.easMenu.OnEditMatchClick);
-            Btn(p, 700, 82, "删除规则", this.easMenu.OnRemoveMatchClick);
+            // Edit and remove work on a rule node only (remove goes through its parent).
+            ButtonX edit = Btn(p, 700, 46, "编辑规则", this.easMenu.OnEditMatchClick);
+            ButtonX remove = Btn(p, 700, 82, "删除规则", this.easMenu.OnRemoveMatchClick);
+            edit.Enabled = remove.Enabled = false;
+            this.nwRfidSettings.AfterSelect += (s, e) =>
+            {
+                this.easMenu.MatchNode = e.Node;
+                edit.Enabled = remove.Enabled = "Match".Equals(e.Node.Tag);
+            };
 
             // 集线器
             p = Page(tabs, "天线集线器");

@@ -934,25 +934,21 @@ namespace DrataVel.Reader.Demo.Frms
         /// 获取对应频道中心点（中心点取频率下标）
         /// </summary>
         /// <param name="index">范围下标</param>
-        /// <param name="strParam">频道末尾与始端</param>
+        /// <param name="strParam">子频段（频率(n)）</param>
         /// <returns></returns>
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         public int GetCenterPoint(int index, string strParam)
         {
             int vIndex = -1;
-            // The child range text is expected to look like "start-end", and both parts must match
-            // entries in the frequency list exactly as text. With fewer than two parts the result
-            // stays -1.
-            string[] strParams = strParam.Split('-');
+            // The child range text looks like "frequency(n)" (dicFrequencyRangeChild); its point is
+            // that frequency, looked up as the frequency list writes it ("903" as "903.000").
+            // Without a frequency the result stays -1.
+            string[] strParams = strParam.Split('(');
+            float frequency;
 
-            if (strParams.Length >= 2)
+            if (strParams.Length >= 2 && float.TryParse(strParams[0], out frequency))
             {
-                int begIndex = SearchIndexForDIC(index, strParams[0]);
-                int endIndex = SearchIndexForDIC(index, strParams[1]);
-
-                // The center is the midpoint of the start and end positions, rounded down by
-                // integer division. Start 4 and end 11 give (11 - 4) / 2 + 4 = 7.
-                vIndex = (endIndex - begIndex) / 2 + begIndex;
+                vIndex = SearchIndexForDIC(index, frequency.ToString("00.000"));
             }
 
             return vIndex;

@@ -408,9 +408,17 @@ namespace DrataVel.Reader.Demo.Frms
         private void OnConnectClick(object sender, EventArgs e)
         {
             // A serial connection is opened on the main form first, and then this dialog picks up
-            // the resulting client.
+            // the resulting client; its tag subscriptions move from the old client to the new one.
+            if (client != null)
+            {
+                CancelSubscribe();
+            }
             mainForm.GetClient(eConnectType.Serial);
             LoadClient();
+            if (client != null)
+            {
+                Subscribe();
+            }
         }
 
         private void OnSetInTypeClick(object sender, EventArgs e)

@@ -34,6 +34,7 @@ namespace DrataVel.Reader.Api.DAL
     public delegate void delegateEncapedAntChange(EncapedLogBaseAntChange msg);
     public delegate void delegateEncapedAntStatus(EncapedLogBaseAntStatus msg);
     public delegate void delegateEncapedMcuTemperature(EncapedLogBaseMcuTemperature msg);
+    public delegate void delegateEncapedNxpEasAlarm(EncapedLogBaseNxpEasAlarm msg);
     public delegate void delegateEncapedGpiStart(EncapedLogBaseGpiStart msg);
     public delegate void delegateEncapedGpiOver(EncapedLogBaseGpiOver msg);
     public delegate void delegateEncapedGpiAll(EncapedLogBaseGpiAll msg);
@@ -64,6 +65,7 @@ namespace DrataVel.Reader.Api.DAL
     public class EncapedLogBaseAntChange { public string reader; public LogBaseAntChange logBaseAntChange; }
     public class EncapedLogBaseAntStatus { public string reader; public LogBaseAntStatus logBaseAntStatus; }
     public class EncapedLogBaseMcuTemperature { public string reader; public LogBaseMcuTemperature logBaseMcuTemperature; }
+    public class EncapedLogBaseNxpEasAlarm { public string reader; public LogBaseNxpEasAlarm logBaseNxpEasAlarm; }
     public class EncapedLogBaseGpiStart { public string reader; public LogBaseGpi logBaseGpiStart; }
     public class EncapedLogBaseGpiOver { public string reader; public LogBaseGpi logBaseGpiOver; }
     public class EncapedLogBaseGpiAll { public string reader; public LogBaseGpiAll logBaseGpiAll; }

@@ -19,6 +19,7 @@ using System.IO.Ports;
 using System.Net.NetworkInformation;
 using System.Net.Sockets;
 using System.Reflection;
+using System.Runtime.InteropServices;
 using System.Text;
 using System.Threading;
 using DrataVel.Reader.Api.Protocol.Gx;
@@ -67,6 +68,7 @@ namespace DrataVel.Reader.Api.DAL
         public event delegateEncapedAntChange OnEncapedAntChange;
         public event delegateEncapedAntStatus OnEncapedAntStatus;
         public event delegateEncapedMcuTemperature OnEncapedMcuTemperature;
+        public event delegateEncapedNxpEasAlarm OnEncapedNxpEasAlarm;
         public event delegateEncapedGpiStart OnEncapedGpiStart;
         public event delegateEncapedGpiOver OnEncapedGpiOver;
         public event delegateEncapedGpiAll OnEncapedGpiAll;
@@ -175,20 +177,19 @@ namespace DrataVel.Reader.Api.DAL
                 string port = p[0].Trim();
                 int baud = int.Parse(p[1]);
                 int addr = rs485 ? int.Parse(p[2]) : -1;
-                SerialPort sp = new SerialPort(port, baud);
+                SerialPort sp = null;
                 Stream s;
-                try
+                if (PtyStream.Is(port))
                 {
+                    // Mono cannot open a pseudo-terminal as a serial port (its DTR/RTS ioctl fails, and
+                    // the failed open leaves the device open); the device file itself carries the bytes.
+                    s = new PtyStream(port);
+                }
+                else
+                {
+                    sp = new SerialPort(port, baud);
                     sp.Open();
                     s = sp.BaseStream;
-                }
-                catch (Exception) when (Path.IsPathRooted(port) && File.Exists(port))
-                {
-                    // Mono cannot open a pseudo-terminal as a serial port (its DTR/RTS ioctl fails);
-                    // the device file itself carries the bytes.
-                    sp.Dispose();
-                    sp = null;
-                    s = new FileStream(port, FileMode.Open, FileAccess.ReadWrite, FileShare.ReadWrite, 1);
                 }
                 Close();
                 serial = sp;
@@ -238,6 +239,61 @@ namespace DrataVel.Reader.Api.DAL
                 {
                     p.Done.Set();
                 }
+            }
+        }
+
+        /// <summary>
+        /// A pseudo-terminal opened as a file. A read waits for bytes in short polls, so a closed link stops
+        /// reading at once and the device's next bytes go to the next link on it.
+        /// </summary>
+        private sealed class PtyStream : FileStream
+        {
+            [StructLayout(LayoutKind.Sequential)]
+            private struct PollFd
+            {
+                public int Fd;
+                public short Events, Revents;
+            }
+
+            [DllImport("libc", SetLastError = true)]
+            private static extern int poll([In, Out] PollFd[] fds, uint count, int timeout);
+
+            [DllImport("libc", SetLastError = true)]
+            private static extern int readlink(string path, byte[] buffer, int size);
+
+            private readonly int fd;
+            private volatile bool disposed;
+
+            public PtyStream(string path) : base(path, FileMode.Open, FileAccess.ReadWrite, FileShare.ReadWrite, 1)
+            {
+                fd = (int)SafeFileHandle.DangerousGetHandle();
+            }
+
+            /// <summary>Whether the path is a pseudo-terminal (/dev/pts/N) or a link to one (socat's link=).</summary>
+            public static bool Is(string path)
+            {
+                if (!path.StartsWith("/dev/"))
+                {
+                    return false;
+                }
+                byte[] b = new byte[256];
+                int n = readlink(path, b, b.Length);
+                return (n > 0 ? Encoding.ASCII.GetString(b, 0, n) : path).StartsWith("/dev/pts/");
+            }
+
+            public override int Read(byte[] buffer, int offset, int count)
+            {
+                PollFd[] p = { new PollFd { Fd = fd, Events = 1 } };
+                while (!disposed && poll(p, 1, 200) <= 0)
+                {
+                }
+                return disposed ? 0 : base.Read(buffer, offset, count);
+            }
+
+            protected override void Dispose(bool disposing)
+            {
+                disposed = true;
+                base.Dispose(disposing);
             }
         }
 

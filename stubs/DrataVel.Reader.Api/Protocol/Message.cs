@@ -116,6 +116,8 @@ namespace DrataVel.Reader.Api.Protocol.Gx
     public class LogBaseAntStatus { public byte AntId { get; set; } public byte AntStatus { get; set; } }
     /// <summary>Temperature in hundredths of a degree.</summary>
     public class LogBaseMcuTemperature { public short Temperature { get; set; } public byte[] msgData { get; set; } }
+    /// <summary>An NXP EAS alarm: the raw report and its result.</summary>
+    public class LogBaseNxpEasAlarm { public byte[] msgData { get; set; } public byte EasRT { get; set; } }
     public class LogBaseGpi { public byte GpiPort { get; set; } public byte Level { get; set; } public DateTime TriggerTime { get; set; } }
     public class LogBaseGpiAll { public uint GpiAllState { get; set; } }
     public class LogAppIoKey { public byte KeyCode { get; set; } public byte KeyValue { get; set; } }

@@ -45,7 +45,7 @@ namespace DrataVel.Reader.Api.Protocol.Gx
     [Serializable] public class MsgAppGroupReportOnOff : Message { public uint CycleTime { get; set; } public byte GroupType { get; set; } public byte OnOff { get; set; } public byte RwType { get; set; } }
     [Serializable] public class MsgAppHeartbeat : Message { }
     [Serializable] public class MsgAppHttpUpgrade : Message { public string AppVersion { get; set; } public string LsUrl { get; set; } }
-    [Serializable] public class MsgAppInternetTop : Message { }
+    [Serializable] public class MsgAppInternetTop : Message { public byte Priority { get; set; } }
     [Serializable] public class MsgAppJDSorter : Message { public ushort FilterCount { get; set; } public ushort GkNo { get; set; } public ushort LineSpeed { get; set; } public byte OnOff { get; set; } public ushort PackageInterval { get; set; } public ushort PackageMinWidth { get; set; } public byte RwType { get; set; } public string ServerIp { get; set; } public ushort ServerPort { get; set; } public ushort TriggerOffset { get; set; } }
     [Serializable] public class MsgAppMiddlewareOnOff : Message { public string CustomId { get; set; } public byte OnOff { get; set; } public string Password { get; set; } public byte RwType { get; set; } public byte Type { get; set; } public string Url { get; set; } public string Username { get; set; } }
     [Serializable] public class MsgAppNet4G : Message { public byte OnOff { get; set; } public byte RwType { get; set; } }
