@@ -14,12 +14,15 @@ run() {
         -noshadow -parallel none -class "DrataVel.Reader.Demo.Tests.$1" -xml "$out/results-$1.xml" "${@:2}"
 }
 for class in $(grep -ho "public class [A-Za-z]*Tests\b" tests/*.cs | awk '{print $3}' | sort); do
-    # A runner that Mono itself brought down (a native crash) leaves no results: that class runs once more.
-    if ! run "$class" "$@"; then
-        if [ -f "$out/results-$class.xml" ] || ! run "$class" "$@"; then
-            rc=1
-        fi
-    fi
+    # A runner that Mono itself brought down (a native crash) leaves no results, whatever its exit
+    # status: that class runs again, three times at most, and fails when none leaves results.
+    for try in 1 2 3; do
+        status=0
+        run "$class" "$@" || status=$?
+        [ -f "$out/results-$class.xml" ] && break
+        status=1
+    done
+    [ "$status" -eq 0 ] || rc=1
 done
 python3 - "$out" <<'PY'
 import glob, sys, xml.etree.ElementTree as ET

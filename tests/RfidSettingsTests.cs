@@ -216,22 +216,28 @@ namespace DrataVel.Reader.Demo.Tests
             }
         }
 
+        /// <summary>Runs the add and answers its dialog with the rule: area 2, from bit 32, 16 bits of ABCD.</summary>
+        private static void AddRule(Action add)
+        {
+            using (Ui.OnModal<FrmEasCusMatchAdd>(d =>
+            {
+                Ui.Index(d, "cbArea", 2);
+                Ui.Text(d, "tbStart", "32");
+                Ui.Text(d, "tbLen", "16");
+                Ui.Text(d, "tbData", "ABCD");
+                Ui.Click(d, "btnOk_Click");
+            }))
+            {
+                add();
+            }
+        }
+
         [Fact]
         public void EasRuleAddedThroughItsDialogAndActionReadBack()
         {
             using (FrmRfidSettings f = Open())
             {
-                using (Ui.OnModal<FrmEasCusMatchAdd>(d =>
-                {
-                    Ui.Index(d, "cbArea", 2);
-                    Ui.Text(d, "tbStart", "32");
-                    Ui.Text(d, "tbLen", "16");
-                    Ui.Text(d, "tbData", "ABCD");
-                    Ui.Click(d, "btnOk_Click");
-                }))
-                {
-                    Ui.Click(Ui.Field<object>(f, "easMenu"), "OnAddMatchClick");
-                }
+                AddRule(() => Ui.Click(Ui.Field<object>(f, "easMenu"), "OnAddMatchClick"));
                 Ui.Index(f, "cbCusSwitch", 1);
                 Ui.Index(f, "cbCusGpo", 2);
                 Ui.Index(f, "cbCusMode", 1);
@@ -262,17 +268,7 @@ namespace DrataVel.Reader.Demo.Tests
                 Button edit = Button(f, "nwRfidSettings", "编辑规则"), remove = Button(f, "nwRfidSettings", "删除规则");
                 tree.SelectedNode = tree.Nodes[0];
                 Assert.False(edit.Enabled || remove.Enabled);
-                using (Ui.OnModal<FrmEasCusMatchAdd>(d =>
-                {
-                    Ui.Index(d, "cbArea", 1);
-                    Ui.Text(d, "tbStart", "0");
-                    Ui.Text(d, "tbLen", "8");
-                    Ui.Text(d, "tbData", "30");
-                    Ui.Click(d, "btnOk_Click");
-                }))
-                {
-                    Ui.Call(Button(f, "nwRfidSettings", "添加规则"), "OnClick", EventArgs.Empty);
-                }
+                AddRule(() => Ui.Call(Button(f, "nwRfidSettings", "添加规则"), "OnClick", EventArgs.Empty));
                 tree.SelectedNode = tree.Nodes[0].Nodes[0];
                 Assert.True(edit.Enabled && remove.Enabled);
                 using (Ui.OnModal<Form>(d => d.DialogResult = DialogResult.OK, d => d != f))
@@ -280,6 +276,7 @@ namespace DrataVel.Reader.Demo.Tests
                     Ui.Call(remove, "OnClick", EventArgs.Empty);
                 }
                 Assert.Empty(tree.Nodes[0].Nodes);
+                Assert.False(edit.Enabled || remove.Enabled);
             }
         }
 

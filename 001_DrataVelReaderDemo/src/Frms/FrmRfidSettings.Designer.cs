@@ -188,18 +188,21 @@ namespace DrataVel.Reader.Demo.Frms
             p.Controls.Add(this.nwRfidSettings);
             this.easMenu = new ContextMenuState();
             this.easMenu.Owner = this;
-            this.easMenu.MatchNode = root;
             this.nwRfidSettings.NodeMouseClick += this.OnNodeMouseClick;
-            Btn(p, 700, 10, "添加规则", this.easMenu.OnAddMatchClick);
-            // Edit and remove work on a rule node only (remove goes through its parent).
-            ButtonX edit = Btn(p, 700, 46, "编辑规则", this.easMenu.OnEditMatchClick);
-            ButtonX remove = Btn(p, 700, 82, "删除规则", this.easMenu.OnRemoveMatchClick);
-            edit.Enabled = remove.Enabled = false;
-            this.nwRfidSettings.AfterSelect += (s, e) =>
+            // Edit and remove work on a rule node only (remove goes through its parent). The
+            // selection is read again at each click: a removed node no longer counts.
+            ButtonX edit = null, remove = null;
+            Func<bool> rule = () =>
             {
-                this.easMenu.MatchNode = e.Node;
-                edit.Enabled = remove.Enabled = "Match".Equals(e.Node.Tag);
+                TreeNode n = this.nwRfidSettings.SelectedNode;
+                this.easMenu.MatchNode = n != null && n.TreeView != null ? n : root;
+                return edit.Enabled = remove.Enabled = "Match".Equals(this.easMenu.MatchNode.Tag);
             };
+            Btn(p, 700, 10, "添加规则", (s, e) => { rule(); this.easMenu.OnAddMatchClick(s, e); });
+            edit = Btn(p, 700, 46, "编辑规则", (s, e) => { if (rule()) this.easMenu.OnEditMatchClick(s, e); });
+            remove = Btn(p, 700, 82, "删除规则", (s, e) => { if (rule()) this.easMenu.OnRemoveMatchClick(s, e); rule(); });
+            rule();
+            this.nwRfidSettings.AfterSelect += (s, e) => rule();
 
             // 集线器
             p = Page(tabs, "天线集线器");
