@@ -5,6 +5,8 @@ set -euo pipefail
 cd "$(dirname "$0")"
 dotnet build tests/DrataVel.Reader.Demo.Tests.csproj -c Release -nologo -v q
 dotnet build stubs/ReaderSim/ReaderSim.csproj -c Release -nologo -v q
+# The build's servers stay behind and load the machine; the runners' Mono crashed more often beside them.
+dotnet build-server shutdown >/dev/null 2>&1 || true
 runner=$(ls ~/.nuget/packages/xunit.runner.console/2.9.3/tools/net48/xunit.console.exe)
 out=tests/bin/Release/net48
 rm -f "$out"/results-*.xml

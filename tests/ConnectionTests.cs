@@ -151,7 +151,7 @@ namespace DrataVel.Reader.Demo.Tests
             {
                 using (MainFormV4 form = Ui.NewMain())
                 {
-                    // A bridge ends when its port is closed, so each way in gets its own.
+                    // Each way in gets a bridge of its own.
                     foreach (string link in new[] { "three", "two", "ok" })
                     {
                         File.Delete("/dev/ttyS8");

@@ -394,7 +394,10 @@ namespace DrataVel.Reader.Demo.Tests
                 Ui.Call(form, "Init");
                 Ui.Field<DevComponents.DotNetBar.CheckBoxItem>(form, "optionCheckItemOne").Checked = true;
                 form.clientConn.SendSynMsg(new Api.Protocol.Gx.MsgBaseLogOnOff { AntStatusOnOff = 1, RwType = 1 });
-                Assert.True(Read(form, "SendInventory", 3));
+                // The session opens once the read has started, so the first reads can come before it.
+                Ui.Click(form, "SendInventory");
+                Assert.True(Ui.Pump(() => Grid(form).Rows.Count == 3 && File.Exists(session) && File.ReadAllLines(session).Length > 3, 5000));
+                Ui.Click(form, "StopInventory");
                 Assert.Equal(System.Drawing.Color.Green, Ui.Field<DevComponents.DotNetBar.Controls.CheckBoxX>(form, "antenna1CheckBox").TextColor);
                 form.clientConn.SendSynMsg(new Api.Protocol.Gx.MsgAppGetCache());
                 form.delegateEncapedMcuTemperature(new Api.DAL.EncapedLogBaseMcuTemperature { logBaseMcuTemperature = new Api.Protocol.Gx.LogBaseMcuTemperature { Temperature = 2534, msgData = new byte[0] } });

@@ -155,11 +155,11 @@ namespace ReaderSim
                     {
                         int rssiTv = Held("MsgBaseGetTagLog", "RssiTV", 0);
                         bool multi = (int?)b["EnableMutiFilter"] > 0 && filters.Count > 0;
-                        reports = tags.Where(t => t.Ant == a && !t.Dead && protos.Contains(t.Proto) && Connected(a) && t.Rssi >= rssiTv && HubPort(t) >= 0
-                            && Match(t, b["Filter"]) && (!multi || filters.Any(f => Match(t, f)))).Select(t => Report(t, b)).ToList();
+                        List<Tag> read = tags.Where(t => t.Ant == a && !t.Dead && protos.Contains(t.Proto) && Connected(a) && t.Rssi >= rssiTv && HubPort(t) >= 0
+                            && Match(t, b["Filter"]) && (!multi || filters.Any(f => Match(t, f)))).ToList();
+                        reports = read.Select(t => Report(t, b)).Concat(Notices(read, a, b)).ToList();
                     }
                     reports.ForEach(r => s.Event((string)r["event"], r["body"]));
-                    Notices(s, a, b);
                 }
             }
             while (((int?)b["InventoryMode"] > 0 || timeout > 0) && (timeout == 0 || sw.ElapsedMilliseconds < timeout) && !s.Wait(150));
@@ -207,27 +207,23 @@ namespace ReaderSim
             return rep;
         }
 
-        /// <summary>The antenna's reports beside its tags: the NXP EAS alarm of each tag whose EAS bit is set, when the
-        /// inventory asks for it, and a JD channel report of each EPC tag while the JD sorter is on.</summary>
-        private void Notices(Session s, int ant, JObject b)
+        /// <summary>The reports beside the EPC tags read on an antenna: the NXP EAS alarm of each tag whose EAS bit is set,
+        /// when the inventory asks for it, and a JD channel report of each tag while the JD sorter is on.</summary>
+        private IEnumerable<JObject> Notices(List<Tag> read, int ant, JObject b)
         {
             List<JObject> events = new List<JObject>();
-            lock (gate)
+            foreach (Tag t in read.Where(t => t.Proto == "Epc"))
             {
-                bool sorter = Held("MsgAppJDSorter", "OnOff", 0) == 1;
-                foreach (Tag t in tags.Where(t => t.Ant == ant && !t.Dead && t.Proto == "Epc" && Connected(ant) && Match(t, b["Filter"])))
+                if ((int?)b["NxpEasAlarm"] == 1 && t.Eas == 1)
                 {
-                    if ((int?)b["NxpEasAlarm"] == 1 && t.Eas == 1)
-                    {
-                        events.Add(new JObject { ["event"] = "OnEncapedNxpEasAlarm", ["body"] = new JObject { ["logBaseNxpEasAlarm"] = new JObject { ["msgData"] = t.Bank[1].Skip(2).ToArray(), ["EasRT"] = 0 } } });
-                    }
-                    if (sorter)
-                    {
-                        events.Add(new JObject { ["event"] = "OnEncapedJdChannel", ["body"] = new JObject { ["logAppJdChannel"] = new JObject { ["GkNo"] = Held("MsgAppJDSorter", "GkNo", 0), ["AntId"] = ant, ["Epc"] = Util.BytesToHexString(t.Epc) } } });
-                    }
+                    events.Add(new JObject { ["event"] = "OnEncapedNxpEasAlarm", ["body"] = new JObject { ["logBaseNxpEasAlarm"] = new JObject { ["msgData"] = t.Bank[1].Skip(2).ToArray(), ["EasRT"] = 0 } } });
+                }
+                if (Held("MsgAppJDSorter", "OnOff", 0) == 1)
+                {
+                    events.Add(new JObject { ["event"] = "OnEncapedJdChannel", ["body"] = new JObject { ["logAppJdChannel"] = new JObject { ["GkNo"] = Held("MsgAppJDSorter", "GkNo", 0), ["AntId"] = ant, ["Epc"] = Util.BytesToHexString(t.Epc) } } });
                 }
             }
-            events.ForEach(e => s.Event((string)e["event"], e["body"]));
+            return events;
         }
 
         /// <summary>Len words (0 = to the end) from word Start of a bank, as hex text and bytes, when p asks for them.</summary>
