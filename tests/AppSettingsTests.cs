@@ -407,6 +407,10 @@ namespace DrataVel.Reader.Demo.Tests
             Ui.Text(f, "filterCountBox", "");
             Ui.Act(f, "LoadGkNo");
             Assert.Equal("9", Ui.Text(f, "filterCountBox"));
+            // The GK number's set leaves the sorter on.
+            Ui.Index(f, "sorterOnOffCombo", 0);
+            Ui.Act(f, "LoadSorterSettings");
+            Assert.Equal(1, Ui.Index(f, "sorterOnOffCombo"));
         }
 
         [Fact]

@@ -295,10 +295,11 @@ namespace DrataVel.Reader.Demo.Tests
             MainFormV4 form = Open("EPC");
             try
             {
-                Ui.Call(form, "Init");
+                Ui.Call(form, "StartMessageWorker");
                 TextBox log = Ui.Field<TextBox>(form, "logControl");
                 form.clientConn.SendSynMsg(new Api.Protocol.Gx.MsgBaseNXPChangeEAS { AntennaEnable = 2, ChangeEas = 1 });
-                form.clientConn.SendSynMsg(new Api.Protocol.Gx.MsgAppJDSorter { RwType = 1, OnOff = 1, GkNo = 5 });
+                form.clientConn.SendSynMsg(new Api.Protocol.Gx.MsgAppJDSorter { RwType = 1, OnOff = 1 });
+                form.clientConn.SendSynMsg(new Api.Protocol.Gx.MsgAppJDSorter { RwType = 1, GkNo = 5 });
                 form.clientConn.SendSynMsg(new Api.Protocol.Gx.MsgBaseInventoryEpc { AntennaEnable = 3, NxpEasAlarm = 1 });
                 // The alarm carries the tag's PC and EPC; the channel report is logged as its JSON.
                 Assert.True(Ui.Pump(() => log.Lines.Any(l => l.Contains("3000300833B2DDD9014000000003") && !l.Contains("recv:")), 3000));

@@ -325,6 +325,10 @@ namespace ReaderSim
                     // device here is a loopback, which echoes it.
                     after = () => s.Event("OnEncapedNTransport", new JObject { ["logAppNTransport"] = new JObject { ["Index"] = b["Index"], ["TransportData"] = b["TransportData"] } });
                     return new JObject();
+                case "MsgAppJDSorter" when (int?)b["RwType"] == 1:
+                    // 设置GK号 sends the GK number alone; the settings' own set carries none and leaves it.
+                    bool gk = (int?)b["GkNo"] > 0;
+                    return Store(type, new JObject(b.Properties().Where(p => p.Name == "GkNo" == gk)));
                 case "MsgAppSetReadiotLock":
                     // The lock opened reads back as open (1) in the lock states.
                     return Store("MsgAppGetReadiotLock", new JObject { ["DicLockState"] = new JObject { [(string)b["LockNo"]] = 1 } });
