@@ -17,8 +17,8 @@ run() {
 }
 for class in $(grep -ho "public class [A-Za-z]*Tests\b" tests/*.cs | awk '{print $3}' | sort); do
     # A runner that Mono itself brought down (a native crash) leaves no results, whatever its exit
-    # status: that class runs again, three times at most, and fails when none leaves results.
-    for try in 1 2 3; do
+    # status: that class runs again, five times at most, and fails when none leaves results.
+    for try in 1 2 3 4 5; do
         status=0
         run "$class" "$@" || status=$?
         [ -f "$out/results-$class.xml" ] && break
