@@ -103,11 +103,8 @@ namespace DrataVel.Reader.Demo.Tests
         {
             using (MainFormV4 form = Ui.NewMain())
             {
-                File.Delete("/dev/ttyS8");
-                Process socat = Process.Start(new ProcessStartInfo("socat", "pty,raw,echo=0,link=/dev/ttyS8 tcp:127.0.0.1:" + sim.Port) { UseShellExecute = false });
-                try
+                using (sim.Bridge("/dev/ttyS8"))
                 {
-                    Assert.True(Ui.Pump(() => File.Exists("/dev/ttyS8"), 5000));
                     // Connect, 断开, then search twice: a closed link reads nothing more, so the next link gets the reader's answer.
                     foreach (string way in new[] { "ok", "two", "two" })
                     {
@@ -134,12 +131,6 @@ namespace DrataVel.Reader.Demo.Tests
                         Ui.Click(form, "OnFormClosed");
                     }
                 }
-                finally
-                {
-                    socat.Kill();
-                    socat.WaitForExit();
-                    File.Delete("/dev/ttyS8");
-                }
             }
         }
 
@@ -154,11 +145,8 @@ namespace DrataVel.Reader.Demo.Tests
                     // Each way in gets a bridge of its own.
                     foreach (string link in new[] { "three", "two", "ok" })
                     {
-                        File.Delete("/dev/ttyS8");
-                        Process socat = Process.Start(new ProcessStartInfo("socat", "pty,raw,echo=0,link=/dev/ttyS8 tcp:127.0.0.1:" + sim.Port) { UseShellExecute = false });
-                        try
+                        using (sim.Bridge("/dev/ttyS8"))
                         {
-                            Assert.True(Ui.Pump(() => File.Exists("/dev/ttyS8"), 5000));
                             Assert.Contains("/dev/ttyS8", FrmCreateClient.GetSerialPortNames());
                             FrmCreateClient dialog = new FrmCreateClient(form, eConnectType.Serial);
                             ComboBox ports = Ui.Field<ComboBox>(dialog, "cbbCOMPORT");
@@ -176,12 +164,6 @@ namespace DrataVel.Reader.Demo.Tests
                             Assert.Equal(DialogResult.OK, dialog.DialogResult);
                             Assert.StartsWith(link == "two" ? "/dev/tty" : "/dev/ttyS8", form.clientConn.Name);
                             form.clientConn.Close();
-                        }
-                        finally
-                        {
-                            socat.Kill();
-                            socat.WaitForExit();
-                            File.Delete("/dev/ttyS8");
                         }
                     }
                     // The port and baud that were opened come back with the next dialog.

@@ -1,5 +1,6 @@
 using System;
 using System.Diagnostics;
+using System.IO;
 using System.Net.Sockets;
 using System.Threading;
 using DrataVel.Reader.Api.DAL;
@@ -48,6 +49,40 @@ namespace DrataVel.Reader.Demo.Tests
                 throw new InvalidOperationException("The reader stand-in does not answer on port " + Port + ": " + status);
             }
             return client;
+        }
+
+        /// <summary>A serial bridge to the stand-in: socat's pseudo-terminal at link (e.g. /dev/ttyS8), until Dispose.</summary>
+        public IDisposable Bridge(string link)
+        {
+            return new SerialBridge(link, Port);
+        }
+
+        private sealed class SerialBridge : IDisposable
+        {
+            private readonly string link;
+            private readonly Process socat;
+
+            public SerialBridge(string link, int port)
+            {
+                this.link = link;
+                File.Delete(link);
+                socat = Process.Start(new ProcessStartInfo("socat", "pty,raw,echo=0,link=" + link + " tcp:127.0.0.1:" + port) { UseShellExecute = false });
+                if (!Ui.Pump(() => File.Exists(link), 5000))
+                {
+                    Dispose();
+                    Xunit.Assert.True(false, "socat made no " + link);
+                }
+            }
+
+            public void Dispose()
+            {
+                if (!socat.HasExited)
+                {
+                    socat.Kill();
+                }
+                socat.WaitForExit();
+                File.Delete(link);
+            }
         }
 
         public void Dispose()

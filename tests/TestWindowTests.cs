@@ -1,6 +1,4 @@
 using System;
-using System.Diagnostics;
-using System.IO;
 using System.Linq;
 using System.Reflection;
 using System.Windows.Forms;
@@ -212,34 +210,32 @@ namespace DrataVel.Reader.Demo.Tests
         {
             using (MainFormV4 main = Ui.Connected(sim))
             {
-                File.Delete("/dev/ttyS7");
-                Process socat = Process.Start(new ProcessStartInfo("socat", "pty,raw,echo=0,link=/dev/ttyS7 tcp:127.0.0.1:" + sim.Port) { UseShellExecute = false });
                 FrmTest t = new FrmTest(main, main.clientConn);
-                try
+                using (sim.Bridge("/dev/ttyS7"))
                 {
-                    Assert.True(Ui.Pump(() => File.Exists("/dev/ttyS7"), 5000));
-                    t.Show();
-                    using (Ui.OnModal<FrmCreateClient>(d =>
+                    try
                     {
-                        Ui.Field<ComboBox>(d, "cbbCOMPORT").SelectedItem = "/dev/ttyS7";
-                        Ui.Field<ComboBox>(d, "cbbBaudrate").SelectedIndex = 1;
-                        Ui.Click(d, "btnOk_Click");
-                    }))
-                    {
-                        Ui.Click(t, "OnConnectClick");
+                        t.Show();
+                        using (Ui.OnModal<FrmCreateClient>(d =>
+                        {
+                            Ui.Field<ComboBox>(d, "cbbCOMPORT").SelectedItem = "/dev/ttyS7";
+                            Ui.Field<ComboBox>(d, "cbbBaudrate").SelectedIndex = 1;
+                            Ui.Click(d, "btnOk_Click");
+                        }))
+                        {
+                            Ui.Click(t, "OnConnectClick");
+                        }
+                        Assert.Equal("/dev/ttyS7", main.clientConn.Name);
+                        Ui.Act(t, "RunChipTest", new object[] { null });
+                        Assert.True(Ui.Field<bool>(t, "vqwxtEdFIBS"));
                     }
-                    Assert.Equal("/dev/ttyS7", main.clientConn.Name);
-                    Ui.Act(t, "RunChipTest", new object[] { null });
-                    Assert.True(Ui.Field<bool>(t, "vqwxtEdFIBS"));
-                }
-                finally
-                {
-                    t.Close();
-                    t.Dispose();
-                    main.CloseConn();
-                    socat.Kill();
-                    socat.WaitForExit();
-                    File.Delete("/dev/ttyS7");
+                    finally
+                    {
+                        // The link ends before its bridge, so no disconnect comes in after the window is gone.
+                        t.Close();
+                        t.Dispose();
+                        main.CloseConn();
+                    }
                 }
             }
         }
