@@ -4,6 +4,9 @@
 # or under xvfb-run when there is none. The stand-in stops when the program ends.
 set -euo pipefail
 cd "$(dirname "$0")"
+# Without a sound card ALSA has no default device and Mono's player spins on each beep (蜂鸣): the
+# beeps go to the sound card stand-in, ALSA's null device.
+[ -e /dev/snd ] || export ALSA_CONFIG_PATH="$PWD/stubs/sound/asound.conf"
 dotnet build DrataVel.Reader.Demo.csproj -c Release -nologo -v q
 app=bin/Release/net48
 pids=()

@@ -314,6 +314,37 @@ namespace DrataVel.Reader.Demo.Tests
         }
 
         [Fact]
+        public void BeepTickedPlaysASoundForTheReads()
+        {
+            // The sound device for this test: ALSA's file plugin over its null device keeps what is played.
+            string dir = Path.Combine(Path.GetTempPath(), "beep-" + Guid.NewGuid().ToString("N")), played = Path.Combine(dir, "played.raw");
+            Directory.CreateDirectory(dir);
+            File.WriteAllText(Path.Combine(dir, "asound.conf"), "pcm.!default { type file slave.pcm { type null } file \"" + played + "\" format raw }\n");
+            Environment.SetEnvironmentVariable("ALSA_CONFIG_PATH", Path.Combine(dir, "asound.conf"));
+            MainFormV4 form = Open("EPC");
+            try
+            {
+                form.RunKeepReadBeep();
+                Ui.Check(form, "soundCheck", true);
+                Assert.True(Read(form, "SendInventory", 3));
+                Assert.True(Ui.Pump(() => File.Exists(played) && new FileInfo(played).Length > 0, 3000));
+            }
+            finally
+            {
+                Ui.SetField(form, "soundLoopRunning", false);
+                object signal = Ui.Field<object>(form, "soundSignal");
+                lock (signal)
+                {
+                    System.Threading.Monitor.PulseAll(signal);
+                }
+                form.CloseConn();
+                form.Dispose();
+                Environment.SetEnvironmentVariable("ALSA_CONFIG_PATH", null);
+                Directory.Delete(dir, true);
+            }
+        }
+
+        [Fact]
         public void IdleTimeStopsTheReadAndTheClearIntervalEmptiesTheGrid()
         {
             using (MainFormV4 form = Open("EPC"))
