@@ -331,12 +331,7 @@ namespace DrataVel.Reader.Demo.Tests
             }
             finally
             {
-                Ui.SetField(form, "soundLoopRunning", false);
-                object signal = Ui.Field<object>(form, "soundSignal");
-                lock (signal)
-                {
-                    System.Threading.Monitor.PulseAll(signal);
-                }
+                Ui.EndLoop(form, "soundLoopRunning", "soundSignal");
                 form.CloseConn();
                 form.Dispose();
                 Environment.SetEnvironmentVariable("ALSA_CONFIG_PATH", null);

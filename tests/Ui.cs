@@ -185,10 +185,17 @@ namespace DrataVel.Reader.Demo.Tests
         /// <summary>Ends the read-stop wait loop a read starts: it waits without limit, and Mono's domain unload hangs on it.</summary>
         private static void EndWaitLoop(MainFormV4 form)
         {
-            SetField(form, "waitLoopRunning", false);
+            EndLoop(form, "waitLoopRunning", "stopSignal", "stopTimeoutSignal");
+        }
+
+        /// <summary>Ends a window's loop that waits on its signals without limit: its flag goes off, and the signals are
+        /// pulsed for a while, since one pulse is lost when the loop is not waiting yet.</summary>
+        public static void EndLoop(object form, string running, params string[] signals)
+        {
+            SetField(form, running, false);
             Pump(() =>
             {
-                foreach (string signal in new[] { "stopSignal", "stopTimeoutSignal" })
+                foreach (string signal in signals)
                 {
                     object o = Field<object>(form, signal);
                     lock (o)
