@@ -212,16 +212,17 @@ namespace ReaderSim
         private IEnumerable<JObject> Notices(List<Tag> read, int ant, JObject b)
         {
             List<JObject> events = new List<JObject>();
-            bool sorter = Held("MsgAppJDSorter", "OnOff", 0) == 1;
+            bool alarm = (int?)b["NxpEasAlarm"] == 1, sorter = Held("MsgAppJDSorter", "OnOff", 0) == 1;
+            int gkNo = Held("MsgAppJDSorter", "GkNo", 0);
             foreach (Tag t in read.Where(t => t.Proto == "Epc"))
             {
-                if ((int?)b["NxpEasAlarm"] == 1 && t.Eas == 1)
+                if (alarm && t.Eas == 1)
                 {
                     events.Add(new JObject { ["event"] = "OnEncapedNxpEasAlarm", ["body"] = new JObject { ["logBaseNxpEasAlarm"] = new JObject { ["msgData"] = t.Bank[1].Skip(2).ToArray(), ["EasRT"] = 0 } } });
                 }
                 if (sorter)
                 {
-                    events.Add(new JObject { ["event"] = "OnEncapedJdChannel", ["body"] = new JObject { ["logAppJdChannel"] = new JObject { ["GkNo"] = Held("MsgAppJDSorter", "GkNo", 0), ["AntId"] = ant, ["Epc"] = Util.BytesToHexString(t.Epc) } } });
+                    events.Add(new JObject { ["event"] = "OnEncapedJdChannel", ["body"] = new JObject { ["logAppJdChannel"] = new JObject { ["GkNo"] = gkNo, ["AntId"] = ant, ["Epc"] = Util.BytesToHexString(t.Epc) } } });
                 }
             }
             return events;
