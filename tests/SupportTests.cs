@@ -14,18 +14,28 @@ namespace DrataVel.Reader.Demo.Tests
         [Fact]
         public void RepeatRunIsSeenOnlyWhileAnotherProcessHoldsTheRunLock()
         {
-            string lockFile = Path.Combine(Path.GetTempPath(), "DrataVel.Reader.Demo.lock");
-            ProcessStartInfo info = new ProcessStartInfo("python3", "-c \"import fcntl,sys,time; f=open(sys.argv[1],'a+'); fcntl.lockf(f, fcntl.LOCK_EX, 1, 0); print('locked', flush=True); time.sleep(60)\" \"" + lockFile + "\"");
-            info.UseShellExecute = false;
-            info.RedirectStandardOutput = true;
-            using (Process other = Process.Start(info))
+            using (Process other = HoldRunLock(60))
             {
-                Assert.Equal("locked", other.StandardOutput.ReadLine());
                 Assert.True(WinFormUtils.CheckRepeatRun());
                 other.Kill();
                 other.WaitForExit();
             }
-            Assert.False(WinFormUtils.CheckRepeatRun());
+            // A copy that is ending (the program's own restart) lets go within about a second.
+            using (Process ending = HoldRunLock(1))
+            {
+                Assert.False(WinFormUtils.CheckRepeatRun());
+            }
+        }
+
+        private static Process HoldRunLock(int seconds)
+        {
+            string lockFile = Path.Combine(Path.GetTempPath(), "DrataVel.Reader.Demo.lock");
+            ProcessStartInfo info = new ProcessStartInfo("python3", "-c \"import fcntl,sys,time; f=open(sys.argv[1],'a+'); fcntl.lockf(f, fcntl.LOCK_EX, 1, 0); print('locked', flush=True); time.sleep(" + seconds + ")\" \"" + lockFile + "\"");
+            info.UseShellExecute = false;
+            info.RedirectStandardOutput = true;
+            Process other = Process.Start(info);
+            Assert.Equal("locked", other.StandardOutput.ReadLine());
+            return other;
         }
 
         [Fact]
