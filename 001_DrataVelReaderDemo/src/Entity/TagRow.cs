@@ -145,13 +145,12 @@ namespace DrataVel.Reader.Demo.Entity
                 // Raw values 0 and 1 are skipped, so no temperature is shown for them.
                 if (tempvalue != 0 && tempvalue != 1)
                 {
-                    // The integer and fraction parts are joined as text and then parsed. For
-                    // example, bytes 70 and 128 give "25" + "." + "50", which is 25.50. Parsing
-                    // depends on the current culture using "." as the decimal separator. If
-                    // tempvalue is below 45, the text becomes a negative integer part with an
-                    // unsigned fraction, such as "-3.50".
-                    double temperature = double.Parse((tempvalue - 45) + "."
-                                    + (ushort)((batterythreshold / 255.0) * 100));
+                    // The integer part and the fraction in hundredths are added as numbers. For
+                    // example, bytes 70 and 128 give 25 + 0.50, which is 25.50. If tempvalue is
+                    // below 45, the fraction still adds to the negative integer part, so bytes
+                    // 42 and 128 give -2.50.
+                    double temperature = (tempvalue - 45)
+                                    + (ushort)((batterythreshold / 255.0) * 100) / 100.0;
                     Ilian = temperature.ToString("#0.00");
                 }
             }
@@ -402,16 +401,20 @@ namespace DrataVel.Reader.Demo.Entity
                 ChipType = _chipVendorByTid[prefix];
                 return;
             }
-            prefix = writeTid.Substring(0, 5);
-            if (_chipVendorByPrefix.ContainsKey(prefix))
+            for (int len = Math.Min(9, writeTid.Length); len >= 5; len--)
             {
-                ChipType = _chipVendorByPrefix[prefix];
+                prefix = writeTid.Substring(0, len);
+                if (_chipVendorByPrefix.ContainsKey(prefix))
+                {
+                    ChipType = _chipVendorByPrefix[prefix];
+                    return;
+                }
             }
         }
 
 
         /// <summary>
-        /// Only 5-character keys in this table can be reached by SetChipTypeByTid.
+        /// Keys of 5 to 9 characters in this table are matched by SetChipTypeByTid, longest first.
         /// </summary>
         private static Dictionary<string, string> _chipVendorByPrefix = new Dictionary<string, string>() 
             { 
@@ -634,9 +637,13 @@ namespace DrataVel.Reader.Demo.Entity
             get
             {
                 // In Ascii, Gbk or Utf8 mode the text is decoded from _bEpc, not from _epc. A null
-                // _bEpc makes GetString throw, which happens for 6b rows. The GBK encoding must be
+                // _bEpc falls back to _epc, which happens for 6b rows. The GBK encoding must be
                 // available at runtime.
                 string str = _epc;
+                if (_bEpc == null)
+                {
+                    return str;
+                }
                 switch (_encode)
                 {
                     case TagEncodeMode.Ascii:
