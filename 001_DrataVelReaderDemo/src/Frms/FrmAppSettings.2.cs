@@ -204,7 +204,7 @@ namespace DrataVel.Reader.Demo.Frms
                 }
                 // 255 is the value the code treats as "output not used" for each GPO. If none of
                 // the four outputs is checked with a selection, the action is rejected. The
-                // exception is caught below, so the caller gets null rather than an error message.
+                // exception is passed on, so the caller shows its message as the tip.
                 if (setting.Gpo1 == 255 && setting.Gpo2 == 255 && setting.Gpo3 == 255 && setting.Gpo4 == 255)
                 {
                     throw new Exception((string)Reader.Demo.Language.Demo.Corkye4_24C_PfwMNgt);
@@ -220,9 +220,9 @@ namespace DrataVel.Reader.Demo.Frms
             catch
             {
                 // Any failure here, whether no output is chosen, the keep time is empty or the
-                // keep time does not parse as 0..65535, becomes a null action. SaveEasSettings
-                // still sends the request with that null action.
-                return null;
+                // keep time does not parse as 0..65535, is passed on to SaveEasSettings, which
+                // shows its message and sends nothing.
+                throw;
             }
         }
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
@@ -259,8 +259,8 @@ namespace DrataVel.Reader.Demo.Frms
                         setting.Gpo4 = (byte)this.unMatchGpo4Combo.SelectedIndex;
                     }
                 }
-                // Same rule as the match action: at least one GPO must differ from 255, or the
-                // result is null.
+                // Same rule as the match action: at least one GPO must differ from 255, or an
+                // error is thrown.
                 if (setting.Gpo1 == 255 && setting.Gpo2 == 255 && setting.Gpo3 == 255 && setting.Gpo4 == 255)
                 {
                     throw new Exception((string)Reader.Demo.Language.Demo.Corkye4_24C_PfwMNgt);
@@ -274,8 +274,8 @@ namespace DrataVel.Reader.Demo.Frms
             }
             catch
             {
-                // As in BuildMatchAction, every error here is swallowed and becomes null.
-                return null;
+                // As in BuildMatchAction, every error here is passed on to the caller.
+                throw;
             }
         }
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
