@@ -408,8 +408,9 @@ namespace DrataVel.Reader.Demo.Frms
         {
             try
             {
-                // OnOff is not checked, so an unselected combo casts -1 to byte and sends 255.
-                if (string.IsNullOrEmpty(jszyStartTimeBox.Text) || string.IsNullOrEmpty(jszyOverTimeBox.Text)
+                // OnOff must be selected and every field filled; otherwise nothing is sent.
+                if (jszyOnOffCombo.SelectedIndex < 0
+                    || string.IsNullOrEmpty(jszyStartTimeBox.Text) || string.IsNullOrEmpty(jszyOverTimeBox.Text)
                     || string.IsNullOrEmpty(jszyStackTimeBox.Text) || string.IsNullOrEmpty(jszyMinReadCountBox.Text)
                     || string.IsNullOrEmpty(jszyHttpTimeoutBox.Text) || string.IsNullOrEmpty(jszyLsUrlBox.Text))
                 {
