@@ -169,7 +169,7 @@ namespace DrataVel.Reader.Demo.Frms
             Add(Gx.eFrequencyRange.NZ, 920.6f, 920.8f, 0.2F);
             #endregion
             #region TW:
-            Add(Gx.eFrequencyRange.TW, 918.25f, 925.75f, 0.5F);
+            Add(Gx.eFrequencyRange.TW, 922.25f, 925.75f, 0.5F);
             #endregion
             #region HK:
             // The end of 923.31 rather than 923.3 leaves room for float drift, so 923.300 stays in
