@@ -732,6 +732,11 @@ namespace DrataVel.Reader.Demo.Frms
         /// </summary>
         private void cmbSession_SelectedIndexChanged(object sender, EventArgs e)
         {
+            if (sender != this.cmbSession)
+            {
+                return;
+            }
+
             if (this.cmbSession.SelectedIndex == 1)
             {
                 if (this.txtFilterPtr.Text.Trim().Equals("32"))
