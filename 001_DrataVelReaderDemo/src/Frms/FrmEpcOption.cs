@@ -69,7 +69,7 @@ namespace DrataVel.Reader.Demo.Frms
                 // The KeyPress handlers are added only when a row was passed, so without one the
                 // password boxes accept any text.
                 this.txtEpcOptionPwd.KeyPress += new KeyPressEventHandler(Only_Hex_KeyPress);
-                this.txtKillPass.KeyPress += new KeyPressEventHandler(Only_Number_KeyPress);
+                this.txtKillPass.KeyPress += new KeyPressEventHandler(Only_Hex_KeyPress);
             }
             // Selecting index 0 of cboSelectBank means no filter; GetFilterData returns null for
             // it.
@@ -539,7 +539,7 @@ namespace DrataVel.Reader.Demo.Frms
 
         /// <summary>
         /// Kill uses the password from txtKillPass, not the shared password box, and that box is
-        /// limited to digits when a row was given.
+        /// limited to hex characters when a row was given.
         /// </summary>
         private void btnKill_Click(object sender, EventArgs e)
         {
@@ -708,8 +708,9 @@ namespace DrataVel.Reader.Demo.Frms
         }
 
         /// <summary>
-        /// Builds the shared selection filter. Returns null when index 0 is chosen, or when parsing
-        /// throws, for example on a non-numeric offset. Callers send a null filter as is.
+        /// Builds the shared selection filter. Returns null when index 0 is chosen. A parse error,
+        /// for example on a non-numeric offset, is passed on to the caller, so nothing is sent.
+        /// Callers send a null filter as is.
         /// </summary>
         private ParamEpcFilter GetFilterData()
         {
@@ -756,6 +757,7 @@ namespace DrataVel.Reader.Demo.Frms
             }
             catch
             {
+                throw;
             }
             return filter;
         }
