@@ -719,10 +719,10 @@ namespace DrataVel.Reader.Demo.Frms
                             // the catch turns that into a failure tip.
                             dgvr.CreateCells(dgvwFilter, epcFilterArea[(int)msg.Filter.Area], msg.Filter.BitStart, msg.Filter.BitLength, msg.Filter.HexData);
                             AddSingleFilter(msg.Filter, dgvr);
-                            // The next request uses the index the reader returned, and that index
-                            // is taken only from entries with a nonzero area.
-                            index = msg.Index;
                         }
+                        // The next request moves on to the following index, whatever the area of
+                        // this entry.
+                        index++;
                         if (msg.Index == 0xFFFFFFFE)
                         {
                             isLast = true;
