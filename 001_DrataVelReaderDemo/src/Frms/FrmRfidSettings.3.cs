@@ -706,7 +706,8 @@ namespace DrataVel.Reader.Demo.Frms
                                 // point past the end of that table throws, and the empty catch
                                 // below swallows it. ItemPointCurser is left half refilled and the
                                 // label is not refreshed.
-                                ItemPointCurser.Add(new PointItem(point, dicFrequency[(eFrequencyRange)freqRangeSecondCombo.SelectedIndex][(int)point]));
+                                int idx = freqRangeSecondCombo.SelectedIndex == 13 ? ((int)point - 1) / 3 : (int)point;
+                                ItemPointCurser.Add(new PointItem(idx, dicFrequency[(eFrequencyRange)freqRangeSecondCombo.SelectedIndex][idx]));
                             }
                         }
                         else
