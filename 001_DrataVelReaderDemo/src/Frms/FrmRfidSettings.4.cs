@@ -138,9 +138,13 @@ namespace DrataVel.Reader.Demo.Frms
                     tsbUpdate.Click += delegate (Object obj, EventArgs e)
                     {
                         // Re-reading the node and rebuilding it normalises the edited text; if
-                        // parsing fails, getParamFromNode returns null and updateNodeMatch only
-                        // clears the children before the catch, leaving the match node empty.
-                        updateNodeMatch(tn, getParamFromNode(tn));
+                        // parsing fails, getParamFromNode returns null and the node is left as
+                        // edited.
+                        ParamEasCusMatch cusMatch = getParamFromNode(tn);
+                        if (cusMatch != null)
+                        {
+                            updateNodeMatch(tn, cusMatch);
+                        }
                     };
                     tn.ContextMenuStrip.Items.Add(tsbUpdate);
 
@@ -222,8 +226,8 @@ namespace DrataVel.Reader.Demo.Frms
                 }
                 else
                 {
-                    // MatchCount is the count of all root children, while the list below only
-                    // holds nodes that parse; a node that fails to parse still counts here.
+                    // MatchCount starts as the count of all root children and is set to the
+                    // number of parsed matches once the list below is built.
                     oMessage.MatchCount = (byte)mainNode.Nodes.Count;
                 }
                 oMessage.CusAction = new ParamEasCusAction();
@@ -246,6 +250,7 @@ namespace DrataVel.Reader.Demo.Frms
                             }
                         }
                     }
+                    oMessage.MatchCount = (byte)oMessage.LsCusMatch.Count;
                 }
                 clientConn.SendSynMsg(oMessage);
                 if (oMessage.RtCode == 0)
