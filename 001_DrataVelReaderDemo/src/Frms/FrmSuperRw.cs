@@ -91,6 +91,7 @@ namespace DrataVel.Reader.Demo.Frms
             }
             catch(Exception ex)
             {
+                ShowTip(ex.Message, 2000);
             	
             }
         }
@@ -130,6 +131,8 @@ namespace DrataVel.Reader.Demo.Frms
             }
             catch (Exception ex)
             {
+                this.txtData.Text = "";
+                ShowTip(ex.Message, 2000);
             	
             }
         }
