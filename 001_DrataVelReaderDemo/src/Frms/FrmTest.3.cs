@@ -675,7 +675,7 @@ namespace DrataVel.Reader.Demo.Frms
 		{
 			try
 			{
-				if (freqRangeCombo.SelectedIndex >= 0)
+				if (secondFreqRangeCombo.SelectedIndex >= 0)
 				{
 					MsgBaseSetFreqRange m = new MsgBaseSetFreqRange();
 					m.FreqRangeIndex = (byte)secondFreqRangeCombo.SelectedIndex;
