@@ -106,6 +106,7 @@ namespace DrataVel.Reader.Demo.Frms
 
                     // The same VSWR message object is sent again. Its values are read after this
                     // second send.
+                    msgTestVSWRcheck.RtCode = 0xFF;
                     client.SendSynMsg(msgTestVSWRcheck);
 
                     if (msgTestVSWRcheck.RtCode == 0)
@@ -125,6 +126,7 @@ namespace DrataVel.Reader.Demo.Frms
                 }
                 else
                 {
+                    client.SendSynMsg(msgBaseStop);
                     throw new Exception(g.CurLangMsg.ChipTest_Handle_ReadTagTimeOut);
                 }
 
