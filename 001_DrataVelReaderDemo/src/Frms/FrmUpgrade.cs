@@ -114,9 +114,9 @@ namespace DrataVel.Reader.Demo.Frms
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		private void btnUpgrade_Click(object c, EventArgs e)
 		{
-			// Start at 1 so the bar shows activity before the first acknowledgement; the maximum
+			// Start at 0 so the bar counts acknowledged packets only; the maximum
 			// is set later from the packet count.
-			this.progressBar.Value = 1;
+			this.progressBar.Value = 0;
 			if (this.upgradeType.Equals(ResourceStrings.Lookup.Get(2888)))
 			{
 				this.btnEnable(isEnable: false);
@@ -488,14 +488,14 @@ namespace DrataVel.Reader.Demo.Frms
 			}
 			this.progressBar.PerformStep();
 			// Percent is the progress value over the maximum: 3 of 4 packets gives 75. Because the
-			// bar starts at 1, it can reach 100 one packet early.
+			// bar starts at 0, it reaches 100 only after the last packet.
 			int num = (int)((double)this.progressBar.Value / (double)this.progressBar.Maximum * 100.0);
 			this.lblPercent.Text = num.ToString() + ResourceStrings.Lookup.Get(97674);
 			if (num == 100)
 			{
-				// The button is re-enabled at 100% even though the end message and restart
-				// question are still pending.
-				this.btnUpgrade.Enabled = true;
+				// The button stays disabled at 100% because the end message and restart
+				// question are still pending; the worker re-enables it when it finishes.
+				this.btnUpgrade.Enabled = false;
 			}
 		}
 
