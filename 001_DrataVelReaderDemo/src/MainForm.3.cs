@@ -266,10 +266,12 @@ namespace DrataVel.Reader.Demo
                     ApplyReadIntervalSetting();
                     ResetWakeFlag();
                     break;
-                // Free does not enable accessButton or readToolStrip. They keep the values from
-                // the previous state, which is disabled after any Read variant.
+                // Free enables accessButton and readToolStrip again, which every Read variant
+                // disables.
                 case eReaderState.Free:
                     readerState = eReaderState.Free;
+                    accessButton.Enabled = true;
+                    readToolStrip.Enabled = true;
                     Hy4HCaCtby.Enabled = true;
                     clearButton.Enabled = true;
                     clearToolButton.Enabled = true;
