@@ -467,6 +467,8 @@ namespace DrataVel.Reader.Demo
                 catch (Exception ex)
                 {
                     ShowTip(RCL.Val("MainForm.WARNING_TEXT06") + ":" + ex.Message, 2000);
+                    xlApp.Quit();
+                    return;
                 }
             }
             xlApp.Quit();
