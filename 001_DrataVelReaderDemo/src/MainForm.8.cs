@@ -148,9 +148,8 @@ namespace DrataVel.Reader.Demo
             {
                 if (clientConn != null)
                 {
-                    // When the user cancels the exit prompt during a read, the state is set to
-                    // Connected and reading is not stopped; the connection is still closed and the
-                    // application still exits below.
+                    // When the user cancels the exit prompt during a read, closing is cancelled
+                    // and reading continues.
                     if (this.readerState == eReaderState.Read)
                     {
                         if (DialogResult.OK == Confirm(RCL.Val("sTestConformExit")))
@@ -159,11 +158,12 @@ namespace DrataVel.Reader.Demo
                         }
                         else
                         {
-                            readerState = eReaderState.Connected;
+                            e.Cancel = true;
+                            return;
                         }
                     }
-                    // The connection is closed on every path once a client exists, whatever the
-                    // answer to the prompt.
+                    // The connection is closed once a client exists, unless the prompt was
+                    // cancelled.
                     clientConn.Close();
                 }
                 // Application.Exit is called even when closing was triggered by
