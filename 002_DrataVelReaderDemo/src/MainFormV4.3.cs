@@ -24,7 +24,7 @@ namespace DrataVel.Reader.Demo
 				case eReaderState.Connected:
 				{
 					// Connected re-enables every option and action button and stops the session
-					// timer. Unlike Free, it also turns on optionButton9 and actionButton2.
+					// timer.
 					readerState = eReaderState.Connected;
 					optionButton1.Enabled = true;
 					optionButton2.Enabled = true;
@@ -286,8 +286,8 @@ namespace DrataVel.Reader.Demo
 					ClearUpdateFlag();
 					return;
 				}
-				// Free leaves optionButton9 and actionButton2 disabled, unlike Connected. Going
-				// from Read back to Free therefore does not restore those two.
+				// Free enables optionButton9 and actionButton2 again, which every Read variant
+				// disables.
 				case eReaderState.Free:
 				{
 					readerState = eReaderState.Free;
@@ -299,10 +299,12 @@ namespace DrataVel.Reader.Demo
 					optionButton6.Enabled = true;
 					optionButton7.Enabled = true;
 					optionButton8.Enabled = true;
+					optionButton9.Enabled = true;
 					optionButton10.Enabled = true;
 					optionButton11.Enabled = true;
 					optionButton12.Enabled = true;
 					actionButton1.Enabled = true;
+					actionButton2.Enabled = true;
 					actionButton3.Enabled = true;
 					ClearUpdateFlag();
 					return;
