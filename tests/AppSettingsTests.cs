@@ -196,6 +196,10 @@ namespace DrataVel.Reader.Demo.Tests
             Ui.Index(f, "unMatchGpo2Combo", 0);
             Ui.Text(f, "unMatchKeepTimeBox", "300");
             Assert.Equal(SET, Ui.Act(f, "SaveEasSettings"));
+            // A keep time past 65535 sends nothing and shows the parse error instead.
+            Ui.Text(f, "unMatchKeepTimeBox", "70000");
+            Assert.NotEqual(SET, Ui.Act(f, "SaveEasSettings"));
+            Ui.Text(f, "unMatchKeepTimeBox", "300");
             Ui.Check(f, "unMatchGpo2Check", false);
             Ui.Text(f, "easMatchDataBox", "");
             Assert.Equal(GET, Ui.Act(f, "LoadEasSettings"));

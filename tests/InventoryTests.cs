@@ -88,6 +88,9 @@ namespace DrataVel.Reader.Demo.Tests
                 Assert.True(Read(form, "SendInventoryWithTid", 3));
                 Assert.Equal("E2801170200020A1B2C00001", Grid(form).Rows.Cast<DataGridViewRow>().Single(r => (string)r.Cells["EPC"].Value == Epc1).Cells["TID"].Value);
                 Assert.DoesNotContain("", Cells(form, "TID"));
+                // The chip maker comes from the longest TID prefix in the vendor table ("E2806B9").
+                form.OnEncapedTagEpcLog(new Api.DAL.EncapedLogBaseEpcInfo { reader = "chip", logBaseEpcInfo = new Api.Protocol.Gx.LogBaseEpcInfo { Epc = "AA02", Tid = "E2806B9000000001", AntId = 1 } });
+                Assert.Equal("Alien", Grid(form).Rows.Cast<DataGridViewRow>().Single(r => (string)r.Cells["EPC"].Value == "AA02").Cells["ChipType"].Value);
                 Ui.Protocol(form, "GB");
                 Assert.True(Read(form, "SendInventoryWithTid", 1));
                 Assert.Equal(new[] { "C1D2000000000101" }, Cells(form, "TID"));

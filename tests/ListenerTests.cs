@@ -82,6 +82,17 @@ namespace DrataVel.Reader.Demo.Tests
                     Assert.Equal(new object[] { "EPC", (ushort)32, (byte)48, "E20000001111" }, added.Cells.Cast<DataGridViewCell>().Select(c => c.Value));
                 }
             }
+            // Reading back a list whose first entry has area 0 moves past that entry and ends.
+            using (ReaderSimFixture sim = new ReaderSimFixture())
+            using (MainFormV4 main = Ui.Connected(sim))
+            using (FrmInventoryFilter filter = new FrmInventoryFilter(main))
+            {
+                main.clientConn.SendSynMsg(new MsgBaseSetMutiMatch { Index = 0, Filter = new ParamEpcFilter { Area = 0, BitLength = 8, BData = new byte[] { 0x11 }, HexData = "11" } });
+                main.clientConn.SendSynMsg(new MsgBaseSetMutiMatch { Index = 0xFFFFFFFE, Filter = new ParamEpcFilter { Area = 1, BitStart = 32, BitLength = 8, BData = new byte[] { 0xE2 }, HexData = "E2" } });
+                Ui.Click(filter, "btnMatchGet_Click");
+                Assert.True(Ui.Tip(filter, "命令执行成功,已设置1个过滤器", 5000));
+                main.CloseConn();
+            }
         }
 
         // The toggle writes these culture names and restarts (not run here: the restart would start the runner again).

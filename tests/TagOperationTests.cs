@@ -110,6 +110,11 @@ namespace DrataVel.Reader.Demo.Tests
                 {
                     Ui.Index(option, "cboSelectBank", 2);
                     Ui.Text(option, "txtKillPass", "12345678");
+                    // A filter offset that is not a number sends no kill at all.
+                    string offset = Ui.Text(option, "txtSelectOffset");
+                    Ui.Text(option, "txtSelectOffset", "");
+                    Assert.Equal("", Ui.Sent(() => Ui.Click(option, "btnKill_Click")));
+                    Ui.Text(option, "txtSelectOffset", offset);
                     Ui.Click(option, "btnKill_Click");
                 });
                 Dictionary<string, string> tags = Inventory(client);
