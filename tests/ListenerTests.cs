@@ -14,7 +14,7 @@ using Xunit;
 namespace DrataVel.Reader.Demo.Tests
 {
     /// <summary>
-    /// Issue 16: HTTP report listener and app-upgrade push, inventory filter behind the licence, language, closing.
+    /// HTTP report listener and app-upgrade push, inventory filter behind the licence, language, closing.
     /// </summary>
     public class ListenerTests
     {

@@ -16,7 +16,7 @@ using Xunit;
 namespace DrataVel.Reader.Demo.Tests
 {
     /// <summary>
-    /// Issue 11: reader maintenance (upgrade, cache, custom command, pass-through, reader info).
+    /// Reader maintenance (upgrade, cache, custom command, pass-through, reader info).
     /// </summary>
     public class MaintenanceTests : IClassFixture<ReaderSimFixture>
     {

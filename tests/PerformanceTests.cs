@@ -10,7 +10,7 @@ using Xunit;
 namespace DrataVel.Reader.Demo.Tests
 {
     /// <summary>
-    /// Issue 15: the performance windows against the reader stand-in.
+    /// The performance windows against the reader stand-in.
     /// </summary>
     public class PerformanceTests : IClassFixture<ReaderSimFixture>
     {

@@ -12,7 +12,7 @@ using Xunit;
 namespace DrataVel.Reader.Demo.Tests
 {
     /// <summary>
-    /// Issue 10: tag operations on the tag selected in the main window's grid.
+    /// Tag operations on the tag selected in the main window's grid.
     /// </summary>
     public class TagOperationTests : IClassFixture<ReaderSimFixture>
     {
