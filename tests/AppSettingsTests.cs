@@ -333,16 +333,16 @@ namespace DrataVel.Reader.Demo.Tests
         [Fact]
         public void SfForkAndDwGuardAndJszyAreReadBack()
         {
-            string[] fork = { "textBoxX12", "forkIdBox", "productIdBox", "productKeyBox", "productPwdBox", "deviceImeiBox", "devicePwdBox", "mqttServerLinkBox" };
+            string[] fork = { "buildingIdBox", "forkIdBox", "productIdBox", "productKeyBox", "productPwdBox", "deviceImeiBox", "devicePwdBox", "mqttServerLinkBox" };
             string[] fv = { "B1", "F2", "33", "k", "p", "860000", "dp", "tcp://127.0.0.1:1883" };
             for (int i = 0; i < fork.Length; i++)
             {
                 Ui.Text(f, fork[i], fv[i]);
             }
             Assert.Equal(SET, Ui.Act(f, "SaveSfFork"));
-            Ui.Text(f, "textBoxX12", "");
+            Ui.Text(f, "buildingIdBox", "");
             Assert.Equal(GET, Ui.Act(f, "LoadSfFork"));
-            Assert.Equal("B1/33", Ui.Text(f, "textBoxX12") + "/" + Ui.Text(f, "productIdBox"));
+            Assert.Equal("B1/33", Ui.Text(f, "buildingIdBox") + "/" + Ui.Text(f, "productIdBox"));
             Ui.Index(f, "guardOnOffCombo", 1);
             Ui.Index(f, "guardInGpiCombo", 1);
             Ui.Index(f, "guardOutGpiCombo", 2);
@@ -400,12 +400,12 @@ namespace DrataVel.Reader.Demo.Tests
             Assert.Equal("http://127.0.0.1/m", Ui.Text(f, "mainServerUrlBox"));
             Ui.Index(f, "sorterOnOffCombo", 1);
             Ui.Text(f, "serverIpBox", "127.0.0.1");
-            Ui.Text(f, "textBoxX17", "12");
+            Ui.Text(f, "lineSpeedBox", "12");
             Ui.Text(f, "filterCountBox", "3");
             Assert.Equal(SET, Ui.Act(f, "ApplySorterSettings"));
-            Ui.Text(f, "textBoxX17", "");
+            Ui.Text(f, "lineSpeedBox", "");
             Ui.Act(f, "LoadSorterSettings");
-            Assert.Equal("12/3", Ui.Text(f, "textBoxX17") + "/" + Ui.Text(f, "filterCountBox"));
+            Assert.Equal("12/3", Ui.Text(f, "lineSpeedBox") + "/" + Ui.Text(f, "filterCountBox"));
             Ui.Text(f, "filterCountBox", "9");
             Assert.Equal(SET, Ui.Act(f, "ApplyGkNo"));
             Ui.Text(f, "filterCountBox", "");

@@ -188,7 +188,7 @@ namespace DrataVel.Reader.Demo.Tests
         public void ChipTestPassesOnTheReadersTagsAndVswr()
         {
             Ui.Act(f, "RunChipTest", new object[] { null });
-            Assert.True(Ui.Field<bool>(f, "vqwxtEdFIBS"));
+            Assert.True(Ui.Field<bool>(f, "chipTestPassed"));
             Assert.Contains(GReader.g.CurLangMsg.ChipTestResultSucceeded, Ui.Text(f, "debugTextBox"));
             Assert.True(Ui.Field<Button>(f, "startButton").Enabled);
         }
@@ -227,7 +227,7 @@ namespace DrataVel.Reader.Demo.Tests
                         }
                         Assert.Equal("/dev/ttyS7", main.clientConn.Name);
                         Ui.Act(t, "RunChipTest", new object[] { null });
-                        Assert.True(Ui.Field<bool>(t, "vqwxtEdFIBS"));
+                        Assert.True(Ui.Field<bool>(t, "chipTestPassed"));
                     }
                     finally
                     {
@@ -259,21 +259,21 @@ namespace DrataVel.Reader.Demo.Tests
         {
             Ui.Index(f, "onOffCombo", 1);
             Ui.Text(f, "remoteIpBox", "10.0.0.7");
-            Ui.Text(f, "gen8TextBox", "9000");
+            Ui.Text(f, "remotePortBox", "9000");
             Ui.Text(f, "channelBox", "3");
             Ui.Text(f, "serialNoBox", "S42");
             Ui.Check(f, "rebootCheckBox", true);
             Ui.Index(f, "hourCombo", 4);
             Ui.Index(f, "minuteCombo", 5);
             Assert.Equal(FrmBaseDialog.SET_SUCCESS, Ui.Act(f, "OnWriteOnOffClick"));
-            Ui.Text(f, "gen8TextBox", "70000");
+            Ui.Text(f, "remotePortBox", "70000");
             Assert.StartsWith("设置失败：", Ui.Act(f, "OnWriteOnOffClick"));
             Ui.Text(f, "remoteIpBox", "");
             Ui.Check(f, "rebootCheckBox", false);
             Ui.Index(f, "hourCombo", 0);
             Ui.Act(f, "OnReadOnOffClick");
             Assert.Equal("10.0.0.7", Ui.Text(f, "remoteIpBox"));
-            Assert.Equal("9000", Ui.Text(f, "gen8TextBox"));
+            Assert.Equal("9000", Ui.Text(f, "remotePortBox"));
             Assert.True(Ui.Check(f, "rebootCheckBox"));
             Assert.Equal(4, Ui.Index(f, "hourCombo"));
             Assert.Equal(5, Ui.Index(f, "minuteCombo"));

@@ -67,7 +67,7 @@ namespace DrataVel.Reader.Demo.Frms
                     {
                         // The building id comes back into this oddly named box; SaveSfFork reads
                         // it back from the same control.
-                        LPodukEHcE.Text = m_cSend.BuildingId;
+                        buildingIdBox.Text = m_cSend.BuildingId;
                         forkIdBox.Text = m_cSend.ForkId;
                         productIdBox.Text = m_cSend.ProductId.ToString() ?? "";
                         productKeyBox.Text = m_cSend.ProductKey;
@@ -92,7 +92,7 @@ namespace DrataVel.Reader.Demo.Frms
                 // All eight fork fields are required; if any is empty the save returns silently
                 // with no tip. A field holding only spaces passes this check but is sent empty
                 // after Trim.
-                if (string.IsNullOrEmpty(LPodukEHcE.Text) || string.IsNullOrEmpty(forkIdBox.Text) || string.IsNullOrEmpty(productIdBox.Text)
+                if (string.IsNullOrEmpty(buildingIdBox.Text) || string.IsNullOrEmpty(forkIdBox.Text) || string.IsNullOrEmpty(productIdBox.Text)
                     || string.IsNullOrEmpty(productKeyBox.Text) || string.IsNullOrEmpty(productPwdBox.Text)
                     || string.IsNullOrEmpty(deviceImeiBox.Text) || string.IsNullOrEmpty(devicePwdBox.Text) || string.IsNullOrEmpty(mqttServerLinkBox.Text))
                 {
@@ -101,7 +101,7 @@ namespace DrataVel.Reader.Demo.Frms
                 if (clientConn != null)
                 {
                     MsgAppSetSfFork m_cSend = new MsgAppSetSfFork();
-                    m_cSend.BuildingId = LPodukEHcE.Text.Trim();
+                    m_cSend.BuildingId = buildingIdBox.Text.Trim();
                     m_cSend.ForkId = forkIdBox.Text.Trim();
                     // ProductId must be a non-negative integer that fits in a uint; anything else
                     // throws here, before SendSynMsg, and the catch hides it, so the user sees no

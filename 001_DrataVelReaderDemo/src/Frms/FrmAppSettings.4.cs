@@ -230,9 +230,9 @@ namespace DrataVel.Reader.Demo.Frms
                         msgAppJdSorter.ServerPort = UInt16.Parse(this.serverPortBox.Text);
                     }
 
-                    if (!String.IsNullOrEmpty(this.QpA2d9OWOY.Text))
+                    if (!String.IsNullOrEmpty(this.lineSpeedBox.Text))
                     {
-                        msgAppJdSorter.LineSpeed = UInt16.Parse(this.QpA2d9OWOY.Text);
+                        msgAppJdSorter.LineSpeed = UInt16.Parse(this.lineSpeedBox.Text);
                     }
 
                     if (!String.IsNullOrEmpty(this.packageIntervalBox.Text))
@@ -305,7 +305,7 @@ namespace DrataVel.Reader.Demo.Frms
 
                         if (msgAppJdSorter.LineSpeed != 0xffff)
                         {
-                            this.QpA2d9OWOY.Text = msgAppJdSorter.LineSpeed.ToString();
+                            this.lineSpeedBox.Text = msgAppJdSorter.LineSpeed.ToString();
                         }
 
                         if (msgAppJdSorter.PackageInterval != 0xffff)

@@ -309,7 +309,7 @@ namespace DrataVel.Reader.Demo.Frms
 		private DevComponents.DotNetBar.Controls.TextBoxX productKeyBox;
 		private DevComponents.DotNetBar.Controls.TextBoxX productIdBox;
 		private DevComponents.DotNetBar.Controls.TextBoxX forkIdBox;
-		private DevComponents.DotNetBar.Controls.TextBoxX textBoxX12;
+		private DevComponents.DotNetBar.Controls.TextBoxX buildingIdBox;
 		private DevComponents.DotNetBar.ButtonX buttonX34;
 		private DevComponents.DotNetBar.LabelX labelX50;
 		private DevComponents.DotNetBar.LabelX labelX51;
@@ -900,7 +900,7 @@ namespace DrataVel.Reader.Demo.Frms
 		private DevComponents.DotNetBar.ButtonX buttonX87;
 		private DevComponents.DotNetBar.Controls.TextBoxX serverPortBox;
 		private DevComponents.DotNetBar.LabelX labelX174;
-		private DevComponents.DotNetBar.Controls.TextBoxX textBoxX17;
+		private DevComponents.DotNetBar.Controls.TextBoxX lineSpeedBox;
 		private DevComponents.DotNetBar.LabelX labelX175;
 		private DevComponents.DotNetBar.LabelX labelX176;
 		private DevComponents.DotNetBar.LabelX labelX177;

@@ -47,8 +47,6 @@ namespace DrataVel.Reader.Demo.Frms
         // under two names (the Wiegand read fills what the Wiegand write sends, the IPv6 read sets
         // the radio the IPv6 write reads).
         private Dictionary<int, string> dictWifiHotspotState => pageNames;
-        private TextBoxX LPodukEHcE => textBoxX12;
-        private TextBoxX QpA2d9OWOY => textBoxX17;
         private RadioButton autoIpRadio => dhcpRadio;
         private ComboBoxEx comboBoxSwitch => cmbWiganSwitch;
         private ComboBoxEx comboBoxFormat => cmbWiganFormat;
@@ -379,7 +377,7 @@ namespace DrataVel.Reader.Demo.Frms
         {
             FlowLayoutPanel p = Page(tab, page, "定制1");
             FlowLayoutPanel f = Grp(p, "SF叉车", 950, 90);
-            textBoxX12 = Put(f, "楼栋ID", new TextBoxX(), 100);
+            buildingIdBox = Put(f, "楼栋ID", new TextBoxX(), 100);
             forkIdBox = Put(f, "叉车ID", new TextBoxX(), 100);
             productIdBox = Put(f, "产品ID", new TextBoxX(), 80);
             productKeyBox = Put(f, "产品Key", new TextBoxX(), 120);
@@ -469,8 +467,8 @@ namespace DrataVel.Reader.Demo.Frms
             sorterOnOffCombo = Put(f, "模式", OnOff(), 60);
             serverIpBox = Put(f, "服务器IP", new TextBoxX(), 120);
             serverPortBox = Put(f, "端口", new TextBoxX(), 60);
-            textBoxX17 = Put(f, "线速", new TextBoxX(), 60);
-            Br(textBoxX17);
+            lineSpeedBox = Put(f, "线速", new TextBoxX(), 60);
+            Br(lineSpeedBox);
             packageIntervalBox = Put(f, "包间隔", new TextBoxX(), 60);
             packageMinWidthBox = Put(f, "最小宽度", new TextBoxX(), 60);
             triggerOffsetBox = Put(f, "触发偏移", new TextBoxX(), 60);

@@ -652,8 +652,8 @@ namespace DrataVel.Reader.Demo.Frms
         {
             try
             {
-                // Encryption needs both a TID and data, given as hex, in the Ad0xTgoEWLO box.
-                if (string.IsNullOrEmpty(this.tidTextBox.Text.Trim()) || string.IsNullOrEmpty(this.Ad0xTgoEWLO.Text.Trim()))
+                // Encryption needs both a TID and data, given as hex, in dataTextBox.
+                if (string.IsNullOrEmpty(this.tidTextBox.Text.Trim()) || string.IsNullOrEmpty(this.dataTextBox.Text.Trim()))
                 {
                     throw new Exception("");
                 }
@@ -667,7 +667,7 @@ namespace DrataVel.Reader.Demo.Frms
                         Ecrypt = new ParamGJBSimEcrypt()
                     };
                     send.Ecrypt.Tid = Util.ConvertHexStringToByteArray(this.tidTextBox.Text.Trim());
-                    send.Ecrypt.Data = Util.ConvertHexStringToByteArray(this.Ad0xTgoEWLO.Text.Trim());
+                    send.Ecrypt.Data = Util.ConvertHexStringToByteArray(this.dataTextBox.Text.Trim());
                     this.client.SendSynMsg(send, 0x1f40);
                     if (send.RtCode == 0)
                     {
@@ -694,7 +694,7 @@ namespace DrataVel.Reader.Demo.Frms
             {
                 // Decryption takes the same TID and data boxes as encryption, so one can be
                 // reversed with the other on the same inputs.
-                if (string.IsNullOrEmpty(this.tidTextBox.Text.Trim()) || string.IsNullOrEmpty(this.Ad0xTgoEWLO.Text.Trim()))
+                if (string.IsNullOrEmpty(this.tidTextBox.Text.Trim()) || string.IsNullOrEmpty(this.dataTextBox.Text.Trim()))
                 {
                     throw new Exception("");
                 }
@@ -708,7 +708,7 @@ namespace DrataVel.Reader.Demo.Frms
                         Decrypt = new ParamGJBSimDecrypt()
                     };
                     send.Decrypt.Tid = Util.ConvertHexStringToByteArray(this.tidTextBox.Text.Trim());
-                    send.Decrypt.Data = Util.ConvertHexStringToByteArray(this.Ad0xTgoEWLO.Text.Trim());
+                    send.Decrypt.Data = Util.ConvertHexStringToByteArray(this.dataTextBox.Text.Trim());
                     this.client.SendSynMsg(send, 0x1f40);
                     if (send.RtCode == 0)
                     {
@@ -781,7 +781,7 @@ namespace DrataVel.Reader.Demo.Frms
             this.startButton.Enabled = true;
             // The status text depends on this flag, which is expected to be set by the finished
             // test run.
-            if (this.vqwxtEdFIBS)
+            if (this.chipTestPassed)
             {
                 this.statusLabel.Text = ResourceStrings.Lookup.B31xGN2Rb4x(0x14B3C);
             }

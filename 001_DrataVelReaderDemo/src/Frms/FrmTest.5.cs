@@ -284,7 +284,7 @@ namespace DrataVel.Reader.Demo.Frms
                         {
                             remoteIpBox.Text = msg.RemoteIp;
                         }
-                        spexTi7EO4D.Text = msg.RemotePort.ToString();
+                        remotePortBox.Text = msg.RemotePort.ToString();
                         channelBox.Text = msg.ChannelNo.ToString();
                         if (msg.Cipher != null)
                         {
@@ -351,11 +351,11 @@ namespace DrataVel.Reader.Demo.Frms
                     {
                         msg.RemoteIp = this.remoteIpBox.Text;
                     }
-                    if (!String.IsNullOrEmpty(spexTi7EO4D.Text.Trim()))
+                    if (!String.IsNullOrEmpty(remotePortBox.Text.Trim()))
                     {
                         // ushort.Parse throws on text that is not a number or is above 65535. The
                         // catch below reports it, and nothing is sent.
-                        msg.RemotePort = ushort.Parse(this.spexTi7EO4D.Text.Trim());
+                        msg.RemotePort = ushort.Parse(this.remotePortBox.Text.Trim());
                     }
                     if (!String.IsNullOrEmpty(channelBox.Text))
                     {

@@ -26,7 +26,7 @@ namespace DrataVel.Reader.Demo.Frms
 
                 // Cleared at the start and set again only after every step below passes, so a
                 // failed or timed-out run leaves it false.
-                vqwxtEdFIBS = false;
+                chipTestPassed = false;
                 cycleCount = 0;
 
                 // Stops any running operation before the inventory below is started.
@@ -130,7 +130,7 @@ namespace DrataVel.Reader.Demo.Frms
                     throw new Exception(g.CurLangMsg.ChipTest_Handle_ReadTagTimeOut);
                 }
 
-                vqwxtEdFIBS = true;
+                chipTestPassed = true;
                 WriteChipTestDebugMsg(g.CurLangMsg.ChipTestResultSucceeded);
             }
             catch (Exception ex)
@@ -259,34 +259,34 @@ namespace DrataVel.Reader.Demo.Frms
                     switch (Sendbtn.Name)
                     {
                         case "BtnszszJNLMFR07":
-                            param = owner.zRExtOU0oni["SzszParam01"];
+                            param = owner.regionLabels["SzszParam01"];
                             break;
                         case "BtnszszAPAC02":
-                            param = owner.zRExtOU0oni["SzszParam02"];
+                            param = owner.regionLabels["SzszParam02"];
                             break;
                         case "BtnszszAPAC03":
-                            param = owner.zRExtOU0oni["SzszParam08"];
+                            param = owner.regionLabels["SzszParam08"];
                             break;
                         case "BtnszszJPNN":
-                            param = owner.zRExtOU0oni["SzszParam03"];
+                            param = owner.regionLabels["SzszParam03"];
                             break;
                         case "BtnszszJPNG":
-                            param = owner.zRExtOU0oni["SzszParam04"];
+                            param = owner.regionLabels["SzszParam04"];
                             break;
                         case "BtnszszLPTZ":
-                            param = owner.zRExtOU0oni["SzszParam06"];
+                            param = owner.regionLabels["SzszParam06"];
                             break;
                         case "BtnszszPTSD":
-                            param = owner.zRExtOU0oni["SzszParam07"];
+                            param = owner.regionLabels["SzszParam07"];
                             break;
                         case "BtnszszPTXC":
-                            param = owner.zRExtOU0oni["SzszParam09"];
+                            param = owner.regionLabels["SzszParam09"];
                             break;
                         case "BtnszszPreset09":
-                            param = owner.zRExtOU0oni["SzszParam10"];
+                            param = owner.regionLabels["SzszParam10"];
                             break;
                         case "BtnszszPreset10":
-                            param = owner.zRExtOU0oni["SzszParam05"];
+                            param = owner.regionLabels["SzszParam05"];
                             break;
 
                         default:

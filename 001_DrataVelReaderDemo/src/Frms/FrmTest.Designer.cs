@@ -11,10 +11,7 @@ namespace DrataVel.Reader.Demo.Frms
         private DomainUpDown powerParamUpDown;
         private System.Windows.Forms.CheckBox upAdcCheck;
         private TextBoxX EthernetMacBox;
-        private bool vqwxtEdFIBS;
-        private TextBoxX Ad0xTgoEWLO => gen9TextBox;
-        private TextBoxX spexTi7EO4D => gen8TextBox;
-        private Dictionary<string, string> zRExtOU0oni => regionLabels;
+        private bool chipTestPassed;
 
         private T Put<T>(T c, Control p, string text, int x, int y, int w = 80, int h = 23) where T : Control
         {
@@ -249,7 +246,7 @@ namespace DrataVel.Reader.Demo.Frms
             tidTextBox = sim[2];
             indexTextBox = sim[3];
             modeTextBox = sim[4];
-            gen9TextBox = sim[5];
+            dataTextBox = sim[5];
             resultTextBox = sim[6];
             Btn(g, "设置密码", 10, 250, OnSetSimPasswordClick, 95);
             Btn(g, "修改密码", 108, 250, OnChangeSimPasswordClick, 95);
@@ -292,7 +289,7 @@ namespace DrataVel.Reader.Demo.Frms
             Lbl(g, "服务器IP", 10, 52, 80);
             remoteIpBox = Box(g, 95, 52, 150);
             Lbl(g, "端口", 10, 84, 80);
-            gen8TextBox = Box(g, 95, 84, 150);
+            remotePortBox = Box(g, 95, 84, 150);
             Lbl(g, "通道号", 10, 116, 80);
             channelBox = Box(g, 95, 116, 150);
             Lbl(g, "密钥", 10, 148, 80);

@@ -302,7 +302,7 @@ namespace DrataVel.Reader.Demo.Frms
         private LabelX gen8Label3;
         private DevComponents.DotNetBar.Controls.TextBoxX channelBox;
         private LabelX gen8Label4;
-        private DevComponents.DotNetBar.Controls.TextBoxX gen8TextBox;
+        private DevComponents.DotNetBar.Controls.TextBoxX remotePortBox;
         private LabelX gen8Label5;
         private DevComponents.DotNetBar.Controls.TextBoxX remoteIpBox;
         private DevComponents.DotNetBar.Controls.ComboBoxEx secondCombo;
@@ -333,7 +333,7 @@ namespace DrataVel.Reader.Demo.Frms
         private ButtonX gen9Button2;
         private LabelX gen9Label4;
         private DevComponents.DotNetBar.Controls.TextBoxX resultTextBox;
-        private DevComponents.DotNetBar.Controls.TextBoxX gen9TextBox;
+        private DevComponents.DotNetBar.Controls.TextBoxX dataTextBox;
         private LabelX gen9Label5;
         private LabelX gen9Label6;
         private ButtonX gen9Button3;
