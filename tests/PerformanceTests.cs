@@ -154,19 +154,19 @@ namespace DrataVel.Reader.Demo.Tests
             using (FrmPerformanceRw form = new FrmPerformanceRw(client, Row("E28011700000020A1B2C0002"), 1))
             {
                 Ui.Text(form, "txtRwCount", "5");
-                Ui.Index(form, "s62Wp8WqHg", 1);
+                Ui.Index(form, "cmbRwArea", 1);
                 Run(form, "btnRwStart_Click");
-                Assert.Equal(5, Ui.Field<int>(form, "tPc0QcgxJi"));
-                Assert.Equal(5, Ui.Field<int>(form, "xan0ZMuM8l"));
-                Assert.Equal("12341234", ((EncapedLogBaseEpcInfo)Ui.Field<object>(form, "wKn0fdi38l")).logBaseEpcInfo.Userdata);
+                Assert.Equal(5, Ui.Field<int>(form, "rwWritesDone"));
+                Assert.Equal(5, Ui.Field<int>(form, "rwReadsDone"));
+                Assert.Equal("12341234", ((EncapedLogBaseEpcInfo)Ui.Field<object>(form, "lastReadTag")).logBaseEpcInfo.Userdata);
             }
             // Without a selected tag nothing is written.
             using (FrmPerformanceRw form = new FrmPerformanceRw(client, null, 1))
             {
                 Ui.Text(form, "txtRwCount", "2");
-                Ui.Check(form, "EDxWx7nq4S", false);
+                Ui.Check(form, "chkRwRead", false);
                 Run(form, "btnRwStart_Click");
-                Assert.Equal(0, Ui.Field<int>(form, "tPc0QcgxJi"));
+                Assert.Equal(0, Ui.Field<int>(form, "rwWritesDone"));
                 Assert.Contains("未选择标签", Ui.Field<TextBox>(form, "txtRwLog").Text);
             }
             client.Close();
@@ -180,18 +180,18 @@ namespace DrataVel.Reader.Demo.Tests
             {
                 Ui.Text(form, "txtInvRounds", "3");
                 Ui.Text(form, "txtInvTarget", "1");
-                Ui.Check(form, "of5WfId4nY", true);
+                Ui.Check(form, "chkInvCountTarget", true);
                 Run(form, "btnInvStart_Click");
-                Assert.Equal(3, Ui.Field<int>(form, "fnF0WcQChk"));
-                Assert.Equal(3, Ui.Field<int>(form, "cFs0xXiL9s"));
-                Assert.Equal(1, Ui.Field<int>(form, "vql0AJ1ye2"));
+                Assert.Equal(3, Ui.Field<int>(form, "invRoundsDone"));
+                Assert.Equal(3, Ui.Field<int>(form, "invRoundsAtTarget"));
+                Assert.Equal(1, Ui.Field<int>(form, "invTagCount"));
 
                 Ui.Text(form, "txtToCount", "3");
                 Ui.Text(form, "txtToTimeout", "300");
                 Run(form, "btnToStart_Click");
-                Assert.Equal(3, Ui.Field<int>(form, "XV6Wdtq25K"));
+                Assert.Equal(3, Ui.Field<int>(form, "toAnswered"));
                 // Each pass is timed on its own: the reader answers at its 300 ms timeout.
-                Assert.InRange(Ui.Field<long>(form, "TbaWqEYN6R"), 250, 600);
+                Assert.InRange(Ui.Field<long>(form, "toResponseTime"), 250, 600);
             }
             client.Close();
         }
@@ -205,9 +205,9 @@ namespace DrataVel.Reader.Demo.Tests
                 Ui.Text(form, "txtToTimeout", "100");
                 Ui.Text(form, "txtToMargin", "50");
                 Run(form, "btnToStart_Click");
-                Assert.Equal(2, Ui.Field<int>(form, "WYXWPAFayL"));
-                Assert.Equal(0, Ui.Field<int>(form, "XV6Wdtq25K"));
-                Assert.Equal(100, Ui.Field<long>(form, "TbaWqEYN6R"));
+                Assert.Equal(2, Ui.Field<int>(form, "toPassesDone"));
+                Assert.Equal(0, Ui.Field<int>(form, "toAnswered"));
+                Assert.Equal(100, Ui.Field<long>(form, "toResponseTime"));
             }
         }
     }

@@ -21,7 +21,7 @@ namespace DrataVel.Reader.Demo.Frms
         private static EncapedLogBaseEpcInfo lastEpcTag;
         private static EncapedLogBase6bInfo last6bTag;
         // The last GB tag read.
-        private static EncapedLogBaseGbInfo hIGXrabseA;
+        private static EncapedLogBaseGbInfo lastGbTag;
         private GClient clientConn;
         private bool alone = true;
         private MsgBaseGetCapabilities capabilities = new MsgBaseGetCapabilities();
@@ -29,7 +29,7 @@ namespace DrataVel.Reader.Demo.Frms
         private List<double> lsTagPerformanceX;
         private double tagHeight;
         // The tag's distance from the antenna (m).
-        private double KmIXor6D2H;
+        private double tagDistance;
         private int tagType;
         private volatile bool isRunning;
         private short rssiCalibrationValue;
@@ -129,7 +129,7 @@ namespace DrataVel.Reader.Demo.Frms
             {
                 tagType = cmbTagType.SelectedIndex;
                 tagHeight = double.Parse(txtHeight.Text.Trim());
-                KmIXor6D2H = double.Parse(txtDistance.Text.Trim());
+                tagDistance = double.Parse(txtDistance.Text.Trim());
                 transmitAntennaNum = Convert.ToByte(cmbAntenna.SelectedItem);
                 rssiAntennaNum = Convert.ToByte(cmbRssiAntenna.SelectedItem);
             }
@@ -249,7 +249,7 @@ namespace DrataVel.Reader.Demo.Frms
 
         private object ReadSingleGbTag()
         {
-            return ReadSingle(new MsgBaseInventoryGb { AntennaEnable = 1u << (transmitAntennaNum - 1) }, () => hIGXrabseA);
+            return ReadSingle(new MsgBaseInventoryGb { AntennaEnable = 1u << (transmitAntennaNum - 1) }, () => lastGbTag);
         }
 
         /// <summary>One inventory round on the transmit antenna: the first tag it reports, or null.</summary>
@@ -259,7 +259,7 @@ namespace DrataVel.Reader.Demo.Frms
             {
                 lastEpcTag = null;
                 last6bTag = null;
-                hIGXrabseA = null;
+                lastGbTag = null;
                 clientConn.SendUnsynMsg(inventory);
                 Monitor.Wait(syncLock, 1000);
                 return last();
@@ -286,7 +286,7 @@ namespace DrataVel.Reader.Demo.Frms
         {
             lock (syncLock)
             {
-                hIGXrabseA = hIGXrabseA ?? msg;
+                lastGbTag = lastGbTag ?? msg;
             }
         }
 

@@ -17,7 +17,7 @@ namespace DrataVel.Reader.Demo.Frms
             syncLock = new object();
             lastEpcTag = null;
             last6bTag = null;
-            hIGXrabseA = null;
+            lastGbTag = null;
         }
 
         private void RunTagPerformance(object c)
@@ -96,9 +96,9 @@ namespace DrataVel.Reader.Demo.Frms
                         };
                         double v = 0.0;
                         // The chart value is the lowest reading power minus 7, minus a correction
-                        // from Util.Lbs for this frequency, tag height and the KmIXor6D2H field.
+                        // from Util.Lbs for this frequency, tag height and the tagDistance field.
                         // With power 20 and a correction of 3, the point is 10.
-                        v = (power - 7) - Util.Lbs((double) this.lsTagPerformanceX[i], this.tagHeight, this.KmIXor6D2H);
+                        v = (power - 7) - Util.Lbs((double) this.lsTagPerformanceX[i], this.tagHeight, this.tagDistance);
                         // Rounds to two decimals with ties away from zero, so 1.005 and -1.005
                         // become 1.01 and -1.01 rather than following banker's rounding.
                         v = Math.Round((double) (v * 100.0), MidpointRounding.AwayFromZero) / 100.0;

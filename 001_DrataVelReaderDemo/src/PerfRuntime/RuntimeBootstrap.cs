@@ -6,7 +6,7 @@ namespace PerfRuntime
     /// </summary>
     public static class RuntimeBootstrap
     {
-        public static void q1aAvcCzV0Uy4()
+        public static void Initialize()
         {
         }
     }

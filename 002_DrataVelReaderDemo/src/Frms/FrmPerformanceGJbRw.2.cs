@@ -18,34 +18,34 @@ namespace DrataVel.Reader.Demo.Frms
     public partial class FrmPerformanceGJbRw
     {
         // Locks: inventory round over (a pulse also ends the pause), tag arrived, read answered.
-        private static object F8I0i0dyjr, w8G0V9P40Q, yC90To3Xxm;
+        private static object roundOverLock, tagArrivedLock, readLock;
         // The tag the last read answered with.
-        private static object wKn0fdi38l;
+        private static object lastReadTag;
         // Locks: timeout round over, the round's tag list.
-        private readonly object xXrWhBJUon = new object(), K6c0pdZUvA = new object();
-        private GClient jmI02Nh5at;
+        private readonly object timeoutLock = new object(), roundTagsLock = new object();
+        private GClient clientConn;
         private readonly bool epc;
         private readonly uint antenna;
         private readonly ParamEpcFilter filter;
         // The inventory test's round, the read (with the user data wanted; sent as an EPC inventory on EPC tags),
         // the timeout test's inventory and its timeout.
-        private Message TQa0o12rmW, YcMWnLe8F0;
-        private MsgBaseInventoryGJb DyH0HZcVjk;
+        private Message inventoryMsg, timeoutMsg;
+        private MsgBaseInventoryGJb readMsg;
         private uint toTimeout;
         // Inventory, read/write and timeout tests go on; inventory and timeout threads live; log each round's tags.
-        private volatile bool Kov0DVP8qc, eadWbKrr20, Fc4WL7nvAF, QLg0rgY9gc, MgIW5VhiEh, UyV00HHOpC;
+        private volatile bool inventoryRunning, rwRunning, timeoutRunning, inventoryThreadLive, timeoutThreadLive, showRoundTags;
         // The round's tags and the most any round read.
-        private List<string> I6t0sBtDUK = new List<string>(), n6F08YoCEh = new List<string>();
+        private List<string> roundTags = new List<string>(), mostTags = new List<string>();
         // Inventory test: rounds, rounds done, tags of the round, target, rounds at target; fixed wait, idle gap, pause (ms).
-        private int O2P0Bew5di, fnF0WcQChk, vql0AJ1ye2, uw40Jx1xmL, cFs0xXiL9s, lxv0Gc41Yq, WRI0ksx8UZ, pAp0KJOsD1;
+        private int invRounds, invRoundsDone, invTagCount, invTarget, invRoundsAtTarget, invWait, invIdle, invPause;
         // Round and total time (ms).
-        private long Wf60wuUSUV, TKa0aTf6IV;
+        private long invRoundTime, invTotalTime;
         // Read/write test: passes, writes and reads done, retries, start word, length in words.
-        private int oBn075ayqn, tPc0QcgxJi, xan0ZMuM8l, lLO0txNKj5, JgI064IE2Q;
-        private ushort SOC0uVa33k;
+        private int rwPasses, rwWritesDone, rwReadsDone, rwRetries, rwLen;
+        private ushort rwStart;
         // Timeout test: passes, passes done, answered passes, margin, pause (ms); response time.
-        private int yWYWRpWWka, WYXWPAFayL, XV6Wdtq25K, wIsWN1VBVb, kcpW3p0ibl;
-        private long TbaWqEYN6R;
+        private int toPasses, toPassesDone, toAnswered, toMargin, toPause;
+        private long toResponseTime;
 
         public FrmPerformanceGJbRw(GClient clientConn, DataGridViewRow row, uint antenna)
             : this(clientConn, row, antenna, false)
@@ -56,25 +56,25 @@ namespace DrataVel.Reader.Demo.Frms
         {
             InitializeComponent();
             this.Text = epc ? "EPC读写性能测试" : "GJB读写性能测试";
-            this.jmI02Nh5at = clientConn;
+            this.clientConn = clientConn;
             this.antenna = antenna;
             this.epc = epc;
             txtEpc.Text = row == null ? "" : Convert.ToString(row.Cells[GlobalParam.PC].Value);
             filter = FrmReaderDialog.Filter(1, 32, txtEpc.Text);
-            DyH0HZcVjk = new MsgBaseInventoryGJb { AntennaEnable = antenna };
-            jmI02Nh5at.OnEncapedTagEpcLog += OnEpcLog;
-            jmI02Nh5at.OnEncapedTagGJbLog += OnGJbLog;
-            jmI02Nh5at.OnEncapedTagEpcOver += OnEpcOver;
-            jmI02Nh5at.OnEncapedTagGJbOver += OnGJbOver;
+            readMsg = new MsgBaseInventoryGJb { AntennaEnable = antenna };
+            clientConn.OnEncapedTagEpcLog += OnEpcLog;
+            clientConn.OnEncapedTagGJbLog += OnGJbLog;
+            clientConn.OnEncapedTagEpcOver += OnEpcOver;
+            clientConn.OnEncapedTagGJbOver += OnGJbOver;
         }
 
         private void FrmPerformanceGJbRw_FormClosing(object sender, FormClosingEventArgs e)
         {
             btnStop_Click(null, null);
-            jmI02Nh5at.OnEncapedTagEpcLog -= OnEpcLog;
-            jmI02Nh5at.OnEncapedTagGJbLog -= OnGJbLog;
-            jmI02Nh5at.OnEncapedTagEpcOver -= OnEpcOver;
-            jmI02Nh5at.OnEncapedTagGJbOver -= OnGJbOver;
+            clientConn.OnEncapedTagEpcLog -= OnEpcLog;
+            clientConn.OnEncapedTagGJbLog -= OnGJbLog;
+            clientConn.OnEncapedTagEpcOver -= OnEpcOver;
+            clientConn.OnEncapedTagGJbOver -= OnGJbOver;
         }
 
         private Message Inventory(byte mode, uint timeout)
@@ -87,24 +87,24 @@ namespace DrataVel.Reader.Demo.Frms
         {
             try
             {
-                O2P0Bew5di = int.Parse(txtInvRounds.Text);
-                lxv0Gc41Yq = int.Parse(txtInvWait.Text);
-                WRI0ksx8UZ = int.Parse(txtInvIdle.Text);
-                uw40Jx1xmL = int.Parse(txtInvTarget.Text);
-                pAp0KJOsD1 = int.Parse(txtInvPause.Text);
+                invRounds = int.Parse(txtInvRounds.Text);
+                invWait = int.Parse(txtInvWait.Text);
+                invIdle = int.Parse(txtInvIdle.Text);
+                invTarget = int.Parse(txtInvTarget.Text);
+                invPause = int.Parse(txtInvPause.Text);
             }
             catch (Exception)
             {
                 ShowTip(RCL.Val("txt_param_tips"), 2000);
                 return;
             }
-            TQa0o12rmW = Inventory(0, 0);
-            cFs0xXiL9s = 0;
-            TKa0aTf6IV = 0;
-            I6t0sBtDUK = new List<string>();
-            n6F08YoCEh = new List<string>();
-            UyV00HHOpC = chkInvTags.Checked;
-            Kov0DVP8qc = QLg0rgY9gc = true;
+            inventoryMsg = Inventory(0, 0);
+            invRoundsAtTarget = 0;
+            invTotalTime = 0;
+            roundTags = new List<string>();
+            mostTags = new List<string>();
+            showRoundTags = chkInvTags.Checked;
+            inventoryRunning = inventoryThreadLive = true;
             Start(txtInvLog, RunInventoryTest);
         }
 
@@ -112,18 +112,18 @@ namespace DrataVel.Reader.Demo.Frms
         {
             try
             {
-                oBn075ayqn = int.Parse(txtRwCount.Text);
-                SOC0uVa33k = ushort.Parse(txtRwStart.Text);
-                JgI064IE2Q = byte.Parse(txtRwLen.Text);
-                lLO0txNKj5 = int.Parse(txtRwRetry.Text);
+                rwPasses = int.Parse(txtRwCount.Text);
+                rwStart = ushort.Parse(txtRwStart.Text);
+                rwLen = byte.Parse(txtRwLen.Text);
+                rwRetries = int.Parse(txtRwRetry.Text);
             }
             catch (Exception)
             {
                 ShowTip(RCL.Val("txt_param_tips"), 2000);
                 return;
             }
-            tPc0QcgxJi = xan0ZMuM8l = 0;
-            eadWbKrr20 = true;
+            rwWritesDone = rwReadsDone = 0;
+            rwRunning = true;
             Start(txtRwLog, RunReadWriteTest);
         }
 
@@ -131,18 +131,18 @@ namespace DrataVel.Reader.Demo.Frms
         {
             try
             {
-                yWYWRpWWka = int.Parse(txtToCount.Text);
-                YcMWnLe8F0 = Inventory(1, toTimeout = uint.Parse(txtToTimeout.Text));
-                wIsWN1VBVb = int.Parse(txtToMargin.Text);
-                kcpW3p0ibl = int.Parse(txtToPause.Text);
+                toPasses = int.Parse(txtToCount.Text);
+                timeoutMsg = Inventory(1, toTimeout = uint.Parse(txtToTimeout.Text));
+                toMargin = int.Parse(txtToMargin.Text);
+                toPause = int.Parse(txtToPause.Text);
             }
             catch (Exception)
             {
                 ShowTip(RCL.Val("txt_param_tips"), 2000);
                 return;
             }
-            WYXWPAFayL = XV6Wdtq25K = 0;
-            Fc4WL7nvAF = MgIW5VhiEh = true;
+            toPassesDone = toAnswered = 0;
+            timeoutRunning = timeoutThreadLive = true;
             Start(txtToLog, RunTimeoutTest);
         }
 
@@ -160,7 +160,7 @@ namespace DrataVel.Reader.Demo.Frms
 
         private void btnStop_Click(object sender, EventArgs e)
         {
-            Kov0DVP8qc = eadWbKrr20 = Fc4WL7nvAF = false;
+            inventoryRunning = rwRunning = timeoutRunning = false;
             OnOver();
         }
 
@@ -204,82 +204,82 @@ namespace DrataVel.Reader.Demo.Frms
 
         private void FlushInventoryState(object state)
         {
-            string text = "轮次 " + fnF0WcQChk + "/" + O2P0Bew5di + "  标签 " + vql0AJ1ye2 + "  用时 " + Wf60wuUSUV + "ms  总用时 " + TKa0aTf6IV + "ms  达标 " + cFs0xXiL9s;
+            string text = "轮次 " + invRoundsDone + "/" + invRounds + "  标签 " + invTagCount + "  用时 " + invRoundTime + "ms  总用时 " + invTotalTime + "ms  达标 " + invRoundsAtTarget;
             Ui(() => lblInvState.Text = text);
         }
 
         private void FlushRwState(object state)
         {
-            string text = "写成功 " + tPc0QcgxJi + "  读成功 " + xan0ZMuM8l + "  共 " + oBn075ayqn;
+            string text = "写成功 " + rwWritesDone + "  读成功 " + rwReadsDone + "  共 " + rwPasses;
             Ui(() => lblRwState.Text = text);
         }
 
         private void FlushTimeoutState(object state)
         {
-            string text = "次数 " + WYXWPAFayL + "/" + yWYWRpWWka + "  应答 " + XV6Wdtq25K + "  用时 " + TbaWqEYN6R + "ms";
+            string text = "次数 " + toPassesDone + "/" + toPasses + "  应答 " + toAnswered + "  用时 " + toResponseTime + "ms";
             Ui(() => lblToState.Text = text);
         }
 
         /// <summary>Inventory test done: the mean round time.</summary>
-        private void uPB0dUjl2X()
+        private void ShowInventoryResult()
         {
-            WriteInventoryDebugMsg("平均用时 " + TKa0aTf6IV / Math.Max(1, fnF0WcQChk) + "ms  达标 " + cFs0xXiL9s + "/" + fnF0WcQChk);
+            WriteInventoryDebugMsg("平均用时 " + invTotalTime / Math.Max(1, invRoundsDone) + "ms  达标 " + invRoundsAtTarget + "/" + invRoundsDone);
         }
 
         /// <summary>Read/write test over: the success counts.</summary>
-        private void OVr03CiDbZ()
+        private void ShowRwResult()
         {
             FlushRwState(null);
-            WriteRwDebugMsg("写成功 " + tPc0QcgxJi + "  读成功 " + xan0ZMuM8l);
+            WriteRwDebugMsg("写成功 " + rwWritesDone + "  读成功 " + rwReadsDone);
         }
 
         /// <summary>Timeout test done: the answered passes.</summary>
-        private void Rpo0SL4SWp()
+        private void ShowTimeoutResult()
         {
-            WriteTimeoutDebugMsg("应答 " + XV6Wdtq25K + "/" + WYXWPAFayL);
+            WriteTimeoutDebugMsg("应答 " + toAnswered + "/" + toPassesDone);
         }
 
         /// <summary>Logs the round's tags.</summary>
-        private void Xox0nOcNp9()
+        private void LogRoundTags()
         {
-            lock (K6c0pdZUvA)
+            lock (roundTagsLock)
             {
-                WriteInventoryDebugMsg(string.Join(" ", I6t0sBtDUK));
+                WriteInventoryDebugMsg(string.Join(" ", roundTags));
             }
         }
 
         /// <summary>The tags of the fuller list that the round missed.</summary>
-        private string tXi0PBvYcH(List<string> most, List<string> round)
+        private string MissedTags(List<string> most, List<string> round)
         {
             return "漏读 " + string.Join(" ", most.Except(round));
         }
 
         /// <summary>Writes the selected tag's EPC back in place (EPC area from word 2).</summary>
-        private bool TMV0CtRZqD(out string errorMsg)
+        private bool WriteEpcBack(out string errorMsg)
         {
             return Write(out errorMsg, 1, 2, txtEpc.Text, 1);
         }
 
         /// <summary>Writes len words of test data in the user area from word start.</summary>
-        private bool lVQ0yYJ4uu(out string errorMsg, ushort start, int len, int tries)
+        private bool WriteUserArea(out string errorMsg, ushort start, int len, int tries)
         {
             return Write(out errorMsg, 3, start, string.Concat(Enumerable.Repeat("1234", len)), tries);
         }
 
-        /// <summary>The user-area write, tried again up to lLO0txNKj5 times.</summary>
-        private bool OOu0m3r7cu(out string errorMsg)
+        /// <summary>The user-area write, tried again up to rwRetries times.</summary>
+        private bool WriteUserAreaWithRetry(out string errorMsg)
         {
-            return lVQ0yYJ4uu(out errorMsg, SOC0uVa33k, JgI064IE2Q, 1 + lLO0txNKj5);
+            return WriteUserArea(out errorMsg, rwStart, rwLen, 1 + rwRetries);
         }
 
-        /// <summary>The user-area read, tried again up to lLO0txNKj5 times.</summary>
-        private bool wWu0UmV4At(out string errorMsg)
+        /// <summary>The user-area read, tried again up to rwRetries times.</summary>
+        private bool ReadUserAreaWithRetry(out string errorMsg)
         {
-            DyH0HZcVjk.ReadUserdata = new ParamEpcReadUserdata { Start = SOC0uVa33k, Len = (byte)JgI064IE2Q };
-            bool ok = pYM09Nqel8(out errorMsg);
-            for (int i = 0; !ok && i < lLO0txNKj5; i++)
+            readMsg.ReadUserdata = new ParamEpcReadUserdata { Start = rwStart, Len = (byte)rwLen };
+            bool ok = ReadTag(out errorMsg);
+            for (int i = 0; !ok && i < rwRetries; i++)
             {
-                ok = pYM09Nqel8(out errorMsg);
+                ok = ReadTag(out errorMsg);
             }
             return ok;
         }
@@ -300,44 +300,44 @@ namespace DrataVel.Reader.Demo.Frms
             msg.HexWriteData = hex;
             msg.BwriteData = data;
             msg.Filter = filter;
-            jmI02Nh5at.SendSynMsgRetry(msg, 3000, tries);
+            clientConn.SendSynMsgRetry(msg, 3000, tries);
             errorMsg = msg.RtMsg;
             return msg.RtCode == 0;
         }
 
         /// <summary>One inventory round of the read message: true when the tag answered, with user data when asked.</summary>
-        private bool pYM09Nqel8(out string errorMsg)
+        private bool ReadTag(out string errorMsg)
         {
-            lock (yC90To3Xxm)
+            lock (readLock)
             {
-                wKn0fdi38l = null;
-                jmI02Nh5at.SendUnsynMsg(epc ? new MsgBaseInventoryEpc { AntennaEnable = antenna, Filter = filter, ReadUserdata = DyH0HZcVjk.ReadUserdata } : (Message)DyH0HZcVjk);
-                Monitor.Wait(yC90To3Xxm, 3000);
-                string userdata = (wKn0fdi38l as EncapedLogBaseEpcInfo)?.logBaseEpcInfo.Userdata ?? (wKn0fdi38l as EncapedLogBaseGJbInfo)?.logBaseGJbInfo.Userdata;
-                errorMsg = wKn0fdi38l == null ? "未读到标签" : DyH0HZcVjk.ReadUserdata != null && string.IsNullOrEmpty(userdata) ? "未读到用户区" : "";
+                lastReadTag = null;
+                clientConn.SendUnsynMsg(epc ? new MsgBaseInventoryEpc { AntennaEnable = antenna, Filter = filter, ReadUserdata = readMsg.ReadUserdata } : (Message)readMsg);
+                Monitor.Wait(readLock, 3000);
+                string userdata = (lastReadTag as EncapedLogBaseEpcInfo)?.logBaseEpcInfo.Userdata ?? (lastReadTag as EncapedLogBaseGJbInfo)?.logBaseGJbInfo.Userdata;
+                errorMsg = lastReadTag == null ? "未读到标签" : readMsg.ReadUserdata != null && string.IsNullOrEmpty(userdata) ? "未读到用户区" : "";
                 return errorMsg.Length == 0;
             }
         }
 
         private void OnTag(string tagEpc, object msg)
         {
-            if (QLg0rgY9gc)
+            if (inventoryThreadLive)
             {
-                lock (K6c0pdZUvA)
+                lock (roundTagsLock)
                 {
-                    if (!I6t0sBtDUK.Contains(tagEpc))
+                    if (!roundTags.Contains(tagEpc))
                     {
-                        I6t0sBtDUK.Add(tagEpc);
+                        roundTags.Add(tagEpc);
                     }
                 }
-                lock (w8G0V9P40Q)
+                lock (tagArrivedLock)
                 {
-                    Monitor.PulseAll(w8G0V9P40Q);
+                    Monitor.PulseAll(tagArrivedLock);
                 }
             }
-            lock (yC90To3Xxm)
+            lock (readLock)
             {
-                wKn0fdi38l = wKn0fdi38l ?? msg;
+                lastReadTag = lastReadTag ?? msg;
             }
         }
 
@@ -363,7 +363,7 @@ namespace DrataVel.Reader.Demo.Frms
 
         private void OnOver()
         {
-            foreach (object o in new[] { F8I0i0dyjr, xXrWhBJUon, yC90To3Xxm })
+            foreach (object o in new[] { roundOverLock, timeoutLock, readLock })
             {
                 lock (o)
                 {

@@ -10,8 +10,8 @@ namespace DrataVel.Reader.Demo.Frms
         private TextBox txtInvRounds, txtInvWait, txtInvIdle, txtInvTarget, txtInvPause, txtInvLog;
         private TextBox txtRwCount, txtRwStart, txtRwLen, txtRwRetry, txtRwLog;
         private TextBox txtToCount, txtToTimeout, txtToMargin, txtToPause, txtToLog;
-        private CheckBoxX of5WfId4nY, P55r2Z3lCu, chkInvTags, c4aWiFsi7q, EDxWx7nq4S;
-        private ComboBoxEx s62Wp8WqHg;
+        private CheckBoxX chkInvCountTarget, chkInvMissed, chkInvTags, chkRwWrite, chkRwRead;
+        private ComboBoxEx cmbRwArea;
         private Button btnInvStart, btnRwStart, btnToStart;
         private Label lblInvState, lblRwState, lblToState;
 
@@ -32,22 +32,22 @@ namespace DrataVel.Reader.Demo.Frms
             txtInvIdle = Box(inv, "空闲间隔(ms)", "0", 370, 10);
             txtInvTarget = Box(inv, "目标标签数", "0", 10, 40);
             txtInvPause = Box(inv, "轮间隔(ms)", "100", 190, 40);
-            of5WfId4nY = Put(inv, new CheckBoxX(), "统计达标轮数", 10, 70, 120);
-            P55r2Z3lCu = Put(inv, new CheckBoxX(), "记录漏读标签", 140, 70, 120);
+            chkInvCountTarget = Put(inv, new CheckBoxX(), "统计达标轮数", 10, 70, 120);
+            chkInvMissed = Put(inv, new CheckBoxX(), "记录漏读标签", 140, 70, 120);
             chkInvTags = Put(inv, new CheckBoxX(), "显示每轮标签", 270, 70, 120);
             btnInvStart = Buttons(inv, out lblInvState, out txtInvLog);
             btnInvStart.Click += btnInvStart_Click;
 
             txtRwCount = Box(rw, "次数", "100", 10, 10);
             rw.Controls.Add(new Label { Text = "区域", Location = new Point(190, 13), Width = 85 });
-            s62Wp8WqHg = Put(rw, new ComboBoxEx { DropDownStyle = ComboBoxStyle.DropDownList }, null, 280, 10, 70);
-            s62Wp8WqHg.Items.AddRange(new object[] { "EPC区", "用户区" });
-            s62Wp8WqHg.SelectedIndex = 0;
+            cmbRwArea = Put(rw, new ComboBoxEx { DropDownStyle = ComboBoxStyle.DropDownList }, null, 280, 10, 70);
+            cmbRwArea.Items.AddRange(new object[] { "EPC区", "用户区" });
+            cmbRwArea.SelectedIndex = 0;
             txtRwStart = Box(rw, "起始地址(字)", "0", 370, 10);
             txtRwLen = Box(rw, "长度(字)", "2", 10, 40);
             txtRwRetry = Box(rw, "重试次数", "0", 190, 40);
-            c4aWiFsi7q = Put(rw, new CheckBoxX { Checked = true }, "写", 10, 70, 60);
-            EDxWx7nq4S = Put(rw, new CheckBoxX { Checked = true }, "读", 80, 70, 60);
+            chkRwWrite = Put(rw, new CheckBoxX { Checked = true }, "写", 10, 70, 60);
+            chkRwRead = Put(rw, new CheckBoxX { Checked = true }, "读", 80, 70, 60);
             btnRwStart = Buttons(rw, out lblRwState, out txtRwLog);
             btnRwStart.Click += btnRwStart_Click;
 

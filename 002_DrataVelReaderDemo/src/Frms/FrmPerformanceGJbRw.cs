@@ -20,68 +20,68 @@ namespace DrataVel.Reader.Demo.Frms
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		static FrmPerformanceGJbRw()
 		{
-			RuntimeBootstrap.q1aAvcCzV0Uy4();
+			RuntimeBootstrap.Initialize();
 			// The lock objects are created once and shared by every instance of the form.
-			F8I0i0dyjr = new object();
-			w8G0V9P40Q = new object();
-			yC90To3Xxm = new object();
-			wKn0fdi38l = null;
+			roundOverLock = new object();
+			tagArrivedLock = new object();
+			readLock = new object();
+			lastReadTag = null;
 		}
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		private void RunInventoryTest(object c)
 		{
 			WriteInventoryDebugMsg(Messages.BmDbNlrLi89(78620));
-			vql0AJ1ye2 = 0;
-			fnF0WcQChk = 0;
+			invTagCount = 0;
+			invRoundsDone = 0;
 			Stopwatch stopwatch = new Stopwatch();
 			MsgBaseStop stopMsg = new MsgBaseStop();
 			// Stop the reader first so every round starts from an idle state. The retry is 2000
 			// ms, 2 attempts.
-			jmI02Nh5at.SendSynMsgRetry(stopMsg, 2000, 2);
-			while (Kov0DVP8qc && fnF0WcQChk < O2P0Bew5di)
+			clientConn.SendSynMsgRetry(stopMsg, 2000, 2);
+			while (inventoryRunning && invRoundsDone < invRounds)
 			{
 				try
 				{
-					jmI02Nh5at.SendUnsynMsg(TQa0o12rmW);
+					clientConn.SendUnsynMsg(inventoryMsg);
 					stopwatch.Start();
-					Wf60wuUSUV = 0;
+					invRoundTime = 0;
 					// stopMsg holds the result of the previous stop. The round is only timed when
 					// that stop returned 0.
 					if (stopMsg.RtCode == 0)
 					{
 						bool signaled = false;
-						object lockObj = F8I0i0dyjr;
+						object lockObj = roundOverLock;
 						bool lockTaken = false;
 						try
 						{
 							Monitor.Enter(lockObj, ref lockTaken);
-							// Three wait modes, chosen in order: a fixed wait of lxv0Gc41Yq ms, an
-							// idle-gap wait of WRI0ksx8UZ ms, or an unbounded wait for a pulse on
-							// F8I0i0dyjr.
-							if (lxv0Gc41Yq != 0)
+							// Three wait modes, chosen in order: a fixed wait of invWait ms, an
+							// idle-gap wait of invIdle ms, or an unbounded wait for a pulse on
+							// roundOverLock.
+							if (invWait != 0)
 							{
-								signaled = Monitor.Wait(F8I0i0dyjr, lxv0Gc41Yq);
+								signaled = Monitor.Wait(roundOverLock, invWait);
 							}
-							else if (WRI0ksx8UZ != 0)
+							else if (invIdle != 0)
 							{
 								bool tagArrived;
-								// Keep waiting while each wait on w8G0V9P40Q is signalled within
-								// WRI0ksx8UZ ms and the uw40Jx1xmL target (0 means no target) is
+								// Keep waiting while each wait on tagArrivedLock is signalled within
+								// invIdle ms and the invTarget target (0 means no target) is
 								// not yet reached. The round then counts as answered even if it
 								// ended on an idle gap.
-								for (bool keepWaiting = true; keepWaiting && (uw40Jx1xmL == 0 || I6t0sBtDUK.Count < uw40Jx1xmL); keepWaiting = tagArrived)
+								for (bool keepWaiting = true; keepWaiting && (invTarget == 0 || roundTags.Count < invTarget); keepWaiting = tagArrived)
 								{
-									lock (w8G0V9P40Q)
+									lock (tagArrivedLock)
 									{
-										tagArrived = Monitor.Wait(w8G0V9P40Q, WRI0ksx8UZ);
+										tagArrived = Monitor.Wait(tagArrivedLock, invIdle);
 									}
 								}
 								signaled = true;
 							}
 							else
 							{
-								signaled = Monitor.Wait(F8I0i0dyjr);
+								signaled = Monitor.Wait(roundOverLock);
 							}
 						}
 						finally
@@ -95,64 +95,64 @@ namespace DrataVel.Reader.Demo.Frms
 						{
 							// On timeout the response time is the wait limit, and the stopwatch is
 							// reset so nothing is added to the running total below.
-							Wf60wuUSUV = lxv0Gc41Yq;
+							invRoundTime = invWait;
 							stopwatch.Reset();
 						}
 						else
 						{
 							stopwatch.Stop();
-							Wf60wuUSUV = stopwatch.ElapsedMilliseconds;
+							invRoundTime = stopwatch.ElapsedMilliseconds;
 						}
 					}
 					else
 					{
-						WriteInventoryDebugMsg(Messages.BmDbNlrLi89(1750) + fnF0WcQChk + Messages.BmDbNlrLi89(78656) + stopMsg.RtCode + Messages.BmDbNlrLi89(1626));
+						WriteInventoryDebugMsg(Messages.BmDbNlrLi89(1750) + invRoundsDone + Messages.BmDbNlrLi89(78656) + stopMsg.RtCode + Messages.BmDbNlrLi89(1626));
 					}
 					// Stopping twice is harmless. On the answered path this adds the measured time
-					// to TKa0aTf6IV, and on the timeout path it adds 0.
+					// to invTotalTime, and on the timeout path it adds 0.
 					stopwatch.Stop();
-					TKa0aTf6IV += stopwatch.ElapsedMilliseconds;
+					invTotalTime += stopwatch.ElapsedMilliseconds;
 					stopwatch.Reset();
 					// This is not reached if an exception is thrown earlier, because the empty
 					// catch swallows it. The failed round is then repeated rather than counted.
-					fnF0WcQChk++;
+					invRoundsDone++;
 					stopMsg = new MsgBaseStop();
-					jmI02Nh5at.SendSynMsgRetry(stopMsg, 2000, 2);
+					clientConn.SendSynMsgRetry(stopMsg, 2000, 2);
 					// The count is taken after the stop, so tags reported up to the stop are
 					// included.
-					vql0AJ1ye2 = I6t0sBtDUK.Count;
-					if (of5WfId4nY.Checked && vql0AJ1ye2 >= uw40Jx1xmL)
+					invTagCount = roundTags.Count;
+					if (chkInvCountTarget.Checked && invTagCount >= invTarget)
 					{
-						cFs0xXiL9s++;
+						invRoundsAtTarget++;
 					}
-					string statusMsg = Messages.BmDbNlrLi89(75342) + vql0AJ1ye2 + Messages.BmDbNlrLi89(75366) + Wf60wuUSUV + Messages.BmDbNlrLi89(75404) + fnF0WcQChk + Messages.BmDbNlrLi89(1626);
+					string statusMsg = Messages.BmDbNlrLi89(75342) + invTagCount + Messages.BmDbNlrLi89(75366) + invRoundTime + Messages.BmDbNlrLi89(75404) + invRoundsDone + Messages.BmDbNlrLi89(1626);
 					WriteInventoryDebugMsg(statusMsg);
 					FlushInventoryState(null);
-					if (UyV00HHOpC)
+					if (showRoundTags)
 					{
-						Xox0nOcNp9();
+						LogRoundTags();
 					}
-					object listLock = K6c0pdZUvA;
+					object listLock = roundTagsLock;
 					bool listLockTaken = false;
 					try
 					{
 						Monitor.Enter(listLock, ref listLockTaken);
-						if (P55r2Z3lCu.Checked)
+						if (chkInvMissed.Checked)
 						{
-							// n6F08YoCEh keeps the largest tag list seen so far. A smaller round
+							// mostTags keeps the largest tag list seen so far. A smaller round
 							// logs the difference from it.
-							if (I6t0sBtDUK.Count > n6F08YoCEh.Count)
+							if (roundTags.Count > mostTags.Count)
 							{
-								n6F08YoCEh = I6t0sBtDUK;
+								mostTags = roundTags;
 							}
-							if (n6F08YoCEh.Count > I6t0sBtDUK.Count)
+							if (mostTags.Count > roundTags.Count)
 							{
-								WriteInventoryDebugMsg(tXi0PBvYcH(n6F08YoCEh, I6t0sBtDUK));
+								WriteInventoryDebugMsg(MissedTags(mostTags, roundTags));
 							}
 						}
 						// A new list is assigned instead of clearing the old one, because
-						// n6F08YoCEh may now reference that same list.
-						I6t0sBtDUK = new List<string>();
+						// mostTags may now reference that same list.
+						roundTags = new List<string>();
 					}
 					finally
                     {
@@ -161,15 +161,15 @@ namespace DrataVel.Reader.Demo.Frms
 							Monitor.Exit(listLock);
 						}
 					}
-					WriteInventoryDebugMsg(Messages.BmDbNlrLi89(78718) + pAp0KJOsD1 + Messages.BmDbNlrLi89(78752));
-					object pauseLock = F8I0i0dyjr;
+					WriteInventoryDebugMsg(Messages.BmDbNlrLi89(78718) + invPause + Messages.BmDbNlrLi89(78752));
+					object pauseLock = roundOverLock;
 					bool pauseLockTaken = false;
 					try
 					{
 						Monitor.Enter(pauseLock, ref pauseLockTaken);
-						// The pause waits on F8I0i0dyjr, so a pulse on that object ends the pause
+						// The pause waits on roundOverLock, so a pulse on that object ends the pause
 						// early.
-						Monitor.Wait(F8I0i0dyjr, this.pAp0KJOsD1);
+						Monitor.Wait(roundOverLock, this.invPause);
 					}
 					finally
                     {
@@ -184,32 +184,32 @@ namespace DrataVel.Reader.Demo.Frms
 				}
 			}
 			// Completion steps run only if the loop ended because the count was reached, not
-			// because Kov0DVP8qc was cleared.
-			if (Kov0DVP8qc)
+			// because inventoryRunning was cleared.
+			if (inventoryRunning)
 			{
-				uPB0dUjl2X();
+				ShowInventoryResult();
 				WriteInventoryDebugMsg(Messages.BmDbNlrLi89(78770));
 			}
-			QLg0rgY9gc = false;
+			inventoryThreadLive = false;
 		}
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		private void RunReadWriteTest(object c)
 		{
-			// Passes are numbered from 1 to oBn075ayqn inclusive.
+			// Passes are numbered from 1 to rwPasses inclusive.
 			int i = 1;
 			string errorMsg;
-			while (eadWbKrr20 && i <= oBn075ayqn)
+			while (rwRunning && i <= rwPasses)
 			{
 				try
 				{
-					if (c4aWiFsi7q.Checked)
+					if (chkRwWrite.Checked)
 					{
-						if (s62Wp8WqHg.SelectedIndex == 0)
+						if (cmbRwArea.SelectedIndex == 0)
 						{
-							if (TMV0CtRZqD(out errorMsg))
+							if (WriteEpcBack(out errorMsg))
 							{
-								tPc0QcgxJi++;
+								rwWritesDone++;
 								WriteRwDebugMsg(Messages.BmDbNlrLi89(78808) + i + Messages.BmDbNlrLi89(78832));
 							}
 							else
@@ -217,20 +217,20 @@ namespace DrataVel.Reader.Demo.Frms
 								WriteRwDebugMsg(Messages.BmDbNlrLi89(78860) + i + Messages.BmDbNlrLi89(78880) + errorMsg);
 							}
 						}
-						else if (s62Wp8WqHg.SelectedIndex == 1)
+						else if (cmbRwArea.SelectedIndex == 1)
 						{
 							bool writeOk = false;
-							if (lLO0txNKj5 == 0)
+							if (rwRetries == 0)
 							{
-								writeOk = lVQ0yYJ4uu(out errorMsg, SOC0uVa33k, JgI064IE2Q, 1);
+								writeOk = WriteUserArea(out errorMsg, rwStart, rwLen, 1);
 							}
 							else
 							{
-								writeOk = OOu0m3r7cu(out errorMsg);
+								writeOk = WriteUserAreaWithRetry(out errorMsg);
 							}
 							if (writeOk)
 							{
-								tPc0QcgxJi++;
+								rwWritesDone++;
 								WriteRwDebugMsg(Messages.BmDbNlrLi89(78808) + i + Messages.BmDbNlrLi89(78912));
 							}
 							else
@@ -239,16 +239,16 @@ namespace DrataVel.Reader.Demo.Frms
 							}
 						}
 					}
-					if (EDxWx7nq4S.Checked)
+					if (chkRwRead.Checked)
 					{
-						if (s62Wp8WqHg.SelectedIndex == 0)
+						if (cmbRwArea.SelectedIndex == 0)
 						{
 							// Clearing ReadUserdata stops the settings from mode 1 carrying over
 							// into a mode 0 read.
-							DyH0HZcVjk.ReadUserdata = null;
-							if (pYM09Nqel8(out errorMsg))
+							readMsg.ReadUserdata = null;
+							if (ReadTag(out errorMsg))
 							{
-								xan0ZMuM8l++;
+								rwReadsDone++;
 								WriteRwDebugMsg(Messages.BmDbNlrLi89(78808) + i + Messages.BmDbNlrLi89(78992));
 							}
 							else
@@ -256,23 +256,23 @@ namespace DrataVel.Reader.Demo.Frms
 								WriteRwDebugMsg(Messages.BmDbNlrLi89(78860) + i + Messages.BmDbNlrLi89(78992));
 							}
 						}
-						else if (s62Wp8WqHg.SelectedIndex == 1)
+						else if (cmbRwArea.SelectedIndex == 1)
 						{
 							bool readOk = false;
-							if (lLO0txNKj5 == 0)
+							if (rwRetries == 0)
 							{
-								DyH0HZcVjk.ReadUserdata = new ParamEpcReadUserdata();
-								DyH0HZcVjk.ReadUserdata.Start = SOC0uVa33k;
-								DyH0HZcVjk.ReadUserdata.Len = (byte)JgI064IE2Q;
-								readOk = pYM09Nqel8(out errorMsg);
+								readMsg.ReadUserdata = new ParamEpcReadUserdata();
+								readMsg.ReadUserdata.Start = rwStart;
+								readMsg.ReadUserdata.Len = (byte)rwLen;
+								readOk = ReadTag(out errorMsg);
 							}
 							else
 							{
-								readOk = wWu0UmV4At(out errorMsg);
+								readOk = ReadUserAreaWithRetry(out errorMsg);
 							}
 							if (readOk)
 							{
-								xan0ZMuM8l++;
+								rwReadsDone++;
 								WriteRwDebugMsg(Messages.BmDbNlrLi89(78808) + i + Messages.BmDbNlrLi89(78992));
 							}
 							else
@@ -286,37 +286,37 @@ namespace DrataVel.Reader.Demo.Frms
 				}
 				catch (Exception ex)
 				{
-					// Any exception ends the whole read/write run, and OVr03CiDbZ still runs.
+					// Any exception ends the whole read/write run, and ShowRwResult still runs.
 					WriteRwDebugMsg(Messages.BmDbNlrLi89(79024) + ex.Message);
 					break;
 				}
 			}
-			OVr03CiDbZ();
+			ShowRwResult();
 		}
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		private void RunTimeoutTest(object c)
 		{
 			WriteTimeoutDebugMsg(Messages.BmDbNlrLi89(78620));
-			vql0AJ1ye2 = 0;
-			fnF0WcQChk = 0;
+			invTagCount = 0;
+			invRoundsDone = 0;
 			Stopwatch stopwatch = new Stopwatch();
-			while (Fc4WL7nvAF && WYXWPAFayL < yWYWRpWWka)
+			while (timeoutRunning && toPassesDone < toPasses)
 			{
 				try
 				{
-					jmI02Nh5at.SendUnsynMsg(YcMWnLe8F0);
+					clientConn.SendUnsynMsg(timeoutMsg);
 					stopwatch.Restart();
-					TbaWqEYN6R = 0;
+					toResponseTime = 0;
 					bool signaled = false;
-					object lockObj = xXrWhBJUon;
+					object lockObj = timeoutLock;
 					bool lockTaken = false;
 					try
 					{
 						Monitor.Enter(lockObj, ref lockTaken);
-						// The wait allows the message's own timeout plus the wIsWN1VBVb margin.
+						// The wait allows the message's own timeout plus the toMargin margin.
 						// For example, 1000 + 500 gives 1500 ms.
-						signaled = Monitor.Wait(xXrWhBJUon, (int)((long)toTimeout + wIsWN1VBVb));
+						signaled = Monitor.Wait(timeoutLock, (int)((long)toTimeout + toMargin));
 					}
 					finally
                     {
@@ -327,15 +327,15 @@ namespace DrataVel.Reader.Demo.Frms
 					}
 					if (!signaled)
 					{
-						TbaWqEYN6R = toTimeout;
+						toResponseTime = toTimeout;
 						stopwatch.Reset();
 						WriteTimeoutDebugMsg(Messages.BmDbNlrLi89(79058));
 					}
 					else
 					{
 						stopwatch.Stop();
-						TbaWqEYN6R = stopwatch.ElapsedMilliseconds;
-						XV6Wdtq25K++;
+						toResponseTime = stopwatch.ElapsedMilliseconds;
+						toAnswered++;
 						WriteTimeoutDebugMsg(Messages.BmDbNlrLi89(79098));
 					}
 				}
@@ -343,15 +343,15 @@ namespace DrataVel.Reader.Demo.Frms
 				{
 				}
 				// Unlike the inventory loop, every pass is counted here, even one that threw.
-				WYXWPAFayL++;
+				toPassesDone++;
 				FlushTimeoutState(null);
-				WriteTimeoutDebugMsg(Messages.BmDbNlrLi89(78718) + kcpW3p0ibl + Messages.BmDbNlrLi89(78752));
-				object pauseLock = F8I0i0dyjr;
+				WriteTimeoutDebugMsg(Messages.BmDbNlrLi89(78718) + toPause + Messages.BmDbNlrLi89(78752));
+				object pauseLock = roundOverLock;
 				bool pauseLockTaken = false;
 				try
 				{
 					Monitor.Enter(pauseLock, ref pauseLockTaken);
-					Monitor.Wait(F8I0i0dyjr, kcpW3p0ibl);
+					Monitor.Wait(roundOverLock, toPause);
 				}
 				finally
                 {
@@ -361,12 +361,12 @@ namespace DrataVel.Reader.Demo.Frms
 					}
 				}
 			}
-			if (Fc4WL7nvAF)
+			if (timeoutRunning)
 			{
-				Rpo0SL4SWp();
+				ShowTimeoutResult();
 				WriteTimeoutDebugMsg(Messages.BmDbNlrLi89(78770));
 			}
-			MgIW5VhiEh = false;
+			timeoutThreadLive = false;
 		}
 	}
 
