@@ -491,12 +491,6 @@ namespace DrataVel.Reader.Demo.Frms
 			// bar starts at 0, it reaches 100 only after the last packet.
 			int num = (int)((double)this.progressBar.Value / (double)this.progressBar.Maximum * 100.0);
 			this.lblPercent.Text = num.ToString() + ResourceStrings.Lookup.Get(97674);
-			if (num == 100)
-			{
-				// The button stays disabled at 100% because the end message and restart
-				// question are still pending; the worker re-enables it when it finishes.
-				this.btnUpgrade.Enabled = false;
-			}
 		}
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
