@@ -40,6 +40,18 @@ namespace DrataVel.Reader.Demo.Tests
                     Ui.Click(form, "btnUpgradeApp_Click");
                     Assert.True(Ui.Tip(form, "err_no_comm"));
                     Assert.Equal("apk-data", web.DownloadString(url + "files/" + Path.GetFileName(apk)));
+                    // A download still runs while the other worker reads the same package.
+                    string served = AppConfigControl.Instance.RootPath + "files/" + Path.GetFileName(apk);
+                    using (new FileStream(served, FileMode.Open, FileAccess.Read, FileShare.Read))
+                    {
+                        Assert.Equal("apk-data", web.DownloadString(url + "files/" + Path.GetFileName(apk)));
+                    }
+                    // Pushing the copy that already lies in the files folder keeps it.
+                    Ui.ClearTips(form);
+                    Ui.Text(form, "tbxFile", served);
+                    Ui.Click(form, "btnUpgradeApp_Click");
+                    Assert.True(Ui.Tip(form, "err_no_comm"));
+                    Assert.Equal("apk-data", File.ReadAllText(served));
                 }
                 finally
                 {

@@ -127,15 +127,19 @@ namespace DrataVel.Reader.Demo.Frms
 				{
 					FileInfo fileInfo = new FileInfo(this.tbxFile.Text.Trim());
 					// The package is copied into RootPath/files, where "/files/" requests are served
-					// from, replacing any older copy. The link sent out is the listen address (a "*"
-					// host becomes this machine's name) plus "/files/" and that name.
+					// from, replacing any older copy; a package that already lies there stays as it
+					// is. The link sent out is the listen address (a "*" host becomes this machine's
+					// name) plus "/files/" and that name.
 					Directory.CreateDirectory(AppConfigControl.Instance.RootPath + "files");
 					string text2 = AppConfigControl.Instance.RootPath + "files/" + fileInfo.Name;
-					if (File.Exists(text2))
+					if (!string.Equals(Path.GetFullPath(text2), fileInfo.FullName, StringComparison.OrdinalIgnoreCase))
 					{
-						File.Delete(text2);
+						if (File.Exists(text2))
+						{
+							File.Delete(text2);
+						}
+						File.Copy(this.tbxFile.Text.Trim(), text2);
 					}
-					File.Copy(this.tbxFile.Text.Trim(), text2);
 					text = this.txtServer.Text.Trim().Replace("*", Dns.GetHostName()).TrimEnd('/') + "/files/" + fileInfo.Name;
 					// When the test box is ticked, the link goes out by multicast instead of over
 					// the live connection. It is then sent as "url#version".
@@ -369,7 +373,7 @@ namespace DrataVel.Reader.Demo.Frms
 							{
 								throw new FileNotFoundException();
 							}
-							using (FileStream fileStream = new FileStream(filePath, FileMode.Open))
+							using (FileStream fileStream = new FileStream(filePath, FileMode.Open, FileAccess.Read))
 							{
 								// 52428800 is 50 * 1024 * 1024 bytes. Larger files are not sent.
 								if (fileStream.Length > 52428800)
