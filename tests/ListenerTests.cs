@@ -24,6 +24,7 @@ namespace DrataVel.Reader.Demo.Tests
             string url = "http://127.0.0.1:" + Ui.FreePort() + "/";
             string apk = Path.Combine(Path.GetTempPath(), "UpgradeTest" + Guid.NewGuid().ToString("N") + ".apk");
             File.WriteAllText(apk, "apk-data");
+            string served = AppConfigControl.Instance.RootPath + "files/" + Path.GetFileName(apk);
             using (FrmHttpReportListener form = new FrmHttpReportListener(null))
             using (WebClient web = new WebClient())
             {
@@ -41,7 +42,6 @@ namespace DrataVel.Reader.Demo.Tests
                     Assert.True(Ui.Tip(form, "err_no_comm"));
                     Assert.Equal("apk-data", web.DownloadString(url + "files/" + Path.GetFileName(apk)));
                     // A download still runs while the other worker reads the same package.
-                    string served = AppConfigControl.Instance.RootPath + "files/" + Path.GetFileName(apk);
                     using (new FileStream(served, FileMode.Open, FileAccess.Read, FileShare.Read))
                     {
                         Assert.Equal("apk-data", web.DownloadString(url + "files/" + Path.GetFileName(apk)));
@@ -57,7 +57,7 @@ namespace DrataVel.Reader.Demo.Tests
                 {
                     Ui.Click(form, "btnStart_Click");
                     File.Delete(apk);
-                    File.Delete(AppConfigControl.Instance.RootPath + "files/" + Path.GetFileName(apk));
+                    File.Delete(served);
                 }
             }
         }
